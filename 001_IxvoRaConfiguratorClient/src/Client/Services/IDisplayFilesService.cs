@@ -1,0 +1,17 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+using MELDERIA.Configurator.Common.Blazor.Services;
+
+namespace IxvoRa.Configurator.Client.Services;
+
+public interface IDisplayFilesService
+{
+    string GetSvfUrl(int configurationId);
+    string GetGlbUrl(int configurationId);
+    string GetDrawingPdfUrl(int configurationId, string pathInAssembly);
+    /// <summary>
+    /// Get display rules sketch resource base path
+    /// </summary>
+    string GetSketchResourceBaseUrl (int versionId);
+    string GetCustomEnvironmentMapUrl(int id);
+}

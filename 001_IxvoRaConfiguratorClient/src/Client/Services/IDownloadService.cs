@@ -1,0 +1,11 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
+using MELDERIA.Configurator.Common.Blazor.Services;
+
+namespace IxvoRa.Configurator.Client.Services;
+
+public interface IDownloadService
+{
+    string GetFileHandleUrl(string handle);
+    void DownloadByHandle(string handle);
+}

@@ -1,0 +1,6 @@
+namespace IxvoRa.Configurator.Client.Services;
+
+public interface IExceptionHandlerService
+{
+    Task HandleExceptionAsync(Exception exception);
+}

@@ -1,0 +1,572 @@
+using System.Collections;
+using System.Collections.Immutable;
+using System.Numerics;
+using MELDERIA.Configurator.Geometry.Collections;
+using MELDERIA.Configurator.Geometry.Exceptions;
+using MELDERIA.Configurator.Geometry.Planar;
+using MELDERIA.Configurator.Geometry.Serialization;
+using MELDERIA.Configurator.Geometry.Transforms;
+
+namespace MELDERIA.Configurator.Geometry.Meshes;
+
+/// <summary>
+/// A 3D planar polygon with support for holes (inner rings)
+/// </summary>
+/// <typeparam name="TVertex"></typeparam>
+/// <typeparam name="TScalar"></typeparam>
+[System.Text.Json.Serialization.JsonConverter(typeof(Polygon3JsonConverterFactory))]
+public sealed partial class Polygon3<TVertex, TScalar>  where TVertex : struct, IVertex3<TVertex, TScalar>
+                                            where TScalar : struct, IFloatingPointIeee754<TScalar>
+{
+    public readonly GeometryCache Cache = new();
+
+    public static readonly GeometryCacheKey<TScalar> Key_Area = new();
+
+    public static readonly GeometryCacheKey<Polygon3<Vec3<double>, double>> Key_AsDoubleScalar = new();
+
+    public static readonly GeometryCacheKey<Planar.Polygon<UVVertex3<TVertex, TScalar>, TScalar>> Key_DefaultProjectToUV = new();
+    
+    public static readonly GeometryCacheKey<Vec3<TScalar>> Key_AnyDeepContainedPoint = new();
+
+    public static readonly GeometryCacheKey<Planar.Polygon<Vec2<TScalar>, TScalar>> Key_ProjectToXY = new();
+    
+    public readonly LinearRing3<TVertex, TScalar> Shell;
+    public readonly ImmutableArray<LinearRing3<TVertex, TScalar>> Holes;
+
+    public object? Tag { get; }
+
+    // plane
+    public Plane<TScalar> Plane => Shell.Plane;
+
+    public Span3<TScalar> Bounds => Shell.Bounds;
+
+    public Span3<double> BoundsDbl => Shell.BoundsDbl;
+
+    public Span3<double> BoundsDblEpsilon => Shell.BoundsDblEpsilon;
+
+    public Polygon3<Vec3<double>, double> AsDoubleScalar()
+    {
+        return Cache.Get(this, Key_AsDoubleScalar, owner => owner.Cast<Vec3<double>, double>());
+    }
+
+    public Polygon3<TOtherVertex, TOtherScalar> Cast<TOtherVertex, TOtherScalar>() where TOtherVertex : struct, IVertex3<TOtherVertex, TOtherScalar>
+                                                                                        where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar>
+    {
+        if (typeof(TScalar) == typeof(TOtherScalar) && typeof(TVertex) == typeof(TOtherVertex))
+        {
+            var casted = (Polygon3<TOtherVertex, TOtherScalar>)(object) this;
+            return casted;
+        }
+        
+        return new(Shell.Cast<TOtherVertex, TOtherScalar>(), Holes.SelectToImmutableArray(h => h.Cast<TOtherVertex, TOtherScalar>()), Tag);
+    }
+
+    public Polygon3<TVertex, TScalar> ModifyVerticesInPlace(Func<TVertex, TVertex> modify)
+    {
+        return ModifyVerticesInPlace(modify, Tag);
+    }
+    
+    public Polygon3<TVertex, TScalar> ModifyVerticesInPlace(Func<TVertex, TVertex> modify, object? tag)
+    {
+        var shell = Shell.ModifyVerticesInPlace(modify);
+        var holes = Holes.SelectToImmutableArray(h => h.ModifyVerticesInPlace(modify));
+        if (shell == Shell && Holes.SequenceEqual(holes))
+        {
+            return this;
+        }
+        
+        return new(shell, holes, tag);
+    }
+
+    public Polygon3<TVertex, TScalar> WithTag(object? tag)
+    {
+        var result = new Polygon3<TVertex, TScalar>(Shell, Holes, tag);
+        result.Cache.CopyAll(Cache);
+        return result;
+    }
+    
+    public Polygon3(LinearRing3<TVertex, TScalar> shell, object? tag)
+    {
+        this.Shell = shell ?? throw new ArgumentNullException(nameof(shell));
+        this.Holes = ImmutableArray<LinearRing3<TVertex, TScalar>>.Empty;
+        this.Tag = tag;
+    }
+    
+    public Polygon3(LinearRing3<TVertex, TScalar> shell, ImmutableArray<LinearRing3<TVertex, TScalar>> holes, object? tag)
+    {
+        this.Shell = shell ?? throw new ArgumentNullException(nameof(shell));
+        this.Holes = holes.EmptyIfDefault();
+        this.Tag = tag;
+    }
+
+    public TScalar Area => Cache.Get(this, Key_Area, static p =>
+    {
+        var area = p.Shell.Area;
+        foreach (var hole in p.Holes)
+        {
+            area -= hole.Area;
+        }
+        return area;
+    });
+
+    // UV
+    
+    public PlaneOriginUV<TScalar> DefaultPlaneUV => Shell.DefaultPlaneUV;
+
+    public PlaneOriginUV<TScalar>.Projector DefaultPlaneUVProjector => Shell.DefaultPlaneUVProjector;
+
+    #region Operations
+    
+    /// <summary>
+    /// Transform using an implementation-specific <see cref="ITransform{TPointIn,TPointOut}"/>
+    /// </summary>
+    public Polygon3<TVertex, TScalar> Transform(ITransform<Vec3<TScalar>, Vec3<TScalar>> t)
+    {
+        var shell = Shell.Transform(t);
+        var holes = Holes.SelectToImmutableArray(h => h.Transform(t));
+        if (shell == Shell && Holes.SequenceEqual(holes))
+        {
+            return this;
+        }
+        
+        return new(shell, holes, Tag);
+    }
+    
+    /// <summary> Translate, fast path (applies the translation to all rings) </summary>
+    public Polygon3<TVertex, TScalar> Translate(in Vec3<TScalar> t)
+    {
+        if (t.IsZero)
+        {
+            return this;
+        }
+
+        var shell = Shell.Translate(t);
+        if (Holes.Length == 0)
+        {
+            return new(shell, ImmutableArray<LinearRing3<TVertex, TScalar>>.Empty, Tag);
+        }
+
+        var builder = ImmutableArray.CreateBuilder<LinearRing3<TVertex, TScalar>>(Holes.Length);
+        foreach (var ring in Holes)
+        {
+            builder.Add(ring.Translate(t));
+        }
+        return new(shell, builder.MoveToImmutable(), Tag);
+    }
+
+    /// <summary>
+    /// Transform, fast path
+    /// </summary>
+    public Polygon3<TVertex, TScalar> Transform(in AffineTransform3<TScalar> t)
+    {
+        var shell = Shell.Transform(t);
+        if (Holes.Length == 0)
+        {
+            return new(shell, ImmutableArray<LinearRing3<TVertex, TScalar>>.Empty, Tag);
+        }
+
+        var builder = ImmutableArray.CreateBuilder<LinearRing3<TVertex, TScalar>>(Holes.Length);
+        foreach (var ring in Holes)
+        {
+            builder.Add(ring.Transform(t));
+        }
+        return new(shell, builder.MoveToImmutable(), Tag);
+    }
+
+    // projections
+    public Planar.Polygon<UVVertex3<TVertex, TScalar>, TScalar> DefaultProjectToUV()
+    {
+        return Cache.Get(this, Key_DefaultProjectToUV, static owner => owner.ProjectToUV(owner.DefaultPlaneUV));
+    }
+
+    public Planar.Polygon<UVVertex3<TVertex, TScalar>, TScalar> ProjectToUV(PlaneOriginUV<TScalar> planeUV)
+    {
+        return new (Shell.ProjectToUV(planeUV), Holes.SelectToImmutableArray(h => h.ProjectToUV(planeUV)));
+    }
+
+    public Planar.Polygon<Vec2<TScalar>, TScalar> ProjectToXY()
+    {
+        return Cache.Get(this, Key_ProjectToXY, static owner =>
+        {
+            return new Planar.Polygon<Vec2<TScalar>, TScalar>(owner.Shell.ProjectToXY(),
+                owner.Holes.SelectToImmutableArray(static h => h.ProjectToXY()));
+        });
+    }
+
+    public Planar.Polygon<Vec2<TScalar>, TScalar> TransformTo2D(ITransform<Vec3<TScalar>, Vec2<TScalar>> transform)
+    {
+        return new(Shell.TransformTo2D(transform), Holes.Select(h => h.TransformTo2D(transform)).ToImmutableArray());
+    }
+
+    /// <summary>
+    /// Unproject polygon in UV space, back to this 3d polygon.
+    /// <see cref="tag"/> is set as the new polygon tag.
+    /// </summary>
+    public static Polygon3<TVertex, TScalar> UnprojectUV(Planar.Polygon<Vec2<TScalar>, TScalar> polygonUV,
+        PlaneOriginUV<TScalar> planeUV, object? tag)
+    {
+        var shell = LinearRing3<TVertex, TScalar>.UnprojectUV(polygonUV.Shell, planeUV);
+        var holes = polygonUV.Holes.Select(h => LinearRing3<TVertex, TScalar>.UnprojectUV(h, planeUV))
+            .ToImmutableArray();
+        return new(shell, holes, tag);
+    }
+    
+    #endregion
+
+
+    #region Enumeration of rings and edges
+    
+    public RingsEnumerable Rings() => new(this);
+    
+    public readonly struct RingsEnumerable : IEnumerable<LinearRing3<TVertex, TScalar>>
+    {
+        private readonly Polygon3<TVertex, TScalar> polygon;
+
+        public RingsEnumerable(Polygon3<TVertex, TScalar> polygon)
+        {
+            this.polygon = polygon;
+        }
+        
+        public RingsEnumerator GetEnumerator() => new(polygon);
+
+        IEnumerator IEnumerable.GetEnumerator() => new RingsEnumerator(polygon);
+
+        IEnumerator<LinearRing3<TVertex, TScalar>> IEnumerable<LinearRing3<TVertex, TScalar>>.GetEnumerator() => new RingsEnumerator(polygon);
+    }
+
+    public struct RingsEnumerator : IEnumerator<LinearRing3<TVertex, TScalar>>
+    {
+        private readonly Polygon3<TVertex, TScalar> polygon;
+        private int index;
+
+        public RingsEnumerator(Polygon3<TVertex, TScalar> polygon)
+        {
+            this.polygon = polygon;
+            index = -2;
+        }
+
+        public void Reset()
+        {
+            index = -2;
+        }
+
+        object IEnumerator.Current => Current;
+
+        public LinearRing3<TVertex, TScalar> Current
+        {
+            get
+            {
+                if (index == -1)
+                {
+                    return polygon.Shell;
+                }
+
+                return polygon.Holes[index];
+            }
+        }
+
+        public bool MoveNext()
+        {
+            index++;
+            return index < polygon.Holes.Length;
+        }
+
+        void IDisposable.Dispose() {}
+   
+    }
+    
+    public EdgesEnumerable Edges() => new(this);
+    
+    public readonly struct EdgesEnumerable : IEnumerable<LineSegment3<TVertex, TScalar>>
+    {
+        private readonly Polygon3<TVertex, TScalar> polygon;
+
+        public EdgesEnumerable(Polygon3<TVertex, TScalar> polygon)
+        {
+            this.polygon = polygon;
+        }
+        
+        public EdgesEnumerator GetEnumerator() => new(polygon);
+
+        IEnumerator IEnumerable.GetEnumerator() => new EdgesEnumerator(polygon);
+
+        IEnumerator<LineSegment3<TVertex, TScalar>> IEnumerable<LineSegment3<TVertex, TScalar>>.GetEnumerator() => new EdgesEnumerator(polygon);
+    }
+
+    public struct EdgesEnumerator : IEnumerator<LineSegment3<TVertex, TScalar>>
+    {
+        private readonly Polygon3<TVertex, TScalar> polygon;
+        private int holeIndex;
+        LinearRing3<TVertex, TScalar>.EdgesEnumerator currentRingEnumerator;
+
+        public EdgesEnumerator(Polygon3<TVertex, TScalar> polygon)
+        {
+            this.polygon = polygon;
+            this.currentRingEnumerator = polygon.Shell.Edges().GetEnumerator();
+            holeIndex = -1;
+        }
+
+        public void Reset()
+        {
+            this.currentRingEnumerator = polygon.Shell.Edges().GetEnumerator();
+            holeIndex = -1;
+        }
+
+        object IEnumerator.Current => Current;
+
+        public LineSegment3<TVertex, TScalar> Current => currentRingEnumerator.Current;
+
+        public bool MoveNext()
+        {
+            if (currentRingEnumerator.MoveNext())
+            {
+                return true;
+            }
+
+            holeIndex++;
+            if (holeIndex < polygon.Holes.Length)
+            {
+                this.currentRingEnumerator = polygon.Holes[holeIndex].Edges().GetEnumerator();
+                return this.currentRingEnumerator.MoveNext();
+            }
+
+            return false;
+
+        }
+
+        void IDisposable.Dispose() {}
+   
+    }
+    
+    public VerticesEnumerable Vertices() => new(this);
+    
+    public readonly struct VerticesEnumerable : IEnumerable<TVertex>
+    {
+        private readonly Polygon3<TVertex, TScalar> polygon;
+
+        public VerticesEnumerable(Polygon3<TVertex, TScalar> polygon)
+        {
+            this.polygon = polygon;
+        }
+        
+        public VerticesEnumerator GetEnumerator() => new(polygon);
+
+        IEnumerator IEnumerable.GetEnumerator() => new VerticesEnumerator(polygon);
+
+        IEnumerator<TVertex> IEnumerable<TVertex>.GetEnumerator() => new VerticesEnumerator(polygon);
+    }
+
+    public struct VerticesEnumerator : IEnumerator<TVertex>
+    {
+        private readonly Polygon3<TVertex, TScalar> polygon;
+        private int holeIndex;
+        ImmutableArray<TVertex>.Enumerator currentRingEnumerator;
+
+        public VerticesEnumerator(Polygon3<TVertex, TScalar> polygon)
+        {
+            this.polygon = polygon;
+            this.currentRingEnumerator = polygon.Shell.Vertices.GetEnumerator();
+            holeIndex = -1;
+        }
+        public void Reset()
+        {
+            this.currentRingEnumerator = polygon.Shell.Vertices.GetEnumerator();
+            holeIndex = -1;
+        }
+        object IEnumerator.Current => Current;
+
+        public TVertex Current => currentRingEnumerator.Current;
+
+        public bool MoveNext()
+        {
+            if (currentRingEnumerator.MoveNext())
+            {
+                return true;
+            }
+
+            holeIndex++;
+            if (holeIndex < polygon.Holes.Length)
+            {
+                this.currentRingEnumerator = polygon.Holes[holeIndex].Vertices.GetEnumerator();
+                return this.currentRingEnumerator.MoveNext();
+            }
+
+            return false;
+
+        }
+
+        void IDisposable.Dispose() {}
+   
+    }
+    
+    #endregion
+
+    /// <summary>
+    /// Reflected the polygon and its holes, reversing winding
+    /// </summary>
+    public Polygon3<TVertex, TScalar> FlipNormal()
+    {
+        return new (Shell.FlipNormal(), Holes.SelectToImmutableArray(static h => h.FlipNormal()), Tag);
+    }
+
+    #region properties
+    
+    public bool IsConvex => Holes.Length == 0 && Shell.IsConvex;
+
+    public bool IsTriangle => Holes.Length == 0 && Shell.Vertices.Length == 3;
+
+    public int VertexCount => Shell.Count + Holes.Sum(h => h.Count);
+
+    public Vec3<TScalar> AnyDeepContainedPoint => Cache.Get(this, Key_AnyDeepContainedPoint,static owner =>
+    {
+        if (owner.Holes.Length == 0)
+        {
+            return owner.Shell.AnyDeepContainedPoint;
+        }
+        var polygonUV = owner.DefaultProjectToUV();
+        var uv = polygonUV.AnyDeepContainedPoint;
+        return owner.DefaultPlaneUV.Interpolate(uv);
+    });
+
+    #endregion
+
+    #region Comparers, data cache reset
+    
+    bool Equals(Polygon3<TVertex, TScalar> other) => Equals(Shell, other.Shell) && Holes.SequenceEqual(other.Holes)
+                                                                                    && Plane.Equals(other.Plane);
+
+    public override bool Equals(object? obj)
+    {
+        return ReferenceEquals(this, obj) || obj is Polygon3<TVertex, TScalar> other && Equals(other);
+    }
+
+    public override int GetHashCode()
+    {
+        return HashCode.Combine(Shell, Plane);
+    }
+
+    #endregion
+
+    #region Nearest point, contains
+    
+    public Vec3<TScalar> NearestPoint(in Vec3<TScalar> point)
+    {
+        var projectedToZero = Plane.ProjectPoint(point);
+        if (ContainsProjectedPoint(projectedToZero))
+        {
+            return projectedToZero;
+        }
+
+        return NearestPointOnEdge(point);
+    }
+
+    /// <summary>
+    /// Return true when the projected version of the point lies inside this polygon.
+    /// The given point must lie on this plane
+    /// </summary>
+    public bool ContainsProjectedPoint(in Vec3<TScalar> point)
+    {
+        // we can't use raycasts in 3D, since casting to the plane introduces floating point errors
+        // that may yield the wrong results
+        //
+        // instead, we map to the polygon UV space, where the raycast is now safe -
+        // (since in UV space, we only have one "positive" coordinate direction to cast to, so the casted
+        // point is always on the same side of the plane)
+        // with that, check if it's inside the UV polygon
+        var polygonUV = DefaultProjectToUV();
+        PlaneOriginUV<TScalar>.Projector projector = DefaultPlaneUVProjector;
+        Vec2<TScalar> pointUV = projector.ProjectToUV(point);
+        return polygonUV.ContainsPoint(pointUV);
+    }
+
+    #endregion
+
+    #region Distance Operations
+
+    /// <summary>
+    /// Get the minimum distance to another polygon, shell to shell
+    /// </summary>
+    public TScalar Distance(Polygon3<TVertex, TScalar> other)
+    {
+        var (item1, item2) = NearestPoints(other);
+        return item1.DistanceTo(item2);
+    }
+
+    #endregion
+
+    public (ImmutableArray<Polygon3<TVertex, TScalar>> negativeSide, ImmutableArray<Polygon3<TVertex, TScalar>> positiveSide) Slice(in Plane<TScalar> slicePlane, bool wantNeg, bool wantPos)
+    {
+        List<Polygon3<TVertex, TScalar>>? neg = wantNeg ? [] : null;
+        List<Polygon3<TVertex, TScalar>>? pos = wantPos ? [] : null;
+        Slice(slicePlane, neg, pos);
+
+        return (neg is null ? ImmutableArray<Polygon3<TVertex,TScalar>>.Empty :  neg.ToImmutableArray(),
+                pos is null ? ImmutableArray<Polygon3<TVertex,TScalar>>.Empty :  pos.ToImmutableArray());
+    }
+
+    /// <summary>
+    /// Triangulate and return an enumeration of <see cref="Triangle3{TVertex,T}"/> values
+    /// </summary>
+    public IEnumerable<Triangle3<TVertex, TScalar>> Triangulate()
+    {
+        var polygonUV = ProjectToUV(DefaultPlaneUV);
+        foreach (var triUV in polygonUV.Triangulate())
+        {
+            yield return new Triangle3<TVertex, TScalar>(triUV.A.Vertex, triUV.B.Vertex, triUV.C.Vertex);
+        }
+
+    }
+
+    internal static LinearRing3<TVertex, TScalar> UnprojectRing(Planar.LinearRing<UVVertex3<TVertex, TScalar>, TScalar> ringUV, Plane<TScalar> plane)
+    {
+        var builder = ImmutableArray.CreateBuilder<TVertex>(ringUV.Vertices.Length);
+        foreach (var point in ringUV.Vertices)
+        {
+            builder.Add(point.Vertex);
+        }
+
+        return new LinearRing3<TVertex, TScalar>(builder.MoveToImmutable(), plane);
+    }
+    
+    internal static Polygon3<TVertex, TScalar> UnprojectPolygon(Planar.Polygon<UVVertex3<TVertex, TScalar>, TScalar> polygonUV, Plane<TScalar> plane, object? tag)
+    {
+        var shell = UnprojectRing(polygonUV.Shell, plane);
+        var holes = polygonUV.Holes.IsEmpty
+            ? ImmutableArray<LinearRing3<TVertex, TScalar>>.Empty
+            : polygonUV.Holes.SelectToImmutableArray(h => UnprojectRing(h, plane));
+        
+        return new Polygon3<TVertex, TScalar>(shell, holes, tag);
+    }
+
+    public static Polygon3<TVertex, TScalar> FromTriangle(in Triangle3<TVertex, TScalar> tri, object? tag)
+    {
+        return new(new LinearRing3<TVertex, TScalar>(ImmutableArray.Create(tri.A, tri.B, tri.C), tri.CalculatePlane()), ImmutableArray<LinearRing3<TVertex, TScalar>>.Empty, tag);
+    }
+    
+    public static Polygon3<TVertex, TScalar> FromTriangle(in TVertex a, in TVertex b, in TVertex c, object? tag)
+    {
+        var tri = new Triangle3<TVertex, TScalar>(a, b, c);
+        return FromTriangle(tri, tag);
+    }
+
+    public bool HasVertexAt(in Vec3<TScalar> position)
+    {
+        if (Shell.HasVertexAt(position))
+        {
+            return true;
+        }
+
+        if (Holes.Length > 0)
+        {
+            foreach (var hole in Holes)
+            {
+                if (hole.HasVertexAt(position))
+                {
+                    return true;
+                }
+            }
+        }
+
+        return false;
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Numerics;
+using System.Text.Json.Serialization;
+using MELDERIA.Configurator.Geometry.Serialization;
+using MELDERIA.Configurator.Geometry.Transforms;
+
+namespace MELDERIA.Configurator.Geometry;
+
+[JsonConverter(typeof(PlaneJsonConverterFactory))]
+public readonly partial struct Plane<TScalar> : IEquatable<Plane<TScalar>>
+    where TScalar : struct, IFloatingPointIeee754<TScalar>
+{
+    public readonly Vec3<TScalar> Normal;
+    public readonly TScalar D;
+    
+    public static Plane<TScalar> FromOriginUV(in PlaneOriginUV<TScalar> p)
+    {
+        var normal = p.U.Cross(p.V);
+        return FromOriginNormal(p.Origin, normal);
+    }
+
+    public static Plane<TScalar> FromOriginNormal(in PlaneOriginUnitNormal<TScalar> p)
+    {
+        return FromOriginNormal(p.Origin, (Vec3<TScalar>)p.Normal);
+    }
+
+    public Projector CreateProjector()
+    {
+        return new(this);
+    }
+
+    public readonly partial struct Projector
+    {
+        public readonly Vec3<TScalar> n1;
+        public readonly Vec3<TScalar> n2;
+        public readonly TScalar D;
+    }
+    
+    #region Equalities
+
+    public bool Equals(Plane<TScalar> other)
+    {
+        return Normal.Equals(other.Normal) && D.Equals(other.D);
+    }
+
+    public override bool Equals(object? obj)
+    {
+        return obj is Plane<TScalar> other && Equals(other);
+    }
+
+    public override int GetHashCode()
+    {
+        return HashCode.Combine(Normal, D);
+    }
+
+    public static bool operator ==(in Plane<TScalar> left, in Plane<TScalar> right)
+    {
+        return left.Equals(right);
+    }
+
+    public static bool operator !=(in Plane<TScalar> left, in Plane<TScalar> right)
+    {
+        return !left.Equals(right);
+    }
+    
+    #endregion
+
+    public bool IsPointOnPlane(in Vec3<TScalar> point)
+    {
+        return PointSide(point) == 0;
+    }
+
+    public bool TryRayIntersectAsTime(in Ray3<TScalar> ray, out TScalar time)
+    {
+        return GeometryUtils.RayPlane(ray, this, out time);
+    }
+
+    public bool TryRayIntersectAsPoint(in Ray3<TScalar> ray, out Vec3<TScalar> intersectionPoint)
+    {
+        if (GeometryUtils.RayPlane(ray, this, out var time))
+        {
+            intersectionPoint = ray.PositionAtTime(time);
+            return true;
+        }
+
+        intersectionPoint = default;
+        return false;
+    }
+
+    public bool TryRayIntersectAsTime(in UnitRay3<TScalar> ray, out TScalar time)
+    {
+        var r = (Ray3<TScalar>)ray;
+        return GeometryUtils.RayPlane(r, this, out time);
+    }
+
+    public Plane<TScalar> FlipNormal()
+    {
+        var normal = -Normal;
+        return FromOriginNormal(Origin, normal);
+    }
+
+    public Plane<TScalar> Transform(in AffineTransform3<TScalar> transform)
+    {
+        var tuv = PlaneOriginUV<TScalar>.FromPlane(this);
+        var ruv = tuv.Transform(transform);
+        return FromOriginUV(ruv);
+    }
+
+    public Plane<TScalar> Transform(ITransform<Vec3<TScalar>, Vec3<TScalar>> transform)
+    {
+        var tuv = PlaneOriginUV<TScalar>.FromPlane(this);
+        var ruv = tuv.Transform(transform);
+        return FromOriginUV(ruv);
+    }
+}

@@ -1,0 +1,8 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.ModelAccessPolicies
+{
+    public enum ModelAccessPolicyErrors
+    {
+        InvalidName,
+        NameAlreadyExists
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.ModelFilterTags
+{
+    public enum DeleteModelFilterTagsErrors
+    {
+        CouldNotBeDeleted
+    }
+}

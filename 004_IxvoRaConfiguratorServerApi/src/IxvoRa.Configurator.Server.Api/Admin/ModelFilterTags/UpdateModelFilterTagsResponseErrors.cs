@@ -1,0 +1,8 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.ModelFilterTags
+{
+    public enum UpdateModelFilterTagsResponseErrors
+    {
+        TagAlreadyExist,
+        NameInvalid
+    }
+}

@@ -1,0 +1,8 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.Models;
+
+public enum ProcessingStates
+{
+    Ready,
+    Processing,
+    ProcessingFailed
+}

@@ -1,0 +1,6 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.RequestForQuotes;
+
+public enum DeleteRequestForQuoteCustomFieldResponseErrrors
+{
+    NotFound
+}

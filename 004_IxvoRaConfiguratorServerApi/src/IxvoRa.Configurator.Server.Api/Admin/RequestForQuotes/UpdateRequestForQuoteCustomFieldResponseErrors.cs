@@ -1,0 +1,7 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.RequestForQuotes;
+
+public enum UpdateRequestForQuoteCustomFieldResponseErrors
+{
+    AlreadyExist,
+    NotFound
+}

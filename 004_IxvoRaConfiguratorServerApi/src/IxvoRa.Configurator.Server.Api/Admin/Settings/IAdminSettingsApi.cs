@@ -1,0 +1,21 @@
+using System.Threading.Tasks;
+using BlazorRpc.Core.Types;
+using IxvoRa.Configurator.Server.Api.Common;
+
+namespace IxvoRa.Configurator.Server.Api.Admin.Settings;
+
+[BlazorRpc.Core.BlazorRpcGenerateInterop]
+public interface IAdminSettingsApi
+{
+    Task UpdateTopbarLayout(UpdateTopbarRequest request);
+
+    Task<GetTopbarLayoutResponse> GetTopbarLayout();
+
+    Task<string> UploadToImage(string uploadId);
+    
+    Task<GetEnvironmentMapsResponse> GetCustomEnvironmentMaps();
+    Task<StatusResponseVoid<UploadEnvironmentMapErrors>> UploadEnvironmentMap(UploadEnvironmentMapRequest request);
+    Task<ConfirmDeleteInfoResponse> ConfirmDeleteEnvironmentMap(int environmentMapId);
+    Task DeleteEnvironmentMap(int environmentMapId);
+    Task<StatusResponseVoid<UploadEnvironmentMapErrors>> UpdateEnvironmentMap(UpdateEnvironmentMapRequest request);
+}

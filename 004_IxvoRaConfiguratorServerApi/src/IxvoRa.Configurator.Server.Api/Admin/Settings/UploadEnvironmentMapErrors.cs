@@ -1,0 +1,7 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.Settings;
+
+public enum UploadEnvironmentMapErrors
+{
+    Name_Invalid,
+    Name_InUse
+}

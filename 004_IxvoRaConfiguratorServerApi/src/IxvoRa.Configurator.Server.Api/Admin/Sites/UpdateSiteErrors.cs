@@ -1,0 +1,7 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.Sites;
+
+public enum UpdateSiteErrors
+{
+    NameAlreadyInUse,
+    NameInvalid,
+}

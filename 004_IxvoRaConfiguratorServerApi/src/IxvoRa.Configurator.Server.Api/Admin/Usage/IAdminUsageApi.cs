@@ -1,0 +1,24 @@
+using System.Threading.Tasks;
+using BlazorRpc.Core.Types;
+
+namespace IxvoRa.Configurator.Server.Api.Admin.Usage;
+
+[BlazorRpc.Core.BlazorRpcGenerateInterop]
+public interface IAdminUsageApi
+{
+    Task<GetModelViewLogsResponse> GetModelViewLogs(GetModelViewLogsRequest request);
+
+    Task<GetModelViewLogsByAllUsersResponse> GetModelViewLogsByAllUsers(GetModelViewLogsByAllUsersRequest request);
+        
+    Task<GetModelViewLogsByUserResponse> GetModelViewLogsByUser(GetModelViewLogsByUserRequest request);
+        
+    Task<GetModelViewLogsByUserByModelResponse> GetModelViewLogsByUserByModel(GetModelViewLogsByUserByModelRequest request);
+        
+    Task<GetModelViewLogsByAllModelsResponse> GetModelViewLogsByAllModels(GetModelViewLogsByAllModelsRequest request);
+        
+    Task<GetModelViewLogsByModelResponse> GetModelViewLogsByModel(GetModelViewLogsByModelRequest request);
+
+    Task<StorageUsageResponse> GetStorageUsage();
+
+    Task<ForgeUsageResponse> GetForgeUsage();
+}

@@ -1,0 +1,8 @@
+namespace IxvoRa.Configurator.Server.Api.Admin.Users
+{
+    public enum EMailErrors
+    {
+        Invalid,
+        AlreadyInUse
+    }
+}

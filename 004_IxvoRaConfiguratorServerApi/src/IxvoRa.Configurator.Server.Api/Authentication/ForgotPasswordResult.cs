@@ -1,0 +1,9 @@
+namespace IxvoRa.Configurator.Server.Api.Authentication
+{
+    public enum ForgotPasswordResult
+    {
+        CouldNotFindUser,
+        TokenAlreadyExists,
+        TokenCreated
+    }
+}

@@ -1,0 +1,9 @@
+namespace IxvoRa.Configurator.Server.Api.Authentication
+{
+    public enum ResetPasswordResult
+    {
+        TokenNotFoundOrInvalid,
+        TokenExpired,
+        ResetSuccessful
+    }
+}

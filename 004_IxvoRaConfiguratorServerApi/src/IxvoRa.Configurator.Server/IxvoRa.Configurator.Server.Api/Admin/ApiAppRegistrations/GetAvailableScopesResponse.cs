@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace IxvoRa.Configurator.Server.Api.Admin.ApiAppRegistrations
+{
+    public class GetAvailableScopesResponse
+    {
+        public List<string> Scopes { get; set; } = new List<string>();
+    }
+}

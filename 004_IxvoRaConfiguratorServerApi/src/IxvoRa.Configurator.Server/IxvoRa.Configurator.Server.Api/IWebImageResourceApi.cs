@@ -1,0 +1,7 @@
+namespace IxvoRa.Configurator.Server.Api
+{
+    public interface IWebImageResourceApi
+    {
+        string GetImageUrl(string imageId);
+    }
+}

@@ -1,0 +1,55 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+
+namespace MELDERIA.Configurator.Common.Blazor;
+
+public class Layer : ComponentBase
+{
+	[Parameter] public string? Class { get; set; }
+	[Parameter] public string? Style { get; set; }
+	[Parameter] public RenderFragment? ChildContent { get; set; }
+	[Parameter] public bool PointerEventsNone { get; set; }
+	[Parameter] public int? ZIndex { get; set; }
+
+	protected override void BuildRenderTree(RenderTreeBuilder builder)
+	{
+		builder.OpenElement(0, "div");
+		builder.AddAttribute(1, "style", GenerateStyle());
+		builder.AddAttribute(2, "class", Class);
+		builder.AddContent(3, ChildContent);
+		builder.CloseElement();
+	}
+
+	private string GenerateStyle()
+	{
+		Dictionary<string, string> immutableDictionary = new()
+		{
+			{"position", "absolute"},
+			{"left", "0px"},
+			{"top", "0px"},
+			{"width", "100%"},
+			{"height", "100%"},
+			{"overflow", "hidden"}
+		};
+
+		if (PointerEventsNone)
+		{
+			immutableDictionary["pointer-events"] = "none";
+		}
+
+		if (ZIndex != null)
+		{
+			immutableDictionary["z-index"] = ZIndex.Value.ToString();
+		}
+
+		if (!string.IsNullOrWhiteSpace(Style))
+		{
+			foreach (KeyValuePair<string, string> pair in CssUtils.ParseStyles(Style))
+			{
+				immutableDictionary[pair.Key] = pair.Value;
+			}
+		}
+
+		return CssUtils.FormatStyles(immutableDictionary);
+	}
+}
