@@ -87,7 +87,7 @@ public class Program
         builder.Services.AddSingleton<IWebImageResourceApi>(_ => new WebImageResourceApi(ApiBaseAddress + "WebImageResource/"));
 
         builder.Services.AddSingleton<IDisplayFilesService, DisplayFilesService>();
-        builder.Services.AddSingleton<IExceptionHandlerService, ExceptionHandlerService>();
+        builder.Services.AddScoped<IExceptionHandlerService, ExceptionHandlerService>();
         builder.Services.AddSingleton<ILocalStorageService, LocalStorageService>();
 
         builder.Services.AddTransient<IWorkingTaskHandler, WorkingTaskHandler>();

@@ -112,7 +112,7 @@ namespace IxvoRa.Configurator.Client.Services
                 var cached = localStorageService.GetItem("language");
                 if (!string.IsNullOrEmpty(cached))
                 {
-                    languageCode = cached;
+                    languageCode = TryMatchSupportedLanguageCode(cached);
                 }
             }
 

@@ -56,10 +56,10 @@ public class ActionLink : ComponentBase
 
     protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
     {
-        if (ToolTipText is not null)
+        if ((ToolTip ?? ToolTipText) is not null)
         {
             __builder.OpenComponent<MudTooltip>(0);
-            __builder.AddComponentParameter(1, "Text", ToolTip ?? Text);
+            __builder.AddComponentParameter(1, "Text", ToolTip ?? ToolTipText);
             __builder.AddAttribute(2, "ChildContent", (RenderFragment)(__builder2 =>
             {
                 __builder2.AddContent(3, RenderAnchorTag());

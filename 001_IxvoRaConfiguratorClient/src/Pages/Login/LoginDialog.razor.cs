@@ -138,8 +138,8 @@ public class LoginDialog : ComponentBase
         builder.AddAttribute(53, "UserAttributes", CypressUtils.AddId("login-stay-signed-in"));
         builder.AddAttribute(54, "Label", "Stay logged in");
         builder.AddAttribute(55, "Dense", true);
-        builder.AddAttribute(56, "Checked", staySignedIn);
-        builder.AddAttribute(57, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => { staySignedIn = value; }));
+        builder.AddAttribute(56, "Value", staySignedIn);
+        builder.AddAttribute(57, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => { staySignedIn = value; }));
         builder.CloseComponent();
     }
 
@@ -219,13 +219,13 @@ public class LoginDialog : ComponentBase
             Position = DialogPosition.Center,
             FullWidth = false,
             MaxWidth = MaxWidth.Small,
-            DisableBackdropClick = true,
+            BackdropClick = false,
             NoHeader = true
         };
 
         var dlgResult = await dialogService.Show<LoginDialog>(null, dialogParameters, dialogOptions).Result;
 
-        if (dlgResult!.Cancelled)
+        if (dlgResult!.Canceled)
             return false;
 
         return (Boolean)dlgResult.Data!;
@@ -271,13 +271,13 @@ public class LoginDialog : ComponentBase
         var result = await AuthenticationApi.RequestResetPassword(forgottenPasswordEmail!);
         switch (result)
         {
-            case ForgotPasswordResult.InvalidEmail:
+            case ForgotPasswordResult.CouldNotFindUser:
                 Snackbar.Add("Unable to find a user with the given e-mail"!, Severity.Warning);
                 break;
-            case ForgotPasswordResult.PendingToken:
+            case ForgotPasswordResult.TokenAlreadyExists:
                 Snackbar.Add("A token has already been sent, to get a new one please wait 5 min"!, Severity.Info);
                 break;
-            case ForgotPasswordResult.Success:
+            case ForgotPasswordResult.TokenCreated:
                 Snackbar.Add("A message has been sent to reset your password"!, Severity.Success);
                 break;
             default:

@@ -46,15 +46,15 @@ namespace IxvoRa.Configurator.Client.Pages.Login
 
             switch(resetPasswordResult)
             {
-                case ResetPasswordResult.Unauthorized:
+                case ResetPasswordResult.TokenNotFoundOrInvalid:
                     Snackbar.Add("Failed to change password. Reset token was either invalid or missing", MudBlazor.Severity.Warning);
                     break;
 
-                case ResetPasswordResult.Expired:
+                case ResetPasswordResult.TokenExpired:
                     Snackbar.Add("Failed to change password. Reset token has expired", MudBlazor.Severity.Warning);
                     break;
 
-                case ResetPasswordResult.Success:
+                case ResetPasswordResult.ResetSuccessful:
                     Snackbar.Add("Successfully changed password", MudBlazor.Severity.Success);
                     NavigationManager.NavigateTo("/login");
                     break;

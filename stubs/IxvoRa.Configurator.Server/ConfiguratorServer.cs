@@ -1,0 +1,110 @@
+// Stand-in server: hosting of the client and the RPC endpoint `POST /api/rpc/{ApiName}`, which hands the body to the
+// first commit's `XxxApiInvoker<TContext>` with this server's in-memory implementation of `IXxxApi<TContext>`.
+using System.Reflection;
+using BlazorRpc.Core;
+using IxvoRa.Configurator.Server.Api;
+using IxvoRa.Configurator.Server.Api.Authentication;
+using IxvoRa.Configurator.Server.Api.Configurator;
+using IxvoRa.Configurator.Server.Apis;
+
+namespace IxvoRa.Configurator.Server;
+
+public static class ConfiguratorServer
+{
+    public static void AddServices(IServiceCollection services, string seedPath)
+    {
+        services.AddSingleton(_ => Store.Load(seedPath));
+        services.AddSingleton<RpcEndpoint>();
+        services.AddSingleton<AuthenticationApi>();
+        services.AddSingleton<ConfiguratorApi>();
+    }
+
+    public static void Map(WebApplication app)
+    {
+        app.UseBlazorFrameworkFiles();
+        app.UseStaticFiles();
+        app.MapPost("/api/rpc/{apiName}", (string apiName, HttpContext http, RpcEndpoint rpc) => rpc.Handle(apiName, http));
+        app.MapFallbackToFile("index.html");
+    }
+}
+
+/// <summary>Who may call an API: anyone (log-in), a logged-in user, or an administrator.</summary>
+public enum Access { Anyone, User, Admin }
+
+public class RpcEndpoint
+{
+    private readonly Store store;
+    private readonly Dictionary<string, Func<BinaryReader, BinaryWriter, Func<BinaryReader, RequestContext>, Task>> handlers = [];
+
+    public RpcEndpoint(Store store, IServiceProvider services)
+    {
+        this.store = store;
+        Add("Authentication", new AuthenticationApiInvoker<RequestContext>(), services.GetRequiredService<AuthenticationApi>(), Access.Anyone);
+        Add("Configurator", new ConfiguratorApiInvoker<RequestContext>(), services.GetRequiredService<ConfiguratorApi>(), Access.User);
+    }
+
+    private void Add<TApi>(string apiName, IBlazorRpcInvoker<TApi, RequestContext> invoker, TApi api, Access access) where TApi : class
+    {
+        var target = AccessGuard<TApi>.Create(api, store, access);
+        handlers[apiName] = (r, w, contextFactory) => invoker.Invoke(target, contextFactory, r, w, null);
+    }
+
+    public async Task Handle(string apiName, HttpContext http)
+    {
+        if (!handlers.TryGetValue(apiName, out var handler))
+        {
+            http.Response.StatusCode = StatusCodes.Status404NotFound;
+            return;
+        }
+
+        var authorization = http.Request.Headers.Authorization.ToString();
+        var user = authorization.StartsWith("Bearer ") ? store.UserOfToken(authorization["Bearer ".Length..]) : null;
+
+        var request = new MemoryStream();
+        await http.Request.Body.CopyToAsync(request);
+        request.Position = 0;
+        var response = new MemoryStream();
+        using (var r = new BinaryReader(request))
+        using (var w = new BinaryWriter(response, System.Text.Encoding.UTF8, leaveOpen: true))
+            await handler(r, w, cr => new RequestContext(cr.ReadString(), cr.ReadDouble(), user));
+
+        http.Response.ContentType = "application/octet-stream";
+        response.Position = 0;
+        await response.CopyToAsync(http.Response.Body);
+    }
+}
+
+/// <summary>
+/// Refuses a call with <see cref="RpcUnauthorizedException"/> when it needs a user and has none, or an
+/// administrator and has another user.
+/// </summary>
+public class AccessGuard<TApi> : DispatchProxy where TApi : class
+{
+    private TApi api = default!;
+    private Store store = default!;
+    private Access access;
+
+    public static TApi Create(TApi api, Store store, Access access)
+    {
+        var proxy = Create<TApi, AccessGuard<TApi>>();
+        var guard = (AccessGuard<TApi>)(object)proxy;
+        (guard.api, guard.store, guard.access) = (api, store, access);
+        return proxy;
+    }
+
+    protected override object? Invoke(MethodInfo? method, object?[]? args)
+    {
+        var user = (args![0] as RequestContext)?.User;
+        if (access != Access.Anyone && (user == null || access == Access.Admin && !store.IsAdmin(user)))
+            throw new RpcUnauthorizedException();
+        try
+        {
+            return method!.Invoke(api, args);
+        }
+        catch (TargetInvocationException ex) when (ex.InnerException != null)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(ex.InnerException);
+            throw;
+        }
+    }
+}
