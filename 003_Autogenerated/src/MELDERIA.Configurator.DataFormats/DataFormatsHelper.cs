@@ -21,16 +21,16 @@ public static class DataFormatsHelper
         var schemaValue = schemaElement.GetString() ?? "";
         return schemaValue switch
         {
-            "https://melderia.dk/configurator/forms/sketch/composition/1.0.0" => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchComposition_1_0_0>(doc),
-            "https://melderia.dk/configurator/forms/configuration-values/1.0.0" => JsonSerializer.Deserialize<ConfigurationValues_1_0_0>(doc),
-            "https://melderia.dk/configurator/forms/configurator-form/1.0.0" => JsonSerializer.Deserialize<ConfiguratorForm_1_0_0>(doc),
-            "https://melderia.dk/configurator/forms/inventor-form/1.0.0" => JsonSerializer.Deserialize<InventorForm_1_0_0>(doc),
-            "https://melderia.dk/configurator/forms/inventor-form-imagecollection/1.0.0" => JsonSerializer.Deserialize<InventorFormImageCollection_1_0_0>(doc),
-            "https://melderia.dk/configurator/forms/sketch/model/1.0.0" => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchModel_1_0_0>(doc),
-            "https://melderia.dk/configurator/forms/sketch/mesh-geometry/1.0.0" => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMeshGeometry_1_0_0>(doc),
-            "https://melderia.dk/configurator/forms/sketch/mesh/1.0.0" => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMesh_1_0_0>(doc),
-            "https://melderia.dk/configurator/forms/sketch/material/1.0.0" => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMaterial_1_0_0>(doc),
-            "https://melderia.dk/configurator/config/models/viewer-settings/1.0.0" => JsonSerializer.Deserialize<ViewerSettings_1_0_0>(doc),
+            MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchComposition_1_0_0.SchemaUri => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchComposition_1_0_0>(doc),
+            ConfigurationValues_1_0_0.SchemaUri => JsonSerializer.Deserialize<ConfigurationValues_1_0_0>(doc),
+            ConfiguratorForm_1_0_0.SchemaUri => JsonSerializer.Deserialize<ConfiguratorForm_1_0_0>(doc),
+            InventorForm_1_0_0.SchemaUri => JsonSerializer.Deserialize<InventorForm_1_0_0>(doc),
+            InventorFormImageCollection_1_0_0.SchemaUri => JsonSerializer.Deserialize<InventorFormImageCollection_1_0_0>(doc),
+            MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchModel_1_0_0.SchemaUri => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchModel_1_0_0>(doc),
+            MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMeshGeometry_1_0_0.SchemaUri => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMeshGeometry_1_0_0>(doc),
+            MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMesh_1_0_0.SchemaUri => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMesh_1_0_0>(doc),
+            MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMaterial_1_0_0.SchemaUri => JsonSerializer.Deserialize<MELDERIA.Configurator.DataFormats.Forms.Sketch.SketchMaterial_1_0_0>(doc),
+            ViewerSettings_1_0_0.SchemaUri => JsonSerializer.Deserialize<ViewerSettings_1_0_0>(doc),
             _ => throw new Exception("Unknown schema uri: " + schemaValue),
         };
     }
