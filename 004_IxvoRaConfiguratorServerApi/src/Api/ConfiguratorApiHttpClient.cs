@@ -37,7 +37,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)1);
+                w.Write(1);
                 headerWriter?.Invoke(w);
                 if (site == null)
                     w.Write(false);
@@ -60,7 +60,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)2);
+                w.Write(2);
                 headerWriter?.Invoke(w);
                 w.Write(siteId);
             }
@@ -77,7 +77,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)3);
+                w.Write(3);
                 headerWriter?.Invoke(w);
                 w.Write(configurationId);
             }
@@ -94,7 +94,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)4);
+                w.Write(4);
                 headerWriter?.Invoke(w);
                 w.Write(configurationId);
             }
@@ -113,8 +113,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 {
                     var w = beginRequest.RequestWriter;
-                    w.Write((ushort)5);
-                    w.Write((byte)0);
+                    w.Write(5);
+                    w.Write(0);
                     headerWriter?.Invoke(w);
                     w.Write(arg0);
                 }
@@ -128,8 +128,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 using var pollRequest = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
                 var w = pollRequest.RequestWriter;
-                w.Write((ushort)5);
-                w.Write((byte)1);
+                w.Write(5);
+                w.Write(1);
                 w.Write(handle);
                 using var r = await pollRequest.Post();
 
@@ -156,8 +156,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 {
                     var w = beginRequest.RequestWriter;
-                    w.Write((ushort)6);
-                    w.Write((byte)0);
+                    w.Write(6);
+                    w.Write(0);
                     headerWriter?.Invoke(w);
                     w.Write(arg0);
                     w.Write(System.Text.Json.JsonSerializer.Serialize(arg1));
@@ -172,8 +172,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 using var pollRequest = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
                 var w = pollRequest.RequestWriter;
-                w.Write((ushort)6);
-                w.Write((byte)1);
+                w.Write(6);
+                w.Write(1);
                 w.Write(handle);
                 using var r = await pollRequest.Post();
 
@@ -198,7 +198,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)7);
+                w.Write(7);
                 headerWriter?.Invoke(w);
                 w.Write(versionId);
                 if (configuratorFormState == null)
@@ -238,8 +238,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 {
                     var w = beginRequest.RequestWriter;
-                    w.Write((ushort)8);
-                    w.Write((byte)0);
+                    w.Write(8);
+                    w.Write(0);
                     headerWriter?.Invoke(w);
                     w.Write(arg0);
                     if (arg1 == null)
@@ -261,8 +261,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 using var pollRequest = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
                 var w = pollRequest.RequestWriter;
-                w.Write((ushort)8);
-                w.Write((byte)1);
+                w.Write(8);
+                w.Write(1);
                 w.Write(handle);
                 using var r = await pollRequest.Post();
 
@@ -289,8 +289,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 {
                     var w = beginRequest.RequestWriter;
-                    w.Write((ushort)9);
-                    w.Write((byte)0);
+                    w.Write(9);
+                    w.Write(0);
                     headerWriter?.Invoke(w);
                     w.Write(arg0);
                     if (arg1 == null)
@@ -312,8 +312,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 using var pollRequest = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
                 var w = pollRequest.RequestWriter;
-                w.Write((ushort)9);
-                w.Write((byte)1);
+                w.Write(9);
+                w.Write(1);
                 w.Write(handle);
                 using var r = await pollRequest.Post();
 
@@ -340,8 +340,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 {
                     var w = beginRequest.RequestWriter;
-                    w.Write((ushort)10);
-                    w.Write((byte)0);
+                    w.Write(10);
+                    w.Write(0);
                     headerWriter?.Invoke(w);
                     w.Write(arg0);
                 }
@@ -355,8 +355,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 using var pollRequest = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
                 var w = pollRequest.RequestWriter;
-                w.Write((ushort)10);
-                w.Write((byte)1);
+                w.Write(10);
+                w.Write(1);
                 w.Write(handle);
                 using var r = await pollRequest.Post();
 
@@ -383,8 +383,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 {
                     var w = beginRequest.RequestWriter;
-                    w.Write((ushort)11);
-                    w.Write((byte)0);
+                    w.Write(11);
+                    w.Write(0);
                     headerWriter?.Invoke(w);
                     w.Write(System.Text.Json.JsonSerializer.Serialize(arg0));
                 }
@@ -398,8 +398,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 using var pollRequest = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
                 var w = pollRequest.RequestWriter;
-                w.Write((ushort)11);
-                w.Write((byte)1);
+                w.Write(11);
+                w.Write(1);
                 w.Write(handle);
                 using var r = await pollRequest.Post();
 
@@ -426,8 +426,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 {
                     var w = beginRequest.RequestWriter;
-                    w.Write((ushort)12);
-                    w.Write((byte)0);
+                    w.Write(12);
+                    w.Write(0);
                     headerWriter?.Invoke(w);
                     w.Write(arg0);
                 }
@@ -441,8 +441,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 using var pollRequest = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
                 var w = pollRequest.RequestWriter;
-                w.Write((ushort)12);
-                w.Write((byte)1);
+                w.Write(12);
+                w.Write(1);
                 w.Write(handle);
                 using var r = await pollRequest.Post();
 
@@ -467,7 +467,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)13);
+                w.Write(13);
                 headerWriter?.Invoke(w);
                 w.Write(modelId);
             }
@@ -486,8 +486,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 {
                     var w = beginRequest.RequestWriter;
-                    w.Write((ushort)14);
-                    w.Write((byte)0);
+                    w.Write(14);
+                    w.Write(0);
                     headerWriter?.Invoke(w);
                     w.Write(arg0);
                     w.Write(arg1);
@@ -502,8 +502,8 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             {
                 using var pollRequest = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
                 var w = pollRequest.RequestWriter;
-                w.Write((ushort)14);
-                w.Write((byte)1);
+                w.Write(14);
+                w.Write(1);
                 w.Write(handle);
                 using var r = await pollRequest.Post();
 
@@ -528,7 +528,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)15);
+                w.Write(15);
                 headerWriter?.Invoke(w);
                 w.Write(configurationId);
             }
@@ -545,7 +545,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)16);
+                w.Write(16);
                 headerWriter?.Invoke(w);
                 w.Write(versionId);
             }
@@ -562,7 +562,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)17);
+                w.Write(17);
                 headerWriter?.Invoke(w);
             }
 
@@ -578,7 +578,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)18);
+                w.Write(18);
                 headerWriter?.Invoke(w);
                 if (site == null)
                     w.Write(false);
@@ -601,7 +601,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)19);
+                w.Write(19);
                 headerWriter?.Invoke(w);
                 w.Write(modelId);
                 w.Write(System.Text.Json.JsonSerializer.Serialize(versionId));
@@ -620,7 +620,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)20);
+                w.Write(20);
                 headerWriter?.Invoke(w);
             }
 
@@ -636,7 +636,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)21);
+                w.Write(21);
                 headerWriter?.Invoke(w);
             }
 
@@ -652,7 +652,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)22);
+                w.Write(22);
                 headerWriter?.Invoke(w);
                 w.Write(parentFolderId);
                 if (name == null)
@@ -684,7 +684,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)23);
+                w.Write(23);
                 headerWriter?.Invoke(w);
                 w.Write(parentFolderId);
                 if (name == null)
@@ -708,7 +708,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)24);
+                w.Write(24);
                 headerWriter?.Invoke(w);
                 w.Write(nodeId);
                 if (newName == null)
@@ -731,7 +731,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)25);
+                w.Write(25);
                 headerWriter?.Invoke(w);
                 w.Write(System.Text.Json.JsonSerializer.Serialize(nodesToDelete));
             }
@@ -747,7 +747,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)26);
+                w.Write(26);
                 headerWriter?.Invoke(w);
                 w.Write(itemNodeNodeId);
                 if (rvName == null)
@@ -777,7 +777,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)27);
+                w.Write(27);
                 headerWriter?.Invoke(w);
                 w.Write(configurationId);
             }
@@ -794,7 +794,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)28);
+                w.Write(28);
                 headerWriter?.Invoke(w);
                 w.Write(targetFolderId);
                 w.Write(System.Text.Json.JsonSerializer.Serialize(nodesToMove));
@@ -811,7 +811,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)29);
+                w.Write(29);
                 headerWriter?.Invoke(w);
                 w.Write(configurationId);
             }
@@ -828,7 +828,7 @@ namespace IxvoRa.Configurator.Server.Api.Configurator
             using var __req = new BlazorRpc.Core.BlazorRpcHttpRequest(httpClient, requestUri);
             {
                 var w = __req.RequestWriter;
-                w.Write((ushort)30);
+                w.Write(30);
                 headerWriter?.Invoke(w);
                 w.Write(configurationId);
             }

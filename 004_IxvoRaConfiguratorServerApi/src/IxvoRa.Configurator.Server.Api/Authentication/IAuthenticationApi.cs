@@ -20,3 +20,20 @@ public interface IAuthenticationApi
 
     Task<string[]> GetAllowedEmbeddingDomains();
 }
+
+public interface IAuthenticationApi<in TContext>
+{
+    Task<LoginResponse> TryCredentialsLogin(TContext context, string usernameOrEMail, string password);
+
+    Task<LoginResponse> TryStoredTokenLogin(TContext context, string accessToken);
+    Task<LoginResponse> TryUrlTokenLogin(TContext context, string loginToken);
+    Task<LoginResponse> TryAnonymousLogin(TContext context, string site);
+
+    Task LogOut(TContext context, string accessToken);
+    Task KeepAlive(TContext context, string accessToken);
+
+    Task<ForgotPasswordResult> RequestResetPassword(TContext context, string email);
+    Task<ResetPasswordResult> ResetPasswordByToken(TContext context, string newPassword, string resetToken);
+
+    Task<string[]> GetAllowedEmbeddingDomains(TContext context);
+}

@@ -23,3 +23,22 @@ public interface IAdminModelAccessPoliciesApi
 
     Task<ConfirmDeleteInfoResponse> GetConfirmDeleteInfoForModelAccessPolicies(int[] ids);
 }
+
+public interface IAdminModelAccessPoliciesApi<in TContext>
+{
+    Task<GetModelAccessPoliciesResponse> GetModelAccessPolicies(TContext context);
+    
+    Task<ModelAccessPolicyData> GetModelAccessPolicy(TContext context, int id);
+
+    Task<ModelAccessPolicyDialogDataResponse> GetModelAccessPolicyDialogData(TContext context);
+    
+    Task<StatusResponse<int, ModelAccessPolicyErrors>> CreateModelAccessPolicy(TContext context, ModelAccessPolicyData data);
+    
+    Task<StatusResponseVoid<ModelAccessPolicyErrors>> UpdateModelAccessPolicy(TContext context, int modelAccessPolicyId, ModelAccessPolicyData data);
+
+    Task<bool> CheckModelAccessPoliciesInUse(TContext context, int[] ids);
+    
+    Task DeleteModelAccessPolicies(TContext context, int[] ids);
+
+    Task<ConfirmDeleteInfoResponse> GetConfirmDeleteInfoForModelAccessPolicies(TContext context, int[] ids);
+}

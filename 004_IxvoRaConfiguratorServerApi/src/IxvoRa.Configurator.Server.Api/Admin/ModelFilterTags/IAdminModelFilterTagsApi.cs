@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using BlazorRpc.Core.Types;
 using IxvoRa.Configurator.Server.Api.Common;
-using IxvoRa.Configurator.Server.Api.Common.Helpers;
 
 namespace IxvoRa.Configurator.Server.Api.Admin.ModelFilterTags;
 
@@ -17,4 +16,17 @@ public interface IAdminModelFilterTagsApi
     Task<ConfirmDeleteInfoResponse> GetConfirmDeleteInfoForModelFilterTags(int[] ids);
 
     Task DeleteModelFilterTags(int[] ids);
+}
+
+public interface IAdminModelFilterTagsApi<in TContext>
+{
+    Task<GetTagsResponse> GetModelFilterTags(TContext context);
+    
+    Task<StatusResponseVoid<UpdateModelFilterTagsResponseErrors>> UpdateOrCreateModelFilterTag(TContext context, UpdateModelFilterTagsRequest request);
+    
+    Task<GetTagResponse> GetModelFilterTag(TContext context, int id);
+    
+    Task<ConfirmDeleteInfoResponse> GetConfirmDeleteInfoForModelFilterTags(TContext context, int[] ids);
+
+    Task DeleteModelFilterTags(TContext context, int[] ids);
 }

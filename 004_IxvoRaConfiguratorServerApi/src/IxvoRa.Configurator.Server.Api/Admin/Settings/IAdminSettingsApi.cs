@@ -19,3 +19,18 @@ public interface IAdminSettingsApi
     Task DeleteEnvironmentMap(int environmentMapId);
     Task<StatusResponseVoid<UploadEnvironmentMapErrors>> UpdateEnvironmentMap(UpdateEnvironmentMapRequest request);
 }
+
+public interface IAdminSettingsApi<in TContext>
+{
+    Task UpdateTopbarLayout(TContext context, UpdateTopbarRequest request);
+
+    Task<GetTopbarLayoutResponse> GetTopbarLayout(TContext context);
+
+    Task<string> UploadToImage(TContext context, string uploadId);
+    
+    Task<GetEnvironmentMapsResponse> GetCustomEnvironmentMaps(TContext context);
+    Task<StatusResponseVoid<UploadEnvironmentMapErrors>> UploadEnvironmentMap(TContext context, UploadEnvironmentMapRequest request);
+    Task<ConfirmDeleteInfoResponse> ConfirmDeleteEnvironmentMap(TContext context, int environmentMapId);
+    Task DeleteEnvironmentMap(TContext context, int environmentMapId);
+    Task<StatusResponseVoid<UploadEnvironmentMapErrors>> UpdateEnvironmentMap(TContext context, UpdateEnvironmentMapRequest request);
+}

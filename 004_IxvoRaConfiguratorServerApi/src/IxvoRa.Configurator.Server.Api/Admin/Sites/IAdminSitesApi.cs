@@ -19,3 +19,18 @@ public interface IAdminSitesApi
     
     Task DeleteSites(int[] sites);
 }
+
+public interface IAdminSitesApi<in TContext>
+{
+    Task<GetSitesResponse> GetSites(TContext context);
+
+    Task<GetSiteResponse> GetSite(TContext context, int siteId);
+
+    Task<StatusResponseVoid<UpdateSiteErrors>> CreateSite(TContext context, UpdateSiteRequest request);
+    
+    Task<StatusResponseVoid<UpdateSiteErrors>> UpdateSite(TContext context, UpdateSiteRequest request, int siteId);
+    
+    Task<ConfirmDeleteInfoResponse> GetConfirmDeleteInfoForSites(TContext context, int[] sites);
+    
+    Task DeleteSites(TContext context, int[] sites);
+}

@@ -22,3 +22,22 @@ public interface IAdminUsageApi
 
     Task<ForgeUsageResponse> GetForgeUsage();
 }
+
+public interface IAdminUsageApi<in TContext>
+{
+    Task<GetModelViewLogsResponse> GetModelViewLogs(TContext context, GetModelViewLogsRequest request);
+
+    Task<GetModelViewLogsByAllUsersResponse> GetModelViewLogsByAllUsers(TContext context, GetModelViewLogsByAllUsersRequest request);
+        
+    Task<GetModelViewLogsByUserResponse> GetModelViewLogsByUser(TContext context, GetModelViewLogsByUserRequest request);
+        
+    Task<GetModelViewLogsByUserByModelResponse> GetModelViewLogsByUserByModel(TContext context, GetModelViewLogsByUserByModelRequest request);
+        
+    Task<GetModelViewLogsByAllModelsResponse> GetModelViewLogsByAllModels(TContext context, GetModelViewLogsByAllModelsRequest request);
+        
+    Task<GetModelViewLogsByModelResponse> GetModelViewLogsByModel(TContext context, GetModelViewLogsByModelRequest request);
+
+    Task<StorageUsageResponse> GetStorageUsage(TContext context);
+
+    Task<ForgeUsageResponse> GetForgeUsage(TContext context);
+}

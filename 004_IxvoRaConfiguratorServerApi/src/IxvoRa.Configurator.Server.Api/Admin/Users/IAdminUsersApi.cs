@@ -22,3 +22,20 @@ public interface IAdminUsersApi
 
     Task<SetUsersActiveResponse> SetUsersActive(int[] userIds, bool active);
 }
+
+public interface IAdminUsersApi<in TContext>
+{
+    Task<GetUserResponse> GetUser(TContext context, int userId);
+
+    Task<List<GetUserResponse>> GetUsers(TContext context, bool includeInactive = false);
+
+    Task<StatusResponse<CreateUserResponse, SaveUserErrors>> CreateUser(TContext context, SaveUserRequest request);
+
+    Task<ResetUserPasswordResponse> ResetUserPassword(TContext context, ResetUserPasswordRequest request);
+
+    Task<EditUserBeginResponse> EditUserBegin(TContext context, int userId);
+
+    Task<StatusResponseVoid<SaveUserErrors>> EditUserSave(TContext context, int userId, SaveUserRequest request);
+
+    Task<SetUsersActiveResponse> SetUsersActive(TContext context, int[] userIds, bool active);
+}

@@ -165,12 +165,12 @@ public class AuthenticationApiInvoker<TContext> : IBlazorRpcInvoker<IAuthenticat
 			case 8:
 				{
 					TContext __ctx = contextFactory(r);
-					string? resetToken = r.ReadBoolean() ? r.ReadString() : default;
 					string? newPassword = r.ReadBoolean() ? r.ReadString() : default;
-					var __loggerCall = logger?.BeginCall("ResetPasswordByToken", new object?[] { __ctx, resetToken, "***" });
+					string? resetToken = r.ReadBoolean() ? r.ReadString() : default;
+					var __loggerCall = logger?.BeginCall("ResetPasswordByToken", new object?[] { __ctx, "***", resetToken });
 					try
 					{
-						var __result = await target.ResetPasswordByToken(__ctx, resetToken, newPassword );
+						var __result = await target.ResetPasswordByToken(__ctx, newPassword, resetToken );
 						__loggerCall?.OnSuccess(__result);
 						w.Write(true);
 						w.Write(JsonSerializer.Serialize(__result));

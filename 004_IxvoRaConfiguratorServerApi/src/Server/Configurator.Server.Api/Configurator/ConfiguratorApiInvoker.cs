@@ -1,10 +1,6 @@
 using BlazorRpc.Core;
 using IxvoRa.Configurator.Server.Api.Common;
-using IxvoRa.Configurator.Server.Api.Configurator.ConfigBookmarks;
-using IxvoRa.Configurator.Server.Api.Configurator.DownloadFileTypes;
-using IxvoRa.Configurator.Server.Api.Configurator.ExportFileTypes;
 using IxvoRa.Configurator.Server.Api.Configurator.Form;
-using IxvoRa.Configurator.Server.Api.Configurator.ModelVersions;
 using System.Text.Json;
 
 namespace IxvoRa.Configurator.Server.Api.Configurator;

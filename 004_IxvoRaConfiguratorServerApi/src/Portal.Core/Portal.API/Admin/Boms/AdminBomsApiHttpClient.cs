@@ -8,7 +8,6 @@ using System.IO;
 using System.Text.Json.Serialization;
 using System.Runtime.CompilerServices;
 using IxvoRa.Configurator.Server.Api;
-using static IxvoRa.Configurator.Server.Api.IAdminBomsApi;
 using IxvoRa.Configurator.Server.Api.Common;
 using System.Security.Claims;
 
