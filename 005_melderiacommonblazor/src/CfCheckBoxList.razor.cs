@@ -57,8 +57,8 @@ public class CfCheckBoxList<TKey> : ComponentBase
             builder.OpenComponent<MudCheckBox<bool>>(0);
             builder.AddComponentParameter(1, "Dense", Dense);
             builder.AddComponentParameter(2, "Disabled", Disabled);
-            builder.AddComponentParameter(3, "Checked", cb.Checked);
-            builder.AddComponentParameter(4, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => { cb.Checked = value; }));
+            builder.AddComponentParameter(3, "Value", cb.Checked);
+            builder.AddComponentParameter(4, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => { cb.Checked = value; }));
             builder.AddComponentParameter(5, "ChildContent", (RenderFragment)(content => content.AddContent(6, cb.Title)));
             builder.CloseComponent();
         }

@@ -22,8 +22,8 @@ public class CfCheckBox : ComponentBase
             {
                 content.OpenComponent<MudCheckBox<bool>>(5);
                 content.AddComponentParameter(6, "Dense", Dense);
-                content.AddComponentParameter(7, "Checked", Value);
-                content.AddComponentParameter(8, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => { Value = value; }));
+                content.AddComponentParameter(7, "Value", Value);
+                content.AddComponentParameter(8, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => { Value = value; }));
                 content.CloseComponent();
 
                 content.OpenComponent<MudText>(10);
@@ -37,8 +37,8 @@ public class CfCheckBox : ComponentBase
                 content.OpenComponent<MudCheckBox<bool>>(15);
                 content.AddComponentParameter(16, "Dense", Dense);
                 content.AddComponentParameter(17, "Disabled", true);
-                content.AddComponentParameter(18, "Checked", Value);
-                content.AddComponentParameter(19, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => { Value = value; }));
+                content.AddComponentParameter(18, "Value", Value);
+                content.AddComponentParameter(19, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => { Value = value; }));
                 content.CloseComponent();
 
                 content.OpenComponent<MudText>(21);

@@ -43,7 +43,7 @@ public class ResizeObserverWrapper : ComponentBase, IDisposable
         {
             await ResizeObserver.Observe(divElement);
             ResizeObserver.OnResized += ResizeObserverOnOnResized;
-            currentRect = ResizeObserver.GetSizeInfo(divElement);
+            currentRect = ResizeObserver.GetSizeInfo(divElement) ?? currentRect;
             StateHasChanged();
         }
         await base.OnAfterRenderAsync(firstRender);

@@ -55,7 +55,7 @@ public partial class CfMultiSelectDialog<T>
 			Position = DialogPosition.Center,
 			FullWidth = true,
 			MaxWidth = MaxWidth.Small,
-			DisableBackdropClick = true,
+			BackdropClick = false,
 			NoHeader = true
 		};
 
