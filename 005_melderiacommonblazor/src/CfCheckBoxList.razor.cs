@@ -73,7 +73,7 @@ public class CfCheckBoxList<TKey> : ComponentBase
     private void NotifyCheckedChanged(TKey key, bool value)
     {
         selectedOptions = checkBoxes.Where(c => c.Checked).Select(c => c.Key).ToHashSet();
-        SelectedOptionsChanged.InvokeAsync(selectedOptions);
+        SelectedValuesChanged.InvokeAsync(selectedOptions);
         StateHasChanged();
     }
 
@@ -108,7 +108,7 @@ public class CfCheckBoxList<TKey> : ComponentBase
     }
 
     [Parameter]
-    public IReadOnlySet<TKey> SelectedOptions
+    public IReadOnlySet<TKey> SelectedValues
     {
         get => selectedOptions;
         set
@@ -127,12 +127,12 @@ public class CfCheckBoxList<TKey> : ComponentBase
                     item.SetCheckedNoEvent(selectedOptions.Contains(item.Key));
                 }
 
-                SelectedOptionsChanged.InvokeAsync(selectedOptions);
+                SelectedValuesChanged.InvokeAsync(selectedOptions);
                 StateHasChanged();
             }
         }
     }
 
     [Parameter]
-    public EventCallback<IReadOnlySet<TKey>> SelectedOptionsChanged { get; set; }
+    public EventCallback<IReadOnlySet<TKey>> SelectedValuesChanged { get; set; }
 }

@@ -190,9 +190,9 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Users
             {
               __builder6.OpenComponent<CfMultiSelectChips<string>>(114);
               __builder6.AddComponentParameter(115, "Options", this.userGroupOptions);
-              __builder6.AddComponentParameter(116, "ReadOnly", ImmutableHashSet.Create<string>("Everyone"));
-              __builder6.AddComponentParameter(117, "Values", this.groupMemberships);
-              __builder6.AddComponentParameter(118, "ValuesChanged", EventCallback.Factory.Create<ImmutableHashSet<string>>(this, __value => this.groupMemberships = __value));
+              __builder6.AddComponentParameter(116, "LockedOptions", ImmutableHashSet.Create<string>("Everyone"));
+              __builder6.AddComponentParameter(117, "SelectedOptions", this.groupMemberships);
+              __builder6.AddComponentParameter(118, "SelectedOptionsChanged", EventCallback.Factory.Create<ImmutableHashSet<string>>(this, __value => this.groupMemberships = __value));
               __builder6.CloseComponent();
             }));
             __builder5.CloseComponent();

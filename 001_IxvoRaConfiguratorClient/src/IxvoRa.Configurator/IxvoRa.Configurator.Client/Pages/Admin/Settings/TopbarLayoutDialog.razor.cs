@@ -63,8 +63,8 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Settings
                         __builder4.OpenComponent<global::MELDERIA.Configurator.Common.Blazor.Flex.FlexBox>(31);
                         __builder4.AddAttribute(32, "Direction", global::MELDERIA.Configurator.Common.Blazor.Flex.FlexDirection.Row);
                         __builder4.AddAttribute(33, "FlexGap", "10px");
-                        __builder4.AddAttribute(34, "AlignContent", global::MELDERIA.Configurator.Common.Blazor.Flex.FlexAlignContent.FlexCenter);
-                        __builder4.AddAttribute(35, "AlignItems", global::MELDERIA.Configurator.Common.Blazor.Flex.FlexAlignItems.FlexCenter);
+                        __builder4.AddAttribute(34, "AlignContent", global::MELDERIA.Configurator.Common.Blazor.Flex.FlexAlignContent.Center);
+                        __builder4.AddAttribute(35, "AlignItems", global::MELDERIA.Configurator.Common.Blazor.Flex.FlexAlignItems.Center);
                         __builder4.AddAttribute(36, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder5) => {
                             __builder5.OpenComponent<global::MudBlazor.MudPaper>(37);
                             __builder5.AddAttribute(38, "Elevation", 5);
