@@ -1,5 +1,4 @@
 using System;
-using LanguageKeyAttribute = IxvoRa.Configurator.Language.LanguageKey.LanguageKeyAttribute;
 
 namespace IxvoRa.Configurator.Language
 {

@@ -1,4 +1,3 @@
-using MELDERIA.SharedMethods.Forge.Language;
 
 namespace IxvoRa.Configurator.Language;
 

@@ -271,7 +271,7 @@ public partial class LanguageTexts_deDE : ILanguageTexts
 
                         public string Success(string selectedGroups) =>
                             LanguageTextsUtils.Format(
-                                "{SelectedGroups} Gruppe(n) erfolgreich gelöscht.",
+                                "{selectedGroups} Gruppe(n) erfolgreich gelöscht.",
                                 new[] { "selectedGroups" },
                                 new[] { selectedGroups });
                     }

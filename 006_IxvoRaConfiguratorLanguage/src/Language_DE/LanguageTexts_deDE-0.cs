@@ -348,7 +348,7 @@ namespace IxvoRa.Configurator.Language {
 
               public SnackBarImpl() { }
 
-              public string Success(string selectedAccessPolicies) => LanguageTextsUtils.Format("{SelectedAccessPolicies} Zugriffsrichtlinien erfolgreich gelöscht.", 
+              public string Success(string selectedAccessPolicies) => LanguageTextsUtils.Format("{selectedAccessPolicies} Zugriffsrichtlinien erfolgreich gelöscht.", 
                 ["selectedAccessPolicies"], [selectedAccessPolicies]);
             }
             #endregion // SnackBar
@@ -460,7 +460,7 @@ namespace IxvoRa.Configurator.Language {
 
               public SnackBarImpl() { }
 
-              public string Success(string count) => LanguageTextsUtils.Format("{Count} Tags erfolgreich gelöscht.", 
+              public string Success(string count) => LanguageTextsUtils.Format("{count} Tags erfolgreich gelöscht.", 
                 ["count"], [count]);
             }
             #endregion // SnackBar

@@ -55,7 +55,7 @@ namespace IxvoRa.Configurator.Language
 						public string Additional_documents { get { return @"Zusätzliche Dokumente"; } }
 						public string SelectedCount(string count)
 						{
-							return LanguageTextsUtils.Format(@"{Count} ausgewählt", new[]{"count"}, new[]{count});
+							return LanguageTextsUtils.Format(@"{count} ausgewählt", new[]{"count"}, new[]{count});
 						}
 						public string Title { get { return @"Herunterladen"; } }
 						public ILanguageTexts.IConfigurator.IModel.IDialog.IDownload.IButtons Buttons { get { return ButtonsImpl.Instance; } }

@@ -569,7 +569,7 @@ public partial class LanguageTexts_ptBR : ILanguageTexts
                     {
                         public string Success(string selectedGroups)
                         {
-                            return LanguageTextsUtils.Format("{selectedGroups} grupo(s) removidos com sucesso", keys: ["selectedGroups"], values: [selectedGroups]);
+                            return LanguageTextsUtils.Format("{selectedGroups} grupo(s) removidos com sucesso", parameters: ["selectedGroups"], arguments: [selectedGroups]);
                         }
 
                         public static readonly LanguageTexts_ptBR.AdminImpl.User_GroupsImpl.DialogImpl.DeleteImpl.SnackBarImpl Instance = new();
@@ -743,7 +743,7 @@ public partial class LanguageTexts_ptBR : ILanguageTexts
                 {
                     public string OneTimePasswordForUserMessage(string username)
                     {
-                        return LanguageTextsUtils.Format("Senha para usuário: {username}: ", keys: ["username"], values: [username]);
+                        return LanguageTextsUtils.Format("Senha para usuário: {username}: ", parameters: ["username"], arguments: [username]);
                     }
                     public string PasswordCopyFailedMessage
                     {
@@ -909,7 +909,7 @@ public partial class LanguageTexts_ptBR : ILanguageTexts
 
                         public string SaveSuccess(string username)
                         {
-                            return LanguageTextsUtils.Format("{username} está atualizado", keys: ["username"], values: [username]);
+                            return LanguageTextsUtils.Format("{username} está atualizado", parameters: ["username"], arguments: [username]);
                         }
 
                         public static readonly LanguageTexts_ptBR.AdminImpl.UsersImpl.DialogImpl.Edit_UserImpl.SnackbarImpl Instance = new();

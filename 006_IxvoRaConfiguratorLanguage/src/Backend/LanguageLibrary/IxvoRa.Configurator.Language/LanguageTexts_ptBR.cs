@@ -1,4 +1,3 @@
-using IxvoRa.Configurator.Language.Library.Models;
 using System.Collections;
 
 namespace IxvoRa.Configurator.Language
