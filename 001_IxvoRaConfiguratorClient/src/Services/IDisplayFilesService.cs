@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using MELDERIA.Configurator.Common.Blazor.Services;
 
 namespace IxvoRa.Configurator.Client.Services;
 

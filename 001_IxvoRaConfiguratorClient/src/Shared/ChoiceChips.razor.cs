@@ -59,12 +59,12 @@ namespace IxvoRa.Configurator.Client.Shared
             base.OnAfterRender(firstRender);
         }
 
-        private void RemoveChip(MudChip chip)
+        private void RemoveChip(MudChip<string> chip)
         {
             selectedOptions.Value = selectedOptions.Value.Where(o => o != chip.Text).ToList();
         }
 
-        private async Task<IEnumerable<string>> SearchAvailable(string value)
+        private async Task<IEnumerable<string>> SearchAvailable(string value, CancellationToken token)
         {
             if (string.IsNullOrEmpty(value))
             {

@@ -52,7 +52,7 @@ namespace IxvoRa.Configurator.Client.Shared.StandardDialogs
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudBlazor.MudDialog>(0);
-            builder.AddAttribute(1, "DisableSidePadding", true);
+            builder.AddAttribute(1, "Gutters", false);
             builder.AddAttribute(2, "DialogContent", (RenderFragment)RenderDialogContent);
             builder.AddAttribute(3, "DialogActions", (RenderFragment)RenderDialogActions);
             builder.CloseComponent();
@@ -297,12 +297,12 @@ namespace IxvoRa.Configurator.Client.Shared.StandardDialogs
             {
                 ["DeleteInfo"] = deleteInfo
             };
-            var options = new DialogOptions { CloseButton = false, Position = DialogPosition.Center, FullWidth = true, MaxWidth = MaxWidth.Medium, DisableBackdropClick = true };
+            var options = new DialogOptions { CloseButton = false, Position = DialogPosition.Center, FullWidth = true, MaxWidth = MaxWidth.Medium, BackdropClick = false };
 
 
             var result = await dialogService.Show<ConfirmDeleteDialog>("Delete the following items?", parameters, options).Result ?? null;
 
-            if (result!.Cancelled)
+            if (result!.Canceled)
             {
                 return new bool[deleteInfo.Items.Count];
             }

@@ -1,0 +1,95 @@
+using BlazorRpc.Core;
+using Bunit;
+using IxvoRa.Configurator.Client.Services;
+using IxvoRa.Configurator.Server;
+using IxvoRa.Configurator.Server.Api.Authentication;
+using IxvoRa.Configurator.Server.Api.Configurator;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Components.Authorization;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.TestHost;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.JSInterop;
+using MudBlazor.Services;
+
+namespace IxvoRa.Configurator.Tests;
+
+/// <summary>
+/// The stand-in server in-process, and a bunit context holding the client's own services and API clients joined to
+/// it as Program.cs joins them; the browser's storage is <see cref="FakeBrowser"/>.
+/// </summary>
+public class ServerFixture : BunitContext
+{
+    private readonly WebApplication app;
+
+    public Store Store => app.Services.GetRequiredService<Store>();
+    public FakeBrowser Browser { get; } = new();
+
+    public ServerFixture()
+    {
+        var builder = WebApplication.CreateBuilder();
+        builder.WebHost.UseTestServer();
+        ConfiguratorServer.AddServices(builder.Services, Path.Combine(AppContext.BaseDirectory, "seed.json"));
+        app = builder.Build();
+        ConfiguratorServer.Map(app);
+        app.StartAsync().GetAwaiter().GetResult();
+
+        JSInterop.Mode = JSRuntimeMode.Loose;
+        Services.AddMudServices();
+        Services.AddSingleton<IJSInProcessRuntime>(Browser);
+        Services.AddSingleton<ILocalStorageService, LocalStorageService>();
+        Services.AddSingleton<ILanguageService, LanguageService>();
+        Services.AddSingleton<IAuthenticationService, AuthenticationService>();
+        Services.AddSingleton<IClipboardService, ClipboardService>();
+        Services.AddScoped<IExceptionHandlerService, ExceptionHandlerService>();
+        Services.AddScoped<AuthenticationStateProvider, AuthenticationStateProviderImpl>();
+        AddApi<IAuthenticationApi>(sp => new AuthenticationApiHttpClient(RpcHttpClient(sp, false), Header, "Authentication"));
+        AddApi<IConfiguratorApi>(sp => new ConfiguratorApiHttpClient(RpcHttpClient(sp), Header, "Configurator"));
+        Services.GetRequiredService<ILanguageService>().Initialize().GetAwaiter().GetResult();
+    }
+
+    protected void AddApi<TApi>(Func<IServiceProvider, TApi> create) where TApi : class => Services.AddSingleton(create);
+
+    public static readonly Action<BinaryWriter> Header = w => { w.Write("en-US"); w.Write(1.0); };
+
+    /// <summary>As Program.CreateRpcHttpClient, on the in-process server.</summary>
+    public HttpClient RpcHttpClient(IServiceProvider sp, bool useAccessToken = true)
+    {
+        var handler = new BearerTokenMessageHandler(() => useAccessToken ? sp.GetRequiredService<IAuthenticationService>().AccessToken : null)
+        {
+            InnerHandler = app.GetTestServer().CreateHandler()
+        };
+        return new HttpClient(handler) { BaseAddress = new Uri("http://localhost/api/rpc/") };
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        app.StopAsync().GetAwaiter().GetResult();
+        base.Dispose(disposing);
+    }
+}
+
+/// <summary>The browser side of the client's services: local and session storage and the token cookie.</summary>
+public class FakeBrowser : IJSInProcessRuntime
+{
+    public Dictionary<string, Dictionary<string, string>> Storage { get; } = new() { ["localStorage"] = [], ["sessionStorage"] = [] };
+    public string? TokenCookie { get; private set; }
+
+    public TResult Invoke<TResult>(string identifier, params object?[]? args)
+    {
+        object? result = identifier switch
+        {
+            "appInterop.storageAvailable" => true,
+            "appInterop.storageGet" => Storage[(string)args![0]!].GetValueOrDefault((string)args[1]!),
+            "appInterop.storageSet" => Storage[(string)args![0]!][(string)args[1]!] = (string)args[2]!,
+            "appInterop.storageRemove" => Storage[(string)args![0]!].Remove((string)args[1]!),
+            "appInterop.setTokenCookie" => TokenCookie = (string?)args![0],
+            _ => null,
+        };
+        return result is TResult typed ? typed : default!;
+    }
+
+    public ValueTask<TValue> InvokeAsync<TValue>(string identifier, object?[]? args) => ValueTask.FromResult(Invoke<TValue>(identifier, args));
+
+    public ValueTask<TValue> InvokeAsync<TValue>(string identifier, CancellationToken cancellationToken, object?[]? args) => InvokeAsync<TValue>(identifier, args);
+}
