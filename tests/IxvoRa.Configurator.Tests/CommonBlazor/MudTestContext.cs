@@ -1,0 +1,18 @@
+using Bunit;
+using MudBlazor.Services;
+
+namespace IxvoRa.Configurator.Tests.CommonBlazor;
+
+/// <summary>bunit context with MudBlazor's services; MudBlazor's own JS calls answer their defaults.</summary>
+public abstract class MudTestContext : BunitContext, IAsyncLifetime
+{
+    protected MudTestContext()
+    {
+        Services.AddMudServices();
+        JSInterop.Mode = JSRuntimeMode.Loose;
+    }
+
+    // MudBlazor registers services that can only be disposed asynchronously.
+    Task IAsyncLifetime.InitializeAsync() => Task.CompletedTask;
+    Task IAsyncLifetime.DisposeAsync() => DisposeAsync().AsTask();
+}
