@@ -57,8 +57,8 @@ public class CfCheckBoxList<TKey> : ComponentBase
             builder.OpenComponent<MudCheckBox<bool>>(0);
             builder.AddComponentParameter(1, "Dense", Dense);
             builder.AddComponentParameter(2, "Disabled", Disabled);
-            builder.AddComponentParameter(3, "Checked", cb.Checked);
-            builder.AddComponentParameter(4, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => { cb.Checked = value; }));
+            builder.AddComponentParameter(3, "Value", cb.Checked);
+            builder.AddComponentParameter(4, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => { cb.Checked = value; }));
             builder.AddComponentParameter(5, "ChildContent", (RenderFragment)(content => content.AddContent(6, cb.Title)));
             builder.CloseComponent();
         }
@@ -73,7 +73,7 @@ public class CfCheckBoxList<TKey> : ComponentBase
     private void NotifyCheckedChanged(TKey key, bool value)
     {
         selectedOptions = checkBoxes.Where(c => c.Checked).Select(c => c.Key).ToHashSet();
-        SelectedOptionsChanged.InvokeAsync(selectedOptions);
+        SelectedValuesChanged.InvokeAsync(selectedOptions);
         StateHasChanged();
     }
 
@@ -108,7 +108,7 @@ public class CfCheckBoxList<TKey> : ComponentBase
     }
 
     [Parameter]
-    public IReadOnlySet<TKey> SelectedOptions
+    public IReadOnlySet<TKey> SelectedValues
     {
         get => selectedOptions;
         set
@@ -127,12 +127,12 @@ public class CfCheckBoxList<TKey> : ComponentBase
                     item.SetCheckedNoEvent(selectedOptions.Contains(item.Key));
                 }
 
-                SelectedOptionsChanged.InvokeAsync(selectedOptions);
+                SelectedValuesChanged.InvokeAsync(selectedOptions);
                 StateHasChanged();
             }
         }
     }
 
     [Parameter]
-    public EventCallback<IReadOnlySet<TKey>> SelectedOptionsChanged { get; set; }
+    public EventCallback<IReadOnlySet<TKey>> SelectedValuesChanged { get; set; }
 }
