@@ -10,7 +10,6 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
-using MudBlazor.Services;
 
 namespace IxvoRa.Configurator.Tests;
 
@@ -18,7 +17,7 @@ namespace IxvoRa.Configurator.Tests;
 /// The stand-in server in-process, and a bunit context holding the client's own services and API clients joined to
 /// it as Program.cs joins them; the browser's storage is <see cref="FakeBrowser"/>.
 /// </summary>
-public class ServerFixture : BunitContext
+public class ServerFixture : CommonBlazor.MudTestContext
 {
     private readonly WebApplication app;
 
@@ -33,9 +32,7 @@ public class ServerFixture : BunitContext
         app = builder.Build();
         ConfiguratorServer.Map(app);
         app.StartAsync().GetAwaiter().GetResult();
-
-        JSInterop.Mode = JSRuntimeMode.Loose;
-        Services.AddMudServices();
+        Services.AddSingleton(app); // stopped with the test's services
         Services.AddSingleton<IJSInProcessRuntime>(Browser);
         Services.AddSingleton<ILocalStorageService, LocalStorageService>();
         Services.AddSingleton<ILanguageService, LanguageService>();
@@ -60,12 +57,6 @@ public class ServerFixture : BunitContext
             InnerHandler = app.GetTestServer().CreateHandler()
         };
         return new HttpClient(handler) { BaseAddress = new Uri("http://localhost/api/rpc/") };
-    }
-
-    protected override void Dispose(bool disposing)
-    {
-        app.StopAsync().GetAwaiter().GetResult();
-        base.Dispose(disposing);
     }
 }
 
