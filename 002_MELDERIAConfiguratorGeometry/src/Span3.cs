@@ -122,6 +122,18 @@ public readonly partial struct Span3<TScalar> : IAxisAlignedSpan<Span3<TScalar>>
     public static IEqualityComparer<Span3<TScalar>> MinMaxComparer { get; } = new MinMaxEqualityComparer();
     
     
+    /// <summary>
+    /// The axis (0 = X, 1 = Y, 2 = Z) along which the span is largest.
+    /// </summary>
+    public int MajorAxis
+    {
+        get
+        {
+            var size = Max - Min;
+            return size.X >= size.Y ? (size.X >= size.Z ? 0 : 2) : (size.Y >= size.Z ? 1 : 2);
+        }
+    }
+
     public TScalar MajorAxisSize => this[MajorAxis].Size;
     
     

@@ -12,8 +12,8 @@ namespace MELDERIA.Configurator.Geometry;
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public readonly partial struct UnitVec2<TScalar> where TScalar : struct, IFloatingPointIeee754<TScalar>
 {
-    public static readonly UnitVec2<TScalar> UnitX = new UnitVec2<TScalar>(1, 0);
-    public static readonly UnitVec2<TScalar> UnitY = new UnitVec2<TScalar>(0, 1);
+    public static readonly UnitVec2<TScalar> UnitX = new UnitVec2<TScalar>(TScalar.One, TScalar.Zero);
+    public static readonly UnitVec2<TScalar> UnitY = new UnitVec2<TScalar>(TScalar.Zero, TScalar.One);
     
     public readonly TScalar X, Y;
 
@@ -25,6 +25,10 @@ public readonly partial struct UnitVec2<TScalar> where TScalar : struct, IFloati
 
     public static implicit operator Vec2<TScalar>(in UnitVec2<TScalar> d) => new Vec2<TScalar>(d.X, d.Y);
     
+    /// <summary>Transforms the direction (the difference of the images of the direction and of the origin), normalized again.</summary>
+    public UnitVec2<TScalar> Transform(Transforms.ITransform<Vec2<TScalar>, Vec2<TScalar>> transform)
+        => (transform.Transform(this) - transform.Transform(Vec2<TScalar>.Zero)).NormalizeOrThrow();
+
     public Angle<TScalar> ToAngle()
     {
         return Angle<TScalar>.Atan2(Y, X);

@@ -13,9 +13,9 @@ namespace MELDERIA.Configurator.Geometry;
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public readonly partial struct UnitVec3<TScalar> where TScalar : struct, IFloatingPointIeee754<TScalar>
 {
-    public static readonly UnitVec3<TScalar> UnitX = new UnitVec3<TScalar>(1, 0, 0);
-    public static readonly UnitVec3<TScalar> UnitY = new UnitVec3<TScalar>(0, 1, 0);
-    public static readonly UnitVec3<TScalar> UnitZ = new UnitVec3<TScalar>(0, 0, 1);
+    public static readonly UnitVec3<TScalar> UnitX = new UnitVec3<TScalar>(TScalar.One, TScalar.Zero, TScalar.Zero);
+    public static readonly UnitVec3<TScalar> UnitY = new UnitVec3<TScalar>(TScalar.Zero, TScalar.One, TScalar.Zero);
+    public static readonly UnitVec3<TScalar> UnitZ = new UnitVec3<TScalar>(TScalar.Zero, TScalar.Zero, TScalar.One);
     
     public readonly TScalar X, Y, Z;
 
@@ -47,6 +47,9 @@ public readonly partial struct UnitVec3<TScalar> where TScalar : struct, IFloati
     public Vec2<TScalar> XZ => new(X, Z);
     public Vec2<TScalar> YZ => new(Y, Z);
     public static implicit operator Vec3<TScalar>(UnitVec3<TScalar> d) => new Vec3<TScalar>(d.X, d.Y, d.Z);
+
+    public static UnitVec3<TScalar> operator -(UnitVec3<TScalar> d) => new(-d.X, -d.Y, -d.Z);
+    public static Vec3<TScalar> operator *(UnitVec3<TScalar> d, TScalar s) => new(d.X * s, d.Y * s, d.Z * s);
 
     public Vec4<TScalar> ToVector4(TScalar w = default) => new(X, Y, Z, w);
     

@@ -1,4 +1,3 @@
-using dxd_utilities;
 using System.Numerics;
 
 namespace MELDERIA.Configurator.Geometry.Transforms;
@@ -105,5 +104,36 @@ public readonly partial struct AffineTransform2<TScalar> : IInvertibleTransform<
         var translation = Translation.Cast<TOther>();
 
         return new AffineTransform2<TOther>(xAxis, yAxis, translation);
+    }
+
+    /// <summary>
+    /// Returns <see langword="true"/> if this transform changes lengths.
+    /// </summary>
+    public bool HasScaling => XAxis.LengthSqr() != TScalar.One || YAxis.LengthSqr() != TScalar.One;
+
+    /// <summary>
+    /// Returns <see langword="true"/> if this transform turns (or mirrors) the axes.
+    /// </summary>
+    public bool HasRotation => !TScalar.IsZero(XAxis.Y) || !TScalar.IsZero(YAxis.X) || XAxis.X < TScalar.Zero || YAxis.Y < TScalar.Zero;
+
+    public Vec2<TScalar> TransformPoint(in Vec2<TScalar> p) => XAxis * p.X + YAxis * p.Y + Translation;
+
+    public Vec2<TScalar> TransformPosition(in Vec2<TScalar> p) => TransformPoint(p);
+
+    public Vec2<TScalar> TransformVector(in Vec2<TScalar> v) => XAxis * v.X + YAxis * v.Y;
+
+    public Vec2<TScalar> Transform(Vec2<TScalar> value) => TransformPoint(value);
+
+    /// <summary>
+    /// The inverse transform; throws if the axes are parallel (no inverse exists).
+    /// </summary>
+    public AffineTransform2<TScalar> Inverse()
+    {
+        var det = XAxis.Determinant(YAxis);
+        if (TScalar.IsZero(det) || !TScalar.IsFinite(det))
+            throw new InvalidOperationException("The transform cannot be inverted.");
+        var xAxis = new Vec2<TScalar>(YAxis.Y, -XAxis.Y) / det;
+        var yAxis = new Vec2<TScalar>(-YAxis.X, XAxis.X) / det;
+        return new AffineTransform2<TScalar>(xAxis, yAxis, -(xAxis * Translation.X + yAxis * Translation.Y));
     }
 }

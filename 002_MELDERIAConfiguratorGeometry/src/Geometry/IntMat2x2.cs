@@ -43,5 +43,21 @@ namespace MELDERIA.Configurator.Geometry
 		{
 			return left.Equals(right);
 		}
+
+		public static bool operator !=(in IntMat2x2<TInt> left, in IntMat2x2<TInt> right)
+		{
+			return !left.Equals(right);
+		}
+
+		/// <summary>
+		/// The inverse of a matrix with determinant 1 or -1 (the only integer matrices with an integer inverse).
+		/// </summary>
+		public IntMat2x2<TInt> Inverse()
+		{
+			var det = r0c0 * r1c1 - r0c1 * r1c0;
+			if (det != TInt.One && det != -TInt.One)
+				throw new InvalidOperationException("The matrix has no integer inverse.");
+			return new IntMat2x2<TInt>(r1c1 * det, -r0c1 * det, -r1c0 * det, r0c0 * det);
+		}
 	}
 }

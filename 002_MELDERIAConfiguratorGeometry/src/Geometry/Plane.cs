@@ -13,6 +13,42 @@ public readonly partial struct Plane<TScalar> : IEquatable<Plane<TScalar>>
     public readonly Vec3<TScalar> Normal;
     public readonly TScalar D;
     
+    /// <summary>
+    /// The plane of all points p with Normal·p + D = 0.
+    /// </summary>
+    public Plane(in Vec3<TScalar> normal, TScalar d)
+    {
+        Normal = normal;
+        D = d;
+    }
+
+    public static Plane<TScalar> FromOriginNormal(in Vec3<TScalar> origin, in Vec3<TScalar> normal)
+    {
+        return new Plane<TScalar>(normal, -normal.Dot(origin));
+    }
+
+    /// <summary>
+    /// The plane with a normal along a coordinate axis (e.g. -UnitX) at the given coordinate on that axis.
+    /// </summary>
+    public static Plane<TScalar> FromNormalAndCoordinate(in Vec3<TScalar> normal, TScalar coordinate)
+    {
+        var axis = new Vec3<TScalar>(TScalar.Abs(normal.X), TScalar.Abs(normal.Y), TScalar.Abs(normal.Z));
+        return FromOriginNormal(axis * (coordinate / axis.LengthSqr()), normal);
+    }
+
+    /// <summary>
+    /// The point of the plane nearest to the coordinate origin.
+    /// </summary>
+    public Vec3<TScalar> Origin => Normal * (-D / Normal.LengthSqr());
+
+    /// <summary>
+    /// 1 if the point lies on the side the normal points to, -1 on the other side, 0 on the plane.
+    /// </summary>
+    public int PointSide(in Vec3<TScalar> point)
+    {
+        return TScalar.Sign(Normal.Dot(point) + D);
+    }
+
     public static Plane<TScalar> FromOriginUV(in PlaneOriginUV<TScalar> p)
     {
         var normal = p.U.Cross(p.V);
@@ -34,6 +70,14 @@ public readonly partial struct Plane<TScalar> : IEquatable<Plane<TScalar>>
         public readonly Vec3<TScalar> n1;
         public readonly Vec3<TScalar> n2;
         public readonly TScalar D;
+
+        /// <param name="plane">the plane; n1 is its normal, n2 the normal divided by its squared length</param>
+        public Projector(in Plane<TScalar> plane)
+        {
+            n1 = plane.Normal;
+            n2 = plane.Normal / plane.Normal.LengthSqr();
+            D = plane.D;
+        }
     }
     
     #region Equalities

@@ -18,6 +18,23 @@ public readonly partial struct PlaneN<TScalar>
         D = d;
     }
 
+    /// <summary>
+    /// The plane a*x + b*y + c*z + d = 0, where (a, b, c) is a unit normal.
+    /// </summary>
+    public PlaneN(TScalar a, TScalar b, TScalar c, TScalar d) : this(new UnitVec3<TScalar>(a, b, c), d)
+    {
+    }
+
+    public static PlaneN<TScalar> FromOriginNormal(in Vec3<TScalar> origin, in UnitVec3<TScalar> normal)
+    {
+        return new PlaneN<TScalar>(normal, -((Vec3<TScalar>)normal).Dot(origin));
+    }
+
+    /// <summary>
+    /// The point of the plane nearest to the coordinate origin.
+    /// </summary>
+    public Vec3<TScalar> Origin => Normal * -D;
+
     public static PlaneN<TScalar> FromOriginUV(in PlaneOriginUV<TScalar> p)
     {
         var normal = p.CalculateUnitNormalOrThrow();

@@ -39,6 +39,59 @@ public readonly partial struct PlaneOriginUV<TScalar>
         return Interpolate(uv);
     }
 
+    public Vec3<TScalar> Interpolate(in Vec2<TScalar> uv)
+    {
+        return Origin + U * uv.X + V * uv.Y;
+    }
+
+    /// <summary>
+    /// A plane with the plane's origin and orthonormal U, V axes such that U x V points along the plane's normal.
+    /// </summary>
+    public static PlaneOriginUV<TScalar> FromPlane(in Plane<TScalar> plane)
+    {
+        var n = (Vec3<TScalar>)plane.Normal.NormalizeOrThrow();
+        var ax = TScalar.Abs(n.X);
+        var ay = TScalar.Abs(n.Y);
+        var az = TScalar.Abs(n.Z);
+        var axis = ax <= ay && ax <= az ? Vec3<TScalar>.UnitX : ay <= az ? Vec3<TScalar>.UnitY : Vec3<TScalar>.UnitZ;
+        var u = (Vec3<TScalar>)(axis - n * n.Dot(axis)).NormalizeOrThrow();
+        var v = n.Cross(u);
+        return new PlaneOriginUV<TScalar>(plane.Origin, u, v);
+    }
+
+    public PlaneOriginUV<TScalar> Transform(ITransform<Vec3<TScalar>, Vec3<TScalar>> t)
+    {
+        var o = t.Transform(Origin);
+        var u = t.Transform(Origin + U) - o;
+        var v = t.Transform(Origin + V) - o;
+        return new PlaneOriginUV<TScalar>(o, u, v);
+    }
+
+    public bool TryRayIntersect(in Ray3<TScalar> ray, out TScalar time)
+    {
+        return GeometryUtils.RayPlane(ray, Origin, U.Cross(V), out time);
+    }
+
+    /// <summary>
+    /// Solves rayOrigin + rayDirection * time = Origin + U * uv.X + V * uv.Y; false if the ray runs parallel to the plane.
+    /// </summary>
+    public bool TryRayIntersectUV(in Vec3<TScalar> rayOrigin, in Vec3<TScalar> rayDirection, out Vec2<TScalar> outUV, out TScalar outTime)
+    {
+        var w = rayOrigin - Origin;
+        var c = -rayDirection;
+        var vc = V.Cross(c);
+        var det = U.Dot(vc);
+        if (TScalar.IsZero(det))
+        {
+            outUV = default;
+            outTime = default;
+            return false;
+        }
+        outUV = new Vec2<TScalar>(w.Dot(vc) / det, U.Dot(w.Cross(c)) / det);
+        outTime = U.Dot(V.Cross(w)) / det;
+        return true;
+    }
+
     public Projector CreateProjector()
     {
         return new Projector(this);

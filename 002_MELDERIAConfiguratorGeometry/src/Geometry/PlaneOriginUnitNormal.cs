@@ -51,4 +51,25 @@ public readonly struct PlaneOriginUnitNormal<TScalar>
         var n = (Vec3<TScalar>)Normal;
         return GeometryUtils.RayPlane(ray, Origin, n, out time);
     }
+
+    /// <summary>
+    /// The line where the two planes meet; false if they are parallel.
+    /// </summary>
+    public bool TryIntersect(in PlaneOriginUnitNormal<TScalar> other, out UnitRay3<TScalar> intersectionLine)
+    {
+        var n1 = (Vec3<TScalar>)Normal;
+        var n2 = (Vec3<TScalar>)other.Normal;
+        var direction = n1.Cross(n2);
+        var lengthSqr = direction.LengthSqr();
+        if (TScalar.IsZero(lengthSqr))
+        {
+            intersectionLine = default;
+            return false;
+        }
+        var h1 = n1.Dot(Origin);
+        var h2 = n2.Dot(other.Origin);
+        var point = (n2.Cross(direction) * h1 + direction.Cross(n1) * h2) / lengthSqr;
+        intersectionLine = new UnitRay3<TScalar>(point, direction.NormalizeOrThrow());
+        return true;
+    }
 }

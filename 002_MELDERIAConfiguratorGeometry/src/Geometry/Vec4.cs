@@ -110,4 +110,11 @@ where TScalar: struct, IFloatingPointIeee754<TScalar>
     public void Deconstruct(out TScalar x, out TScalar y, out TScalar z, out TScalar w) =>
         (x, y, z, w) = (X, Y, Z, W);
 
+    public Vec4<TScalar> Minimize(in Vec4<TScalar> v) => new(TScalar.Min(X, v.X), TScalar.Min(Y, v.Y), TScalar.Min(Z, v.Z), TScalar.Min(W, v.W));
+
+    public Vec4<TScalar> Maximize(in Vec4<TScalar> v) => new(TScalar.Max(X, v.X), TScalar.Max(Y, v.Y), TScalar.Max(Z, v.Z), TScalar.Max(W, v.W));
+
+    public static Vec4<TScalar> Lerp(in Vec4<TScalar> a, in Vec4<TScalar> b, TScalar t) =>
+        new(a.X + (b.X - a.X) * t, a.Y + (b.Y - a.Y) * t, a.Z + (b.Z - a.Z) * t, a.W + (b.W - a.W) * t);
+
 }

@@ -69,5 +69,14 @@ namespace MELDERIA.Configurator.Geometry
 		{
 			return !(a.Longitude == b.Longitude) || !(a.Latitude == b.Latitude);
 		}
+
+		/// <summary>
+		/// The unit direction: longitude turns about Z from X towards Y, latitude rises towards Z.
+		/// </summary>
+		public UnitVec3<TScalar> ToDirection()
+		{
+			var cosLat = Latitude.Cos();
+			return new UnitVec3<TScalar>(cosLat * Longitude.Cos(), cosLat * Longitude.Sin(), Latitude.Sin());
+		}
 	}
 }

@@ -50,6 +50,47 @@ namespace MELDERIA.Configurator.Geometry
 			return Angle<TScalar>.Atan2(v.Y, v.X);
 		}
 
+		public TScalar Radians => _deg * DegToRad;
+
+		public static Angle<TScalar> FromRad(TScalar rad)
+		{
+			return new Angle<TScalar>(rad * RadToDegrees);
+		}
+
+		public static Angle<TScalar> Atan2(TScalar y, TScalar x)
+		{
+			return FromRad(TScalar.Atan2(y, x));
+		}
+
+		public TScalar Cos() => TScalar.Cos(Radians);
+		public TScalar Sin() => TScalar.Sin(Radians);
+
+		/// <summary>
+		/// The same direction as an angle in [0°, 360°).
+		/// </summary>
+		public Angle<TScalar> CircleModulus()
+		{
+			var deg = _deg % _360;
+			if (deg < TScalar.Zero)
+				deg += _360;
+			return new Angle<TScalar>(deg);
+		}
+
+		public bool Equals(Angle<TScalar> other) => _deg.Equals(other._deg);
+		public override bool Equals(object? obj) => obj is Angle<TScalar> other && Equals(other);
+
+		public static bool operator ==(Angle<TScalar> a, Angle<TScalar> b) => a._deg == b._deg;
+		public static bool operator !=(Angle<TScalar> a, Angle<TScalar> b) => a._deg != b._deg;
+		public static bool operator <(Angle<TScalar> a, Angle<TScalar> b) => a._deg < b._deg;
+		public static bool operator <=(Angle<TScalar> a, Angle<TScalar> b) => a._deg <= b._deg;
+		public static bool operator >(Angle<TScalar> a, Angle<TScalar> b) => a._deg > b._deg;
+		public static bool operator >=(Angle<TScalar> a, Angle<TScalar> b) => a._deg >= b._deg;
+		public static Angle<TScalar> operator +(Angle<TScalar> a, Angle<TScalar> b) => new(a._deg + b._deg);
+		public static Angle<TScalar> operator -(Angle<TScalar> a, Angle<TScalar> b) => new(a._deg - b._deg);
+		public static Angle<TScalar> operator -(Angle<TScalar> a) => new(-a._deg);
+		public static Angle<TScalar> operator *(TScalar s, Angle<TScalar> a) => new(s * a._deg);
+		public static Angle<TScalar> operator *(Angle<TScalar> a, TScalar s) => new(a._deg * s);
+
 		public override int GetHashCode()
 		{
 			return _deg.GetHashCode();

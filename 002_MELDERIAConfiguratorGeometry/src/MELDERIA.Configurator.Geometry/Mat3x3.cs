@@ -99,5 +99,59 @@ namespace MELDERIA.Configurator.Geometry
     public static bool operator ==(in Mat3x3<TScalar> left, in Mat3x3<TScalar> right) => left.Equals(right);
 
 
+    public static bool operator !=(in Mat3x3<TScalar> left, in Mat3x3<TScalar> right) => !left.Equals(right);
+
+    public bool Equals(in Mat3x3<TScalar> other) =>
+      r0c0 == other.r0c0 && r0c1 == other.r0c1 && r0c2 == other.r0c2 &&
+      r1c0 == other.r1c0 && r1c1 == other.r1c1 && r1c2 == other.r1c2 &&
+      r2c0 == other.r2c0 && r2c1 == other.r2c1 && r2c2 == other.r2c2;
+
+    public override bool Equals(object obj) => obj is Mat3x3<TScalar> other && Equals(in other);
+
+    public static Mat3x3<TScalar> operator *(in Mat3x3<TScalar> a, in Mat3x3<TScalar> b) =>
+      FromRows(b.Multiply(a.Row0), b.Multiply(a.Row1), b.Multiply(a.Row2));
+
+    /// <summary>
+    /// The row vector v multiplied by this matrix (v * M).
+    /// </summary>
+    public Vec3<TScalar> Multiply(in Vec3<TScalar> v) => Row0 * v.X + Row1 * v.Y + Row2 * v.Z;
+
+    /// <summary>
+    /// Rotation by an angle in radians about the Z axis (row vector convention: rows are the rotated axes).
+    /// </summary>
+    public static Mat3x3<TScalar> RotZ(TScalar angleRad)
+    {
+      var (s, c) = TScalar.SinCos(angleRad);
+      return new Mat3x3<TScalar>(c, s, TScalar.Zero,
+                                 -s, c, TScalar.Zero,
+                                 TScalar.Zero, TScalar.Zero, TScalar.One);
+    }
+
+    /// <summary>
+    /// Rotation by an angle in radians about the Y axis (row vector convention: rows are the rotated axes).
+    /// </summary>
+    public static Mat3x3<TScalar> RotY(TScalar angleRad)
+    {
+      var (s, c) = TScalar.SinCos(angleRad);
+      return new Mat3x3<TScalar>(c, TScalar.Zero, -s,
+                                 TScalar.Zero, TScalar.One, TScalar.Zero,
+                                 s, TScalar.Zero, c);
+    }
+
+    public TScalar Determinant() => Row0.Dot(Row1.Cross(Row2));
+
+    /// <summary>
+    /// The inverse matrix, or null if the matrix is singular.
+    /// </summary>
+    public Mat3x3<TScalar>? TryInverse()
+    {
+      var c0 = Row1.Cross(Row2);
+      var c1 = Row2.Cross(Row0);
+      var c2 = Row0.Cross(Row1);
+      var det = Row0.Dot(c0);
+      if (TScalar.IsZero(det) || !TScalar.IsFinite(det))
+        return null;
+      return FromColumns(c0 / det, c1 / det, c2 / det);
+    }
   }
 }

@@ -175,5 +175,56 @@ namespace MELDERIA.Configurator.Geometry
               r3c0, r3c1, r3c2, r3c3 };
     #endregion
     #endregion
+
+    public static bool operator !=(in Mat4x4<TScalar> left, in Mat4x4<TScalar> right) => !left.Equals(in right);
+
+    public bool Equals(in Mat4x4<TScalar> other) =>
+      r0c0 == other.r0c0 && r0c1 == other.r0c1 && r0c2 == other.r0c2 && r0c3 == other.r0c3 &&
+      r1c0 == other.r1c0 && r1c1 == other.r1c1 && r1c2 == other.r1c2 && r1c3 == other.r1c3 &&
+      r2c0 == other.r2c0 && r2c1 == other.r2c1 && r2c2 == other.r2c2 && r2c3 == other.r2c3 &&
+      r3c0 == other.r3c0 && r3c1 == other.r3c1 && r3c2 == other.r3c2 && r3c3 == other.r3c3;
+
+    /// <summary>
+    /// The inverse matrix (Gauss-Jordan elimination with partial pivoting), or null if the matrix is singular.
+    /// </summary>
+    public Mat4x4<TScalar>? Inverse()
+    {
+      var a = new TScalar[4, 8];
+      for (var r = 0; r < 4; r++)
+      {
+        for (var c = 0; c < 4; c++)
+          a[r, c] = this[r, c];
+        a[r, 4 + r] = TScalar.One;
+      }
+
+      for (var col = 0; col < 4; col++)
+      {
+        var pivot = col;
+        for (var r = col + 1; r < 4; r++)
+          if (TScalar.Abs(a[r, col]) > TScalar.Abs(a[pivot, col]))
+            pivot = r;
+        if (TScalar.IsZero(a[pivot, col]))
+          return null;
+        for (var c = 0; c < 8; c++)
+          (a[col, c], a[pivot, c]) = (a[pivot, c], a[col, c]);
+
+        var p = a[col, col];
+        for (var c = 0; c < 8; c++)
+          a[col, c] /= p;
+        for (var r = 0; r < 4; r++)
+        {
+          if (r == col || TScalar.IsZero(a[r, col]))
+            continue;
+          var f = a[r, col];
+          for (var c = 0; c < 8; c++)
+            a[r, c] -= f * a[col, c];
+        }
+      }
+
+      return new Mat4x4<TScalar>(a[0, 4], a[0, 5], a[0, 6], a[0, 7],
+                                 a[1, 4], a[1, 5], a[1, 6], a[1, 7],
+                                 a[2, 4], a[2, 5], a[2, 6], a[2, 7],
+                                 a[3, 4], a[3, 5], a[3, 6], a[3, 7]);
+    }
   }
 }

@@ -8,6 +8,9 @@ namespace MELDERIA.Configurator.Geometry
   {
     public const double TwoPI = 2d * Math.PI;
 
+    public static TScalar Lerp<TScalar>(TScalar a, TScalar b, TScalar t) where TScalar : System.Numerics.INumber<TScalar>
+      => a + (b - a) * t;
+
     public static int CircularModulus(int x, int m) => ((x % m) + m) % m;
     public static long CircularModulus(long x, long m) => ((x % m) + m) % m;
 

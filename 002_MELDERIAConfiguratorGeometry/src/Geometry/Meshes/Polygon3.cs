@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Immutable;
 using System.Numerics;
 using MELDERIA.Configurator.Geometry.Collections;
-using MELDERIA.Configurator.Geometry.Exceptions;
 using MELDERIA.Configurator.Geometry.Planar;
 using MELDERIA.Configurator.Geometry.Serialization;
 using MELDERIA.Configurator.Geometry.Transforms;

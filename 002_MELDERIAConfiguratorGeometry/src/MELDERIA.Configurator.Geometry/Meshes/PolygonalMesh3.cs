@@ -1,9 +1,7 @@
 using MELDERIA.Configurator.Geometry.Collections;
 using MELDERIA.Configurator.Geometry.Indexing;
-using MELDERIA.Configurator.Geometry.Primitives;
 using MELDERIA.Configurator.Geometry.Serialization;
 using MELDERIA.Configurator.Geometry.Transforms;
-using MELDERIA.Configurator.Geometry.Utility;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;

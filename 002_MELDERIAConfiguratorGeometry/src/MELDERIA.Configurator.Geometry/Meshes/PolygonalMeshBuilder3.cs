@@ -4,7 +4,6 @@ using System.Numerics;
 
 using MELDERIA.Configurator.Geometry.Indexing;
 using MELDERIA.Configurator.Geometry.Meshes.Csg;
-using MELDERIA.Configurator.Geometry.Meshes.Slicing;
 using MELDERIA.Configurator.Geometry.Planar;
 
 namespace MELDERIA.Configurator.Geometry.Meshes;

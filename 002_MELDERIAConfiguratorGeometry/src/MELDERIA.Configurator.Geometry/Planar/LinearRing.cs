@@ -8,10 +8,8 @@ using MELDERIA.Configurator.Geometry.Indexing;
 using MELDERIA.Configurator.Geometry.Meshes;
 using MELDERIA.Configurator.Geometry.Numerics;
 using MELDERIA.Configurator.Geometry.Planar.Computation;
-using MELDERIA.Configurator.Geometry.Planar.Partitioning;
 using MELDERIA.Configurator.Geometry.Serialization;
 using MELDERIA.Configurator.Geometry.Transforms;
-using Paper.Core.Arrays;
 
 namespace MELDERIA.Configurator.Geometry.Planar;
 

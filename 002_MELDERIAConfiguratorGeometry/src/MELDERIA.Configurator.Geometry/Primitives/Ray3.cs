@@ -17,6 +17,8 @@ public readonly partial struct Ray3<TScalar>
 		Direction = direction;
 	}
 
+	public Vec3<TScalar> PositionAtTime(TScalar time) => Origin + Direction * time;
+
 	public UnitRay3<TScalar> NormalizeOrThrow() => new UnitRay3<TScalar>(Origin, Direction.NormalizeOrThrow());
 	
 	public Vec3<TScalar> ProjectPoint(in Vec3<TScalar> point)

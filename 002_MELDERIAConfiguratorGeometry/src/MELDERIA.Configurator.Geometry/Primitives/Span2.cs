@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
 using System.Numerics;
-using MELDERIA.Configurator.Geometry.Linear;
 using MELDERIA.Configurator.Geometry.Meshes;
 using MELDERIA.Configurator.Geometry.Numerics;
 using MELDERIA.Configurator.Geometry.Planar;
 using MELDERIA.Configurator.Geometry.Transforms;
-using VecHelper = MELDERIA.Configurator.Geometry.Vecs.VecHelper;
 
 namespace MELDERIA.Configurator.Geometry;
 

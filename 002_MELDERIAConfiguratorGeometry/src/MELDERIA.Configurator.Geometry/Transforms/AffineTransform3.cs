@@ -86,19 +86,19 @@ public readonly partial struct AffineTransform3<TScalar>
 
     public Mat4x4<TScalar> ToMatrixRowAxes()
     {
-        Vec4<TScalar> xAxis = XAxis.ToVector4(0.0);
-        Vec4<TScalar> yAxis = YAxis.ToVector4(0.0);
-        Vec4<TScalar> zAxis = ZAxis.ToVector4(0.0);
-        Vec4<TScalar> t     = Translation.ToVector4(1.0);
+        Vec4<TScalar> xAxis = XAxis.ToVector4(TScalar.Zero);
+        Vec4<TScalar> yAxis = YAxis.ToVector4(TScalar.Zero);
+        Vec4<TScalar> zAxis = ZAxis.ToVector4(TScalar.Zero);
+        Vec4<TScalar> t     = Translation.ToVector4(TScalar.One);
         return Mat4x4<TScalar>.FromRows(in xAxis, in yAxis, in zAxis, in t);
     }
 
     public Mat4x4<TScalar> ToMatrixColumnAxes()
     {
-        Vec4<TScalar> xAxis = XAxis.ToVector4(0.0);
-        Vec4<TScalar> yAxis = YAxis.ToVector4(0.0);
-        Vec4<TScalar> zAxis = ZAxis.ToVector4(0.0);
-        Vec4<TScalar> t     = Translation.ToVector4(1.0);
+        Vec4<TScalar> xAxis = XAxis.ToVector4(TScalar.Zero);
+        Vec4<TScalar> yAxis = YAxis.ToVector4(TScalar.Zero);
+        Vec4<TScalar> zAxis = ZAxis.ToVector4(TScalar.Zero);
+        Vec4<TScalar> t     = Translation.ToVector4(TScalar.One);
         return Mat4x4<TScalar>.FromColumns(in xAxis, in yAxis, in zAxis, in t);
     }
 
@@ -166,5 +166,78 @@ public readonly partial struct AffineTransform3<TScalar>
         Vec3<T> zAxis       = ZAxis.Cast<T>();
         Vec3<T> translation = Translation.Cast<T>();
         return new AffineTransform3<T>(in xAxis, in yAxis, in zAxis, in translation);
+    }
+
+    public bool IsIdentity => Equals(Identity);
+
+    /// <summary>
+    ///     true if this transform changes lengths
+    /// </summary>
+    public bool HasScaling => XAxis.LengthSqr() != TScalar.One || YAxis.LengthSqr() != TScalar.One || ZAxis.LengthSqr() != TScalar.One;
+
+    /// <summary>
+    ///     true if this transform turns (or mirrors) the axes
+    /// </summary>
+    public bool HasRotation => !TScalar.IsZero(XAxis.Y) || !TScalar.IsZero(XAxis.Z) || !TScalar.IsZero(YAxis.X)
+                               || !TScalar.IsZero(YAxis.Z) || !TScalar.IsZero(ZAxis.X) || !TScalar.IsZero(ZAxis.Y)
+                               || XAxis.X < TScalar.Zero || YAxis.Y < TScalar.Zero || ZAxis.Z < TScalar.Zero;
+
+    public Vec3<TScalar> TransformPoint(in Vec3<TScalar> p) => XAxis * p.X + YAxis * p.Y + ZAxis * p.Z + Translation;
+
+    public Vec3<TScalar> TransformVector(in Vec3<TScalar> v) => XAxis * v.X + YAxis * v.Y + ZAxis * v.Z;
+
+    /// <summary>
+    ///     the X and Y of the transformed point (for transforms into a plane's UV coordinates)
+    /// </summary>
+    public Vec2<TScalar> TransformPointXY(in Vec3<TScalar> p) => TransformPoint(p).XY;
+
+    public Vec3<TScalar> Transform(Vec3<TScalar> value) => TransformPoint(value);
+
+    /// <summary>
+    ///     the inverse transform; throws if the axes are coplanar (no inverse exists)
+    /// </summary>
+    public AffineTransform3<TScalar> Inverse()
+    {
+        var yz = YAxis.Cross(ZAxis);
+        var zx = ZAxis.Cross(XAxis);
+        var xy = XAxis.Cross(YAxis);
+        var det = XAxis.Dot(yz);
+        if (TScalar.IsZero(det) || !TScalar.IsFinite(det))
+            throw new InvalidOperationException("The transform cannot be inverted.");
+        var xAxis = new Vec3<TScalar>(yz.X, zx.X, xy.X) / det;
+        var yAxis = new Vec3<TScalar>(yz.Y, zx.Y, xy.Y) / det;
+        var zAxis = new Vec3<TScalar>(yz.Z, zx.Z, xy.Z) / det;
+        var t = -(xAxis * Translation.X + yAxis * Translation.Y + zAxis * Translation.Z);
+        return new AffineTransform3<TScalar>(in xAxis, in yAxis, in zAxis, in t);
+    }
+
+    /// <summary>
+    ///     the inverse of a transform whose X and Y axes span a plane, used with <see cref="TransformPointXY"/> to get a point's
+    ///     coordinates in that plane
+    /// </summary>
+    public AffineTransform3<TScalar> InverseXY() => Inverse();
+
+    /// <summary>
+    ///     make a transform for a scaling along each axis
+    /// </summary>
+    public static AffineTransform3<TScalar> MakeScaling(in Vec3<TScalar> s)
+    {
+        return new AffineTransform3<TScalar>(Vec3<TScalar>.UnitX * s.X, Vec3<TScalar>.UnitY * s.Y, Vec3<TScalar>.UnitZ * s.Z, Vec3<TScalar>.Zero);
+    }
+
+    /// <summary>
+    ///     make a transform for a uniform scaling
+    /// </summary>
+    public static AffineTransform3<TScalar> MakeScaling(TScalar s)
+    {
+        return MakeScaling(new Vec3<TScalar>(s, s, s));
+    }
+
+    /// <summary>
+    ///     get a new transform that translates after this transform
+    /// </summary>
+    public AffineTransform3<TScalar> AppendTranslation(in Vec3<TScalar> t)
+    {
+        return new AffineTransform3<TScalar>(in XAxis, in YAxis, in ZAxis, Translation + t);
     }
 }

@@ -407,4 +407,19 @@ public static class ExactRationalExtensions
 		return new Vec2<ExactRational>(xAvg, yAvg);
 	}
 
+	/// <summary>The bounds of exact points, built from exact comparisons (no infinities are involved).</summary>
+	public static Span3<ExactRational> ExSpan3Union(this IEnumerable<Vec3<ExactRational>> points)
+	{
+		using var e = points.GetEnumerator();
+		if (!e.MoveNext())
+			return Span3<ExactRational>.InverseInfinity;
+		var min = e.Current;
+		var max = e.Current;
+		while (e.MoveNext())
+		{
+			min = min.Minimize(e.Current);
+			max = max.Maximize(e.Current);
+		}
+		return new Span3<ExactRational>(min, max);
+	}
 }

@@ -3,7 +3,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using MELDERIA.Configurator.Geometry.Indexing;
-using MELDERIA.Configurator.Geometry.Meshes.Extrusion;
 using MELDERIA.Configurator.Geometry.Serialization;
 
 namespace MELDERIA.Configurator.Geometry.Meshes;

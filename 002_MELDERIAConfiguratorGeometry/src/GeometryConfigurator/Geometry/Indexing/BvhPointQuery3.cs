@@ -1,5 +1,5 @@
 using System.Numerics;
-using static MELDERIA.Configurator.Geometry.Indexing.GeometryUtils;
+using static MELDERIA.Configurator.Geometry.GeometryUtils;
 
 namespace MELDERIA.Configurator.Geometry.Indexing;
 

@@ -2,7 +2,6 @@ using MELDERIA.Configurator.Geometry.Collections;
 using MELDERIA.Configurator.Geometry.Indexing;
 using MELDERIA.Configurator.Geometry.Meshes;
 using MELDERIA.Configurator.Geometry.Numerics;
-using MELDERIA.Configurator.Geometry.Numerics.Tools;
 using System;
 using System.Buffers;
 using System.Collections.Generic;
