@@ -1,8 +1,8 @@
 using Bunit;
-using IxvoRa.Configurator.Client.Pages;
 using IxvoRa.Configurator.Client.Pages.Login;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Server.Api;
+using IxvoRa.Configurator.Server.Api.Authentication;
 using IxvoRa.Configurator.Server.Api.Configurator;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
@@ -20,6 +20,7 @@ public class LoginTests : ServerFixture
 
     private IRenderedComponent<MudDialogProvider> ShowLoginDialog()
     {
+        Render<MudPopoverProvider>();
         var dialogs = Render<MudDialogProvider>();
         _ = dialogs.InvokeAsync(() => LoginDialog.Show(Services.GetRequiredService<IDialogService>()));
         dialogs.WaitForElement("[cy-id=login-login]");
@@ -30,16 +31,16 @@ public class LoginTests : ServerFixture
     public async Task LoginDialog_LogsInByUserNameOrEMail_AndSaysSoWhenThePasswordIsWrong()
     {
         var dialogs = ShowLoginDialog();
-        dialogs.Find("[cy-id=login-user-name] input").Change("admin");
-        dialogs.Find("[cy-id=login-user-pwd] input").Change("wrong");
+        dialogs.Find("input[cy-id=login-user-name]").Change("admin");
+        dialogs.Find("input[cy-id=login-user-pwd]").Change("wrong");
         dialogs.Find("[cy-id=login-login]").Click();
         dialogs.WaitForAssertion(() => Assert.Contains("Invalid username or password.", dialogs.Markup));
         Assert.False(Auth.IsLoggedIn);
 
-        dialogs.Find("[cy-id=login-user-name] input").Change("ADMIN@example.com");
-        dialogs.Find("[cy-id=login-user-pwd] input").Change("admin");
+        dialogs.Find("input[cy-id=login-user-name]").Change("ADMIN@example.com");
+        dialogs.Find("input[cy-id=login-user-pwd]").Change("admin");
         dialogs.Find("[cy-id=login-login]").Click();
-        dialogs.WaitForAssertion(() => Assert.True(Auth.IsLoggedIn));
+        try { dialogs.WaitForAssertion(() => Assert.True(Auth.IsLoggedIn)); } catch { Console.WriteLine("MARKUP " + dialogs.Markup); throw; }
         var state = await Services.GetRequiredService<AuthenticationStateProvider>().GetAuthenticationStateAsync();
         Assert.True(state.User.IsInRole("Administrators"));
         Assert.Equal(Auth.AccessToken, Browser.TokenCookie);
@@ -65,29 +66,27 @@ public class LoginTests : ServerFixture
     {
         var dialogs = ShowLoginDialog();
         dialogs.Find("a").Click();
-        dialogs.Find("[cy-id=login-email] input").Change("admin@example.com");
+        dialogs.Find("input[cy-id=login-email]").Change("admin@example.com");
         dialogs.Find("[cy-id=login-reset-pwd]").Click();
         dialogs.WaitForAssertion(() => Assert.Contains("A message has been sent to reset your password", Snackbars));
         var token = Store.ResetTokens.Keys.Single();
 
-        void Reset(string resetToken, string password)
+        void Reset(string resetToken, string password, string says)
         {
             var page = Render<PasswordResetPage>(p => p.Add(x => x.Token, resetToken));
             foreach (var input in page.FindAll("input"))
                 input.Change(password);
             page.Find("button").Click();
+            page.WaitForAssertion(() => Assert.Contains(says, Snackbars));
         }
 
-        Reset("unknown", "x");
-        Assert.Contains("Failed to change password. Reset token was either invalid or missing", Snackbars);
+        Reset("unknown", "x", "Failed to change password. Reset token was either invalid or missing");
 
         Store.ResetTokens[token] = Store.ResetTokens[token] with { Expires = DateTimeOffset.UtcNow.AddMinutes(-1) };
-        Reset(token, "x");
-        Assert.Contains("Failed to change password. Reset token has expired", Snackbars);
+        Reset(token, "x", "Failed to change password. Reset token has expired");
 
         Store.ResetTokens[token = "fresh"] = new(1, DateTimeOffset.UtcNow.AddMinutes(5));
-        Reset(token, "new-password");
-        Assert.Contains("Successfully changed password", Snackbars);
+        Reset(token, "new-password", "Successfully changed password");
         Assert.EndsWith("/login", Navigation.Uri);
         Assert.True(Auth.TryCredentialsLogin("admin", "new-password", false).Result);
     }
@@ -105,8 +104,7 @@ public class LoginTests : ServerFixture
         Assert.Contains("The current session has timed out.", Snackbars);
 
         Navigation.NavigateTo("configurator?site=Default");
-        Render<RedirectToLogin>();
-        Assert.True(Auth.IsLoggedIn);
+        Render<RedirectToLogin>().WaitForAssertion(() => Assert.True(Auth.IsLoggedIn));
         var state = await Services.GetRequiredService<AuthenticationStateProvider>().GetAuthenticationStateAsync();
         Assert.False(state.User.IsInRole("Administrators"));
         Assert.Equal("IxvoRa Configurator", (await Services.GetRequiredService<IConfiguratorApi>().GetTopbarLayout()).Title);
@@ -115,7 +113,7 @@ public class LoginTests : ServerFixture
     [Fact]
     public void TheStartPage_GoesOnToTheConfigurator()
     {
-        Render<Index>();
+        Render<IxvoRa.Configurator.Client.Pages.Index>();
         Assert.EndsWith("/configurator", Navigation.Uri);
     }
 }
