@@ -19,6 +19,7 @@ using IxvoRa.Configurator.Server.Api.Admin.Usage;
 using IxvoRa.Configurator.Server.Api.Admin.Users;
 using IxvoRa.Configurator.Server.Api.Authentication;
 using IxvoRa.Configurator.Server.Api.Common;
+using IxvoRa.Configurator.Server.Api.Configurator;
 using IxvoRa.Configurator.Server.Api.Configurator.RequestForQuote;
 using Ctx = IxvoRa.Configurator.Tests.ServerApi.RpcTestServer.Ctx;
 
@@ -39,6 +40,7 @@ public sealed class RpcRoundTripTests : IDisposable
         s.Serve(new AdminGroupsApiInvoker<Ctx>());
         s.Serve(new AdminFileTypesApiInvoker<Ctx>());
         s.Serve(new AdminModelAccessPoliciesApiInvoker<Ctx>());
+        s.Serve(new ConfiguratorApiInvoker<Ctx>());
         s.Serve(new AdminRFQApiInvoker<Ctx>());
         s.Serve(new RequestForQuoteApiInvoker<Ctx>());
         s.Serve(new AdminUsageApiInvoker<Ctx>());
@@ -83,6 +85,11 @@ public sealed class RpcRoundTripTests : IDisposable
     public Task AdminModelAccessPolicies_BoolResult() => s.RoundTrip(
         () => s.Client<AdminModelAccessPoliciesApiHttpClient>().CheckModelAccessPoliciesInUse([1, 2]),
         "CheckModelAccessPoliciesInUse", [new[] { 1, 2 }], true);
+
+    [Fact]
+    public Task Configurator_Polling() => s.RoundTrip(
+        () => s.Client<ConfiguratorApiHttpClient>().LoadModel(4, null), "LoadModel", [4, null],
+        StatusResponse<LoadModelResponse, string>.MakeError("busy"));
 
     [Fact]
     public Task AdminRFQ_StringResult() => s.RoundTrip(
@@ -134,10 +141,11 @@ public sealed class RpcRoundTripTests : IDisposable
     [InlineData(typeof(RpcObjectNotFoundException), typeof(RpcObjectNotFoundException))]
     [InlineData(typeof(RpcUnauthorizedException), typeof(RpcUnauthorizedException))]
     [InlineData(typeof(InvalidOperationException), typeof(BlazorRpcRemoteException))]
-    public async Task RemoteException_ArrivesAsItsTypeOrAsBlazorRpcRemoteException(Type thrown, Type arrives)
+    public async Task RemoteException_PlainOrPolling_ArrivesAsItsTypeOrAsBlazorRpcRemoteException(Type thrown, Type arrives)
     {
         s.Answer = Activator.CreateInstance(thrown);
         Assert.IsType(arrives, await Record.ExceptionAsync(() => s.Client<AdminGroupsApiHttpClient>().GetGroup(1)));
+        Assert.IsType(arrives, await Record.ExceptionAsync(() => s.Client<ConfiguratorApiHttpClient>().LoadModel(1, null)));
     }
 
     [Fact]
