@@ -5,6 +5,7 @@ using IxvoRa.Configurator.Server;
 var builder = WebApplication.CreateBuilder(args);
 if (string.IsNullOrEmpty(builder.Configuration["urls"]))
     builder.WebHost.UseUrls("http://localhost:5000");
+builder.WebHost.UseStaticWebAssets(); // the client's files, also when not in Development
 ConfiguratorServer.AddServices(builder.Services, Path.Combine(AppContext.BaseDirectory, "seed.json"));
 
 var app = builder.Build();

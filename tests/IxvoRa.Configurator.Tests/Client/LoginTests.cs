@@ -31,16 +31,16 @@ public class LoginTests : ServerFixture
     public async Task LoginDialog_LogsInByUserNameOrEMail_AndSaysSoWhenThePasswordIsWrong()
     {
         var dialogs = ShowLoginDialog();
-        dialogs.Find("input[cy-id=login-user-name]").Change("admin");
-        dialogs.Find("input[cy-id=login-user-pwd]").Change("wrong");
+        dialogs.Find("input[cy-id=login-user-name]").Input("admin");
+        dialogs.Find("input[cy-id=login-user-pwd]").Input("wrong");
         dialogs.Find("[cy-id=login-login]").Click();
         dialogs.WaitForAssertion(() => Assert.Contains("Invalid username or password.", dialogs.Markup));
         Assert.False(Auth.IsLoggedIn);
 
-        dialogs.Find("input[cy-id=login-user-name]").Change("ADMIN@example.com");
-        dialogs.Find("input[cy-id=login-user-pwd]").Change("admin");
+        dialogs.Find("input[cy-id=login-user-name]").Input("ADMIN@example.com");
+        dialogs.Find("input[cy-id=login-user-pwd]").Input("admin");
         dialogs.Find("[cy-id=login-login]").Click();
-        try { dialogs.WaitForAssertion(() => Assert.True(Auth.IsLoggedIn)); } catch { Console.WriteLine("MARKUP " + dialogs.Markup); throw; }
+        dialogs.WaitForAssertion(() => Assert.True(Auth.IsLoggedIn));
         var state = await Services.GetRequiredService<AuthenticationStateProvider>().GetAuthenticationStateAsync();
         Assert.True(state.User.IsInRole("Administrators"));
         Assert.Equal(Auth.AccessToken, Browser.TokenCookie);
