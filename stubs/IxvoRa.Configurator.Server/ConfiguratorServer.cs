@@ -4,7 +4,6 @@ using System.Reflection;
 using BlazorRpc.Core;
 using IxvoRa.Configurator.Server.Api;
 using IxvoRa.Configurator.Server.Api.Authentication;
-using IxvoRa.Configurator.Server.Api.Configurator;
 using IxvoRa.Configurator.Server.Apis;
 
 namespace IxvoRa.Configurator.Server;
@@ -15,8 +14,8 @@ public static class ConfiguratorServer
     {
         services.AddSingleton(_ => Store.Load(seedPath));
         services.AddSingleton<RpcEndpoint>();
-        services.AddSingleton<AuthenticationApi>();
-        services.AddSingleton<ConfiguratorApi>();
+        foreach (var api in RpcEndpoint.Implementations)
+            services.AddSingleton(api);
     }
 
     public static void Map(WebApplication app)
@@ -39,9 +38,25 @@ public class RpcEndpoint
     public RpcEndpoint(Store store, IServiceProvider services)
     {
         this.store = store;
-        Add("Authentication", new AuthenticationApiInvoker<RequestContext>(), services.GetRequiredService<AuthenticationApi>(), Access.Anyone);
-        Add("Configurator", new ConfiguratorApiInvoker<RequestContext>(), services.GetRequiredService<ConfiguratorApi>(), Access.User);
+        // Each invoker XxxApiInvoker<TContext> of the first commit serves "Xxx" with the class in Apis/ that implements
+        // its IXxxApi<RequestContext>.
+        var invokerTypes = typeof(AuthenticationApiInvoker<>).Assembly.GetTypes().Where(t => t.IsGenericTypeDefinition && t.Name.EndsWith("ApiInvoker`1"));
+        foreach (var invokerType in invokerTypes)
+        {
+            var invoker = Activator.CreateInstance(invokerType.MakeGenericType(typeof(RequestContext)))!;
+            var apiType = invoker.GetType().GetInterfaces().Single(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IBlazorRpcInvoker<,>)).GetGenericArguments()[0];
+            if (Implementations.FirstOrDefault(apiType.IsAssignableFrom) is not { } implementation)
+                continue;
+            var apiName = invokerType.Name[..^"ApiInvoker`1".Length];
+            var access = apiName == "Authentication" ? Access.Anyone : apiName.StartsWith("Admin") ? Access.Admin : Access.User;
+            GetType().GetMethod(nameof(Add), BindingFlags.NonPublic | BindingFlags.Instance)!.MakeGenericMethod(apiType)
+                .Invoke(this, [apiName, invoker, services.GetRequiredService(implementation), access]);
+        }
     }
+
+    /// <summary>The in-memory API classes in Apis/.</summary>
+    public static IEnumerable<Type> Implementations =>
+        typeof(RpcEndpoint).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && !t.IsNested && t.Namespace == typeof(AuthenticationApi).Namespace);
 
     private void Add<TApi>(string apiName, IBlazorRpcInvoker<TApi, RequestContext> invoker, TApi api, Access access) where TApi : class
     {

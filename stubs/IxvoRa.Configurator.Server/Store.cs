@@ -4,7 +4,7 @@ using System.Text.Json;
 
 namespace IxvoRa.Configurator.Server;
 
-public class Store
+public partial class Store
 {
     public class User
     {

@@ -3,7 +3,8 @@ using Bunit;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Server;
 using IxvoRa.Configurator.Server.Api.Authentication;
-using IxvoRa.Configurator.Server.Api.Configurator;
+using IxvoRa.Configurator.Client.Shared;
+using IxvoRa.Configurator.Server.Api;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Hosting;
@@ -40,12 +41,19 @@ public class ServerFixture : CommonBlazor.MudTestContext
         Services.AddSingleton<IClipboardService, ClipboardService>();
         Services.AddScoped<IExceptionHandlerService, ExceptionHandlerService>();
         Services.AddScoped<AuthenticationStateProvider, AuthenticationStateProviderImpl>();
-        AddApi<IAuthenticationApi>(sp => new AuthenticationApiHttpClient(RpcHttpClient(sp, false), Header, "Authentication"));
-        AddApi<IConfiguratorApi>(sp => new ConfiguratorApiHttpClient(RpcHttpClient(sp), Header, "Configurator"));
+        Services.AddTransient<IWorkingTaskHandler, WorkingTaskHandler>();
+        Services.AddSingleton<IDisplayFilesService, DisplayFilesService>();
+        Services.AddSingleton<IDownloadService>(_ => new DownloadService("http://localhost/api/", Browser));
+        Services.AddSingleton<IWebImageResourceApi>(_ => new WebImageResourceApi("http://localhost/api/WebImageResource/"));
+        // Every XxxApiHttpClient of the first commit as its IXxxApi, named "Xxx", as Program.cs registers them.
+        foreach (var client in typeof(AuthenticationApiHttpClient).Assembly.GetTypes().Where(t => t.Name.EndsWith("ApiHttpClient")))
+        {
+            var apiName = client.Name[..^"ApiHttpClient".Length];
+            Services.AddSingleton(client.GetInterfaces().Single(i => i.Name == $"I{apiName}Api"),
+                sp => Activator.CreateInstance(client, RpcHttpClient(sp, apiName != "Authentication"), Header, apiName)!);
+        }
         Services.GetRequiredService<ILanguageService>().Initialize().GetAwaiter().GetResult();
     }
-
-    protected void AddApi<TApi>(Func<IServiceProvider, TApi> create) where TApi : class => Services.AddSingleton(create);
 
     public static readonly Action<BinaryWriter> Header = w => { w.Write("en-US"); w.Write(1.0); };
 
