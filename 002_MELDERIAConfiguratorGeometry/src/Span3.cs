@@ -194,6 +194,10 @@ public readonly partial struct Span3<TScalar> : IAxisAlignedSpan<Span3<TScalar>>
         return new Span3<TScalar>(min, max);
     }
 
+    public static Span3<TScalar> Create<TVertex>(IEnumerable<TVertex> vertices)
+        where TVertex : struct, Meshes.IVertex3<TVertex, TScalar>
+        => Union(vertices.Select(v => v.Position));
+
     public Span3<TScalar> GrowAtCenter(TScalar amount)
     {
         var spanXExpanded = SpanX.GrowAtCenter(amount);
@@ -338,6 +342,16 @@ public readonly partial struct Span3<TScalar> : IAxisAlignedSpan<Span3<TScalar>>
                SpanZ.Contains(other.SpanZ, allowEdgeTouch);
     }
     
+    /// <summary>
+    /// Whether the point lies in the span; the flags say whether a point on the min or max faces counts.
+    /// </summary>
+    public bool Contains(in Vec3<TScalar> point, bool includeMin, bool includeMax)
+    {
+        bool Axis(TScalar v, TScalar min, TScalar max) =>
+            (includeMin ? min <= v : min < v) && (includeMax ? v <= max : v < max);
+        return Axis(point.X, Min.X, Max.X) && Axis(point.Y, Min.Y, Max.Y) && Axis(point.Z, Min.Z, Max.Z);
+    }
+
     public bool Intersects(in Span3<TScalar> other, bool includeEdgeTouch)
     {
         return SpanX.Intersects(other.SpanX, includeEdgeTouch) &&

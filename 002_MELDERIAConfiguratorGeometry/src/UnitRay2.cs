@@ -14,6 +14,8 @@ public readonly partial struct UnitRay2<TScalar> where TScalar : struct, IFloati
         Direction = direction;
     }
 
+    public bool Equals(UnitRay2<TScalar> other)
+        => Origin.Equals(other.Origin) && Direction.X.Equals(other.Direction.X) && Direction.Y.Equals(other.Direction.Y);
     public override bool Equals(object obj) 
         => obj is UnitRay2<TScalar> other && Equals(other);
     public override int GetHashCode() 

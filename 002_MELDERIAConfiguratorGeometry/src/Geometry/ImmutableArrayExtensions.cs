@@ -16,5 +16,10 @@ namespace MELDERIA.Configurator.Geometry
 		{
 			return Unsafe.As<T[], ImmutableArray<T>>(ref a);
 		}
+
+		public static IReadOnlyList<T> ToReadOnlyList<T>(this ImmutableArray<T> a)
+		{
+			return a;
+		}
 	}
 }

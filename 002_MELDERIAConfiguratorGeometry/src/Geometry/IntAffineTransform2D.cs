@@ -90,5 +90,16 @@ namespace MELDERIA.Configurator.Geometry
 			hashCode = hashCode * -1521134295 + EqualityComparer<IntVec2<TScalar>>.Default.GetHashCode(Translation);
 			return hashCode;
 		}
+
+		/// <summary>
+		/// The transform that applies a, then b.
+		/// </summary>
+		public static IntAffineTransform2D<TScalar> operator *(IntAffineTransform2D<TScalar> a, IntAffineTransform2D<TScalar> b)
+		{
+			return new IntAffineTransform2D<TScalar>(
+				a.XAxis.X * b.XAxis + a.XAxis.Y * b.YAxis,
+				a.YAxis.X * b.XAxis + a.YAxis.Y * b.YAxis,
+				a.Translation * b);
+		}
 	}
 }

@@ -36,6 +36,12 @@ namespace MELDERIA.Configurator.Geometry
 			return new IntSpan2<TScalar>(newSpanX, newSpanY);
 		}
 
+		public IntSpan2(TScalar x, TScalar y, TScalar width, TScalar height)
+		{
+			this.SpanX = new IntSpan<TScalar>(x, x + width);
+			this.SpanY = new IntSpan<TScalar>(y, y + height);
+		}
+
 		public IntSpan2(in IntVec2<TScalar> minInclusive, in IntVec2<TScalar> maxExclusive)
 		{
 			this.SpanX = new IntSpan<TScalar>(minInclusive.X, maxExclusive.X);

@@ -34,5 +34,15 @@ namespace MELDERIA.Configurator.Geometry
 		{
 			return new Vec2<double>(double.CreateSaturating(X), double.CreateSaturating(Y));
 		}
+
+		public bool Equals(IntVec2<TScalar> other) => X == other.X && Y == other.Y;
+		public override bool Equals(object? obj) => obj is IntVec2<TScalar> other && Equals(other);
+
+		public static bool operator ==(IntVec2<TScalar> a, IntVec2<TScalar> b) => a.Equals(b);
+		public static bool operator !=(IntVec2<TScalar> a, IntVec2<TScalar> b) => !a.Equals(b);
+		public static IntVec2<TScalar> operator +(IntVec2<TScalar> a, IntVec2<TScalar> b) => new IntVec2<TScalar>(a.X + b.X, a.Y + b.Y);
+		public static IntVec2<TScalar> operator -(IntVec2<TScalar> v) => new IntVec2<TScalar>(-v.X, -v.Y);
+		public static IntVec2<TScalar> operator *(IntVec2<TScalar> v, TScalar s) => new IntVec2<TScalar>(v.X * s, v.Y * s);
+		public static IntVec2<TScalar> operator *(TScalar s, IntVec2<TScalar> v) => new IntVec2<TScalar>(v.X * s, v.Y * s);
 	}
 }

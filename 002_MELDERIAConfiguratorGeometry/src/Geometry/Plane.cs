@@ -60,6 +60,38 @@ public readonly partial struct Plane<TScalar> : IEquatable<Plane<TScalar>>
         return FromOriginNormal(p.Origin, (Vec3<TScalar>)p.Normal);
     }
 
+    /// <summary>
+    /// The foot of the perpendicular from the point to the plane.
+    /// </summary>
+    public Vec3<TScalar> ProjectPoint(in Vec3<TScalar> point)
+    {
+        return point - Normal * ((Normal.Dot(point) + D) / Normal.LengthSqr());
+    }
+
+    public Plane<TScalar> Translate(in Vec3<TScalar> translation)
+    {
+        return new Plane<TScalar>(Normal, D - Normal.Dot(translation));
+    }
+
+    /// <summary>
+    /// The plane of a ring of vertices, with a unit normal by Newell's method (pointing the way the ring turns
+    /// counter-clockwise) through their average; null if the ring has no area.
+    /// </summary>
+    public static Plane<TScalar>? FromLinearRing<TVertex>(IReadOnlyList<TVertex> ring)
+        where TVertex : struct, Meshes.IVertex3<TVertex, TScalar>
+    {
+        var normal = Vec3<TScalar>.Zero;
+        var sum = Vec3<TScalar>.Zero;
+        for (var i = 0; i < ring.Count; i++)
+        {
+            normal += ring[i].Position.Cross(ring[(i + 1) % ring.Count].Position);
+            sum += ring[i].Position;
+        }
+        if (normal.IsZero)
+            return null;
+        return FromOriginNormal(sum / TScalar.CreateChecked(ring.Count), (Vec3<TScalar>)normal.NormalizeOrThrow());
+    }
+
     public Projector CreateProjector()
     {
         return new(this);

@@ -27,6 +27,11 @@ public readonly partial struct Ray2<TScalar>
     
     #region Equalities
     
+    public bool Equals(Ray2<TScalar> other)
+    {
+        return Origin.Equals(other.Origin) && Direction.Equals(other.Direction);
+    }
+
     public override bool Equals(object? obj)
     {
         return obj is Ray2<TScalar> other && Equals(other);

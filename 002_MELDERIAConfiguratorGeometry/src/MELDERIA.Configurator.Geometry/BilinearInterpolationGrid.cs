@@ -20,5 +20,17 @@ namespace MELDERIA.Configurator.Geometry
 		public BilinearInterpolationGrid(int cellCountX, int cellCountY, IEnumerable<T> gridValues, Func<T, T, TScalar, T> interpolate)
 			: this(cellCountX, cellCountY, gridValues.ToArray(), interpolate)
 		{ }
+
+		private BilinearInterpolationGrid(int cellCountX, int cellCountY, T[] gridValues, Func<T, T, TScalar, T> interpolate)
+		{
+			this.cellCountX = cellCountX;
+			this.cellCountY = cellCountY;
+			gridCountX = cellCountX + 1;
+			gridCountY = cellCountY + 1;
+			this.gridValues = gridValues;
+			this.interpolate = interpolate;
+			cellSizeX = TScalar.One / TScalar.CreateChecked(cellCountX);
+			cellSizeY = TScalar.One / TScalar.CreateChecked(cellCountY);
+		}
 	}
 }

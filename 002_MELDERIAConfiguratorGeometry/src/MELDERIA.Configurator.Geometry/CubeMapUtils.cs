@@ -89,50 +89,50 @@ namespace MELDERIA.Configurator.Geometry
 			new FaceNeighbour[] // Each face has four neighbours
 			{
 				// Face / Direction / Edge
-				new FaceNeighbour(Face_NegZ, Directions<int>.Right, Vec2<int>.XDir),	// Right
-				new FaceNeighbour(Face_PosY, Directions<int>.Right, Vec2<int>.XDir),	// Up
-				new FaceNeighbour(Face_PosZ, Directions<int>.Right, Vec2<int>.XDir),	// Left
-				new FaceNeighbour(Face_NegY, Directions<int>.Right, Vec2<int>.XDir),	// Down
+				new FaceNeighbour(Face_NegZ, Directions<int>.Right, IntVec2<int>.UnitX),	// Right
+				new FaceNeighbour(Face_PosY, Directions<int>.Right, IntVec2<int>.UnitX),	// Up
+				new FaceNeighbour(Face_PosZ, Directions<int>.Right, IntVec2<int>.UnitX),	// Left
+				new FaceNeighbour(Face_NegY, Directions<int>.Right, IntVec2<int>.UnitX),	// Down
 			},
 			//  NegX
 			new FaceNeighbour[]
 			{
-				new FaceNeighbour(Face_PosZ, Directions<int>.Right, Vec2<int>.YDir),	// Right
-				new FaceNeighbour(Face_PosY, Directions<int>.Right, Vec2<int>.YDir),	// Up
-				new FaceNeighbour(Face_NegZ, Directions<int>.Right, Vec2<int>.YDir),	// Left
-				new FaceNeighbour(Face_NegY, Directions<int>.Right, Vec2<int>.YDir),	// Down
+				new FaceNeighbour(Face_PosZ, Directions<int>.Right, IntVec2<int>.UnitY),	// Right
+				new FaceNeighbour(Face_PosY, Directions<int>.Right, IntVec2<int>.UnitY),	// Up
+				new FaceNeighbour(Face_NegZ, Directions<int>.Right, IntVec2<int>.UnitY),	// Left
+				new FaceNeighbour(Face_NegY, Directions<int>.Right, IntVec2<int>.UnitY),	// Down
 			},
 			//  PosY
 			new FaceNeighbour[]
 			{
-				new FaceNeighbour(Face_PosZ, Directions<int>.Up, -Vec2<int>.XDir),		// Right
-				new FaceNeighbour(Face_NegX, Directions<int>.Right, Vec2<int>.XDir),	// Up
-				new FaceNeighbour(Face_NegZ, Directions<int>.Up, Vec2<int>.XDir),		// Left
-				new FaceNeighbour(Face_PosX, Directions<int>.Right, Vec2<int>.XDir),	// Down
+				new FaceNeighbour(Face_PosZ, Directions<int>.Up, -IntVec2<int>.UnitX),		// Right
+				new FaceNeighbour(Face_NegX, Directions<int>.Right, IntVec2<int>.UnitX),	// Up
+				new FaceNeighbour(Face_NegZ, Directions<int>.Up, IntVec2<int>.UnitX),		// Left
+				new FaceNeighbour(Face_PosX, Directions<int>.Right, IntVec2<int>.UnitX),	// Down
 			},
 			//  NegY
 			new FaceNeighbour[]
 			{
-				new FaceNeighbour(Face_PosZ, Directions<int>.Down, Vec2<int>.XDir),		// Right
-				new FaceNeighbour(Face_PosX, Directions<int>.Right, Vec2<int>.XDir),	// Up
-				new FaceNeighbour(Face_NegZ, Directions<int>.Down, -Vec2<int>.XDir),	// Left
-				new FaceNeighbour(Face_NegX, Directions<int>.Right, Vec2<int>.XDir),	// Down
+				new FaceNeighbour(Face_PosZ, Directions<int>.Down, IntVec2<int>.UnitX),		// Right
+				new FaceNeighbour(Face_PosX, Directions<int>.Right, IntVec2<int>.UnitX),	// Up
+				new FaceNeighbour(Face_NegZ, Directions<int>.Down, -IntVec2<int>.UnitX),	// Left
+				new FaceNeighbour(Face_NegX, Directions<int>.Right, IntVec2<int>.UnitX),	// Down
 			},
 			//  PosZ
 			new FaceNeighbour[]
 			{
-				new FaceNeighbour(Face_NegX, Directions<int>.Right, Vec2<int>.XDir),	// Right
-				new FaceNeighbour(Face_PosY, Directions<int>.Right, Vec2<int>.YDir),	// Up
-				new FaceNeighbour(Face_PosX, Directions<int>.Right, Vec2<int>.XDir),	// Left
-				new FaceNeighbour(Face_NegY, Directions<int>.Right, -Vec2<int>.YDir),	// Down
+				new FaceNeighbour(Face_NegX, Directions<int>.Right, IntVec2<int>.UnitX),	// Right
+				new FaceNeighbour(Face_PosY, Directions<int>.Right, IntVec2<int>.UnitY),	// Up
+				new FaceNeighbour(Face_PosX, Directions<int>.Right, IntVec2<int>.UnitX),	// Left
+				new FaceNeighbour(Face_NegY, Directions<int>.Right, -IntVec2<int>.UnitY),	// Down
 			},
 			//  NegZ
 			new FaceNeighbour[]
 			{
-				new FaceNeighbour(Face_PosX, Directions<int>.Right, Vec2<int>.XDir),	// Right
-				new FaceNeighbour(Face_PosY, Directions<int>.Down, Vec2<int>.XDir),		// Up
-				new FaceNeighbour(Face_NegX, Directions<int>.Right, Vec2<int>.XDir),	// Left
-				new FaceNeighbour(Face_NegY, Directions<int>.Up, Vec2<int>.XDir),		// Down
+				new FaceNeighbour(Face_PosX, Directions<int>.Right, IntVec2<int>.UnitX),	// Right
+				new FaceNeighbour(Face_PosY, Directions<int>.Down, IntVec2<int>.UnitX),		// Up
+				new FaceNeighbour(Face_NegX, Directions<int>.Right, IntVec2<int>.UnitX),	// Left
+				new FaceNeighbour(Face_NegY, Directions<int>.Up, IntVec2<int>.UnitX),		// Down
 			}
 		};
 
@@ -204,5 +204,23 @@ namespace MELDERIA.Configurator.Geometry
 		{
 			return GetEdgeVector(in faceCenter, in faceX, in faceY, in xy).NormalizeOrThrow();
 		}
+
+		/// <summary>
+		/// The (unnormalized) vector from the cube's centre to the face point at xy in [-1, 1] face coordinates.
+		/// </summary>
+		public static Vec3<TScalar> GetEdgeVector(in Vec3<TScalar> faceCenter, in Vec3<TScalar> faceX, in Vec3<TScalar> faceY, in Vec2<TScalar> xy)
+		{
+			return faceCenter + faceX * xy.X + faceY * xy.Y;
+		}
+
+		/// <summary>
+		/// Maps [-1, 1] to [0, 1].
+		/// </summary>
+		public static TScalar To01(TScalar v) => (v + TScalar.One) / (TScalar.One + TScalar.One);
+
+		/// <summary>
+		/// Maps [0, 1] to [-1, 1].
+		/// </summary>
+		public static TScalar From01(TScalar v) => v * (TScalar.One + TScalar.One) - TScalar.One;
 	}
 }

@@ -12,5 +12,9 @@ namespace MELDERIA.Configurator.Geometry
                                                                                 m.M21, m.M22, m.M23, m.M24,
                                                                                 m.M31, m.M32, m.M33, m.M34,
                                                                                 m.M41, m.M42, m.M43, m.M44);
+
+    /// <summary>True if the value is zero up to rounding (magnitude at most 1e-12).</summary>
+    public static bool IsNearlyZero<TScalar>(this TScalar value) where TScalar : IFloatingPointIeee754<TScalar>
+      => TScalar.Abs(value) <= TScalar.CreateSaturating(1e-12);
   }
 }

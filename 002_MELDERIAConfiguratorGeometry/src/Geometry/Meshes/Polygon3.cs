@@ -493,6 +493,220 @@ public sealed partial class Polygon3<TVertex, TScalar>  where TVertex : struct, 
 
     #endregion
 
+    #region Slicing, intersections, nearest points
+
+    /// <summary>
+    /// The positions of all vertices, shell first.
+    /// </summary>
+    public IEnumerable<Vec3<TScalar>> Positions => Vertices().Select(v => v.Position);
+
+    /// <summary>
+    /// How many of this polygon's vertex positions are in the set.
+    /// </summary>
+    public int PointIntersectionCount(ISet<Vec3<TScalar>> positions) => Positions.Count(positions.Contains);
+
+    /// <summary>
+    /// Splits the polygon by the plane, adding the parts behind it (negative side) and in front of it to the lists that are
+    /// given. A polygon on one side goes there whole; one lying in the plane goes to the side its normal faces. Each ring
+    /// is clipped on its own (Sutherland-Hodgman), new vertices are made where edges cross the plane.
+    /// </summary>
+    public void Slice(in Plane<TScalar> slicePlane, List<Polygon3<TVertex, TScalar>>? negatives, List<Polygon3<TVertex, TScalar>>? positives)
+    {
+        int below = 0, above = 0;
+        foreach (var v in Vertices())
+        {
+            var side = slicePlane.PointSide(v.Position);
+            if (side < 0) below++;
+            else if (side > 0) above++;
+        }
+
+        if (above == 0 && below == 0)
+        {
+            (Plane.Normal.Dot(slicePlane.Normal) >= TScalar.Zero ? positives : negatives)?.Add(this);
+            return;
+        }
+        if (above == 0)
+        {
+            negatives?.Add(this);
+            return;
+        }
+        if (below == 0)
+        {
+            positives?.Add(this);
+            return;
+        }
+
+        if (negatives != null && ClipToSide(slicePlane, -TScalar.One) is { } negative)
+            negatives.Add(negative);
+        if (positives != null && ClipToSide(slicePlane, TScalar.One) is { } positive)
+            positives.Add(positive);
+    }
+
+    private Polygon3<TVertex, TScalar>? ClipToSide(in Plane<TScalar> plane, TScalar side)
+    {
+        var shell = ClipRing(Shell, plane, side);
+        if (shell is null)
+            return null;
+        var holes = ImmutableArray.CreateBuilder<LinearRing3<TVertex, TScalar>>();
+        foreach (var hole in Holes)
+        {
+            if (ClipRing(hole, plane, side) is { } clipped)
+                holes.Add(clipped);
+        }
+        return new Polygon3<TVertex, TScalar>(shell, holes.ToImmutable(), Tag);
+    }
+
+    private LinearRing3<TVertex, TScalar>? ClipRing(LinearRing3<TVertex, TScalar> ring, in Plane<TScalar> plane, TScalar side)
+    {
+        var uv = DefaultPlaneUV;
+        var normal = (Vec3<TScalar>)Plane.Normal.NormalizeOrThrow();
+        var result = ImmutableArray.CreateBuilder<TVertex>(ring.Count + 2);
+        for (var i = 0; i < ring.Count; i++)
+        {
+            var a = ring[i];
+            var b = ring[(i + 1) % ring.Count];
+            var da = (plane.Normal.Dot(a.Position) + plane.D) * side;
+            var db = (plane.Normal.Dot(b.Position) + plane.D) * side;
+            if (da >= TScalar.Zero)
+                result.Add(a);
+            if (da > TScalar.Zero && db < TScalar.Zero || da < TScalar.Zero && db > TScalar.Zero)
+            {
+                var position = Vec3<TScalar>.Lerp(a.Position, b.Position, da / (da - db));
+                result.Add(TVertex.Create(position, normal, uv.U, uv.V));
+            }
+        }
+        for (var i = result.Count - 1; i > 0 && result.Count > 0; i--)
+        {
+            if (result[i].Position == result[i - 1].Position)
+                result.RemoveAt(i);
+        }
+        while (result.Count > 1 && result[^1].Position == result[0].Position)
+            result.RemoveAt(result.Count - 1);
+        if (result.Count < 3)
+            return null;
+        var clipped = new LinearRing3<TVertex, TScalar>(result.ToImmutable(), ring.Plane);
+        return clipped.IsZeroArea ? null : clipped;
+    }
+
+    /// <summary>
+    /// Whether the polygons meet: an edge of one passes through the other, or, if they lie in the same plane, they overlap.
+    /// </summary>
+    public bool Intersects(Polygon3<TVertex, TScalar> other)
+    {
+        if (!BoundsDblEpsilon.Intersects(other.BoundsDblEpsilon, true))
+            return false;
+        if (Plane.Normal.Cross(other.Plane.Normal).IsZero && other.Vertices().All(v => Plane.IsPointOnPlane(v.Position)))
+            return ProjectToUV(DefaultPlaneUV).Intersects(other.ProjectToUV(DefaultPlaneUV), null, null);
+        return EdgePassesThrough(this, other) || EdgePassesThrough(other, this);
+    }
+
+    private static bool EdgePassesThrough(Polygon3<TVertex, TScalar> edges, Polygon3<TVertex, TScalar> face)
+    {
+        var plane = face.Plane;
+        foreach (var edge in edges.Edges())
+        {
+            var da = plane.Normal.Dot(edge.A.Position) + plane.D;
+            var db = plane.Normal.Dot(edge.B.Position) + plane.D;
+            if (da > TScalar.Zero && db > TScalar.Zero || da < TScalar.Zero && db < TScalar.Zero || da == db)
+                continue;
+            var point = Vec3<TScalar>.Lerp(edge.A.Position, edge.B.Position, da / (da - db));
+            if (face.ContainsProjectedPoint(point) || face.Edges().Any(e => NearestPointOnSegment(e.A.Position, e.B.Position, point) == point))
+                return true;
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// The point on the polygon's edges (holes included) nearest to the given point.
+    /// </summary>
+    public Vec3<TScalar> NearestPointOnEdge(in Vec3<TScalar> point)
+    {
+        var best = Shell[0].Position;
+        var bestDistance = TScalar.PositiveInfinity;
+        foreach (var edge in Edges())
+        {
+            var candidate = NearestPointOnSegment(edge.A.Position, edge.B.Position, point);
+            var distance = candidate.DistanceToSqr(point);
+            if (distance < bestDistance)
+            {
+                best = candidate;
+                bestDistance = distance;
+            }
+        }
+        return best;
+    }
+
+    /// <summary>
+    /// The nearest pair of points of the two polygons: a point of this one and a point of the other.
+    /// </summary>
+    public (Vec3<TScalar>, Vec3<TScalar>) NearestPoints(Polygon3<TVertex, TScalar> other)
+    {
+        var best = (Shell[0].Position, other.NearestPoint(Shell[0].Position));
+        var bestDistance = TScalar.PositiveInfinity;
+        void Consider(Vec3<TScalar> a, Vec3<TScalar> b)
+        {
+            var distance = a.DistanceToSqr(b);
+            if (distance < bestDistance)
+            {
+                best = (a, b);
+                bestDistance = distance;
+            }
+        }
+
+        foreach (var p in Positions)
+            Consider(p, other.NearestPoint(p));
+        foreach (var p in other.Positions)
+            Consider(NearestPoint(p), p);
+        foreach (var e in Edges())
+        {
+            foreach (var f in other.Edges())
+            {
+                var (a, b) = NearestPointsOfSegments(e.A.Position, e.B.Position, f.A.Position, f.B.Position);
+                Consider(a, b);
+            }
+        }
+        return best;
+    }
+
+    private static Vec3<TScalar> NearestPointOnSegment(Vec3<TScalar> a, Vec3<TScalar> b, Vec3<TScalar> point)
+    {
+        var d = b - a;
+        var lengthSqr = d.LengthSqr();
+        if (TScalar.IsZero(lengthSqr))
+            return a;
+        return a + d * TScalar.Clamp((point - a).Dot(d) / lengthSqr, TScalar.Zero, TScalar.One);
+    }
+
+    private static (Vec3<TScalar>, Vec3<TScalar>) NearestPointsOfSegments(Vec3<TScalar> p1, Vec3<TScalar> q1, Vec3<TScalar> p2, Vec3<TScalar> q2)
+    {
+        var d1 = q1 - p1;
+        var d2 = q2 - p2;
+        var r = p1 - p2;
+        var a = d1.Dot(d1);
+        var e = d2.Dot(d2);
+        var f = d2.Dot(r);
+        if (TScalar.IsZero(a) || TScalar.IsZero(e))
+            return (NearestPointOnSegment(p1, q1, p2), NearestPointOnSegment(p2, q2, p1));
+        var c = d1.Dot(r);
+        var b = d1.Dot(d2);
+        var denom = a * e - b * b;
+        var s = TScalar.IsZero(denom) ? TScalar.Zero : TScalar.Clamp((b * f - c * e) / denom, TScalar.Zero, TScalar.One);
+        var t = (b * s + f) / e;
+        if (t < TScalar.Zero)
+        {
+            t = TScalar.Zero;
+            s = TScalar.Clamp(-c / a, TScalar.Zero, TScalar.One);
+        }
+        else if (t > TScalar.One)
+        {
+            t = TScalar.One;
+            s = TScalar.Clamp((b - c) / a, TScalar.Zero, TScalar.One);
+        }
+        return (p1 + d1 * s, p2 + d2 * t);
+    }
+
+    #endregion
+
     public (ImmutableArray<Polygon3<TVertex, TScalar>> negativeSide, ImmutableArray<Polygon3<TVertex, TScalar>> positiveSide) Slice(in Plane<TScalar> slicePlane, bool wantNeg, bool wantPos)
     {
         List<Polygon3<TVertex, TScalar>>? neg = wantNeg ? [] : null;

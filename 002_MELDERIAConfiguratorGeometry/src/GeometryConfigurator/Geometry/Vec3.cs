@@ -69,6 +69,19 @@ public readonly struct Vec3<TScalar> : IVertex3<Vec3<TScalar>, TScalar>
     /// <summary>The euclidean length, the root of the sum of the squared components.</summary>
     public TScalar RootSumSquaresMagnitude() => Length();
 
+    /// <summary>
+    /// The angle of the direction (x, y) in the plane across this vector (Atan2(y, x)); with normalize it is brought into
+    /// [0°, 360°). The sign is that of the angle, or zero if this vector is zero (it then gives no direction).
+    /// </summary>
+    public Angle<TScalar> AngularDifferenceAt(TScalar x, TScalar y, out TScalar sign, bool normalize)
+    {
+        var angle = Angle<TScalar>.Atan2(y, x);
+        if (normalize)
+            angle = angle.CircleModulus();
+        sign = IsZero ? TScalar.Zero : TScalar.CreateChecked(TScalar.Sign(angle.Degrees));
+        return angle;
+    }
+
     public TScalar DistanceToSqr(in Vec3<TScalar> v) => (v - this).LengthSqr();
     public TScalar DistanceTo(in Vec3<TScalar> v) => (v - this).Length();
 
@@ -109,6 +122,11 @@ public readonly struct Vec3<TScalar> : IVertex3<Vec3<TScalar>, TScalar>
 
     public Vec3<TOther> Cast<TOther>() where TOther : struct, IFloatingPointIeee754<TOther>
         => new(TOther.CreateChecked(X), TOther.CreateChecked(Y), TOther.CreateChecked(Z));
+
+    public static Vec3<TScalar> CastFrom<TOtherVertex, TOtherScalar>(TOtherVertex v)
+        where TOtherVertex : struct, IVertex3<TOtherVertex, TOtherScalar>
+        where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar>
+        => v.Position.Cast<TScalar>();
 
     public static Vec3<TScalar> Create(Vec3<TScalar> position, Vec3<TScalar> normal, Vec3<TScalar> tangent, Vec3<TScalar> bitangent)
         => position;

@@ -44,6 +44,11 @@ namespace MELDERIA.Configurator.Geometry.Meshes
 
         public LineSegment3<TVertex, TScalar> Flip() => new (B, A);
 
+        public LineSegment3<TOtherVertex, TOtherScalar> Cast<TOtherVertex, TOtherScalar>()
+            where TOtherVertex : struct, IVertex3<TOtherVertex, TOtherScalar>
+            where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar> =>
+            new (TOtherVertex.CastFrom<TVertex, TScalar>(A), TOtherVertex.CastFrom<TVertex, TScalar>(B));
+
         public bool HasSharedVertex(LineSegment3<TVertex, TScalar> other) =>
             HasVertex(other.A) || HasVertex(other.B);
 

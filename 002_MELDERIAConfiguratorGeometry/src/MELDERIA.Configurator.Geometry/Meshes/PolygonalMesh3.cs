@@ -109,7 +109,7 @@ public sealed partial class PolygonalMesh3<TVertex, TScalar> where TVertex : str
     {
         var bounds = this.BoundsDblEpsilon;
         var otherBounds = clipper.BoundsDblEpsilon;
-        if (!bounds.Intersects(in otherBounds))
+        if (!bounds.Intersects(in otherBounds, true))
             return this; // Quick reject if bounding boxes do not intersect
 
         var builder = new PolygonalMeshBuilder3<TVertex, TScalar>(Faces);
@@ -149,6 +149,28 @@ public sealed partial class PolygonalMesh3<TVertex, TScalar> where TVertex : str
     public TriangleMesh<Vec3<TScalar>, TScalar> CreateTriangleMesh() => new(Triangulate());
 
 
+
+    public IEnumerable<Triangle3<Vec3<TScalar>, TScalar>> Triangulate() =>
+        Faces.SelectMany(f => f.Triangulate()).Select(t => t.Cast<Vec3<TScalar>, TScalar>());
+
+    /// <summary>
+    /// Whether the point lies inside the closed surface of the faces: a ray from it crosses the faces an odd number of
+    /// times (cast in a skew direction, so that it rarely meets an edge).
+    /// </summary>
+    internal static bool InternalContainsPoint(IBvhQueryable<Span3<double>, Polygon3<TVertex, TScalar>> facesBvhDbl, in Vec3<TScalar> point)
+    {
+        var direction = new Vec3<double>(1, 0.41421356237309503, 0.23606797749978969);
+        var ray = new Ray3<TScalar>(point, direction.Cast<TScalar>());
+        var rayDbl = ray.Cast<double>();
+        var crossings = 0;
+        foreach (var face in facesBvhDbl.Query(new BvhRayQuery3<double>(rayDbl, 0, double.PositiveInfinity)))
+        {
+            if (face.Plane.TryRayIntersectAsTime(ray, out var time) && time > TScalar.Zero
+                && face.ContainsProjectedPoint(ray.PositionAtTime(time)))
+                crossings++;
+        }
+        return crossings % 2 == 1;
+    }
 
     public PolygonalMesh3<TVertex, TScalar> FlipFaceNormals() =>
         new(Faces.Select(f => f.FlipNormal()));
@@ -259,7 +281,7 @@ public sealed partial class PolygonalMesh3<TVertex, TScalar> where TVertex : str
     {
         var pointDbl = point.Cast<double>();
         var span = new Span3<double>(in pointDbl, in pointDbl).EpsilonExpand();
-        foreach (var face in facesBvhDbl.QueryIntersects(span))
+        foreach (var face in facesBvhDbl.QueryIntersects(span, true))
             if (face.Plane.IsPointOnPlane(in point) && face.ContainsProjectedPoint(in point))
                 return face;
         return null;

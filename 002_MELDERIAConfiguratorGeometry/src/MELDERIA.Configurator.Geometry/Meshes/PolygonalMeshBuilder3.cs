@@ -164,7 +164,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
 
             List<AbstractDynamicBvh<Span3<double>, Polygon3<TVertex, TScalar>>.Item> intersectingItems;
 
-            intersectingItems = this.facesBvh.QueryItemsOverlap(clipperMesh.BoundsDblEpsilon, overlapTest: true).ToList();
+            intersectingItems = this.facesBvh.QueryItemsOverlap(clipperMesh.BoundsDblEpsilon, includeEdgeTouch: true).ToList();
 
             if (keepContained)
             {
@@ -175,7 +175,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
             {
                 // Detach faces that intersect the clipper boundary; pieces of them are returned to this mesh below.
 
-                intersectingItems = this.facesBvh.QueryItemsOverlap(clipperMesh.BoundsDblEpsilon, overlapTest: true).ToList();
+                intersectingItems = this.facesBvh.QueryItemsOverlap(clipperMesh.BoundsDblEpsilon, includeEdgeTouch: true).ToList();
                 foreach (var item in intersectingItems)
                 {
                     item.Inserted = false;
@@ -328,7 +328,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
         public void SliceIntersectingFaces(Polygon3<TVertex, TScalar> sliceFace)
         {
             List<AbstractDynamicBvh<Span3<double>, Polygon3<TVertex, TScalar>>.Item>? faces = null;
-            foreach (var item in this.facesBvh.QueryItemsOverlap(sliceFace.BoundsDblEpsilon, overlapTest: true))
+            foreach (var item in this.facesBvh.QueryItemsOverlap(sliceFace.BoundsDblEpsilon, includeEdgeTouch: true))
             {
                 if (item.Value.Intersects(sliceFace))
                 {
@@ -372,7 +372,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
         {
             var p = new Span3<TScalar>(point, point).Cast<double>().EpsilonExpand(8);
             foreach (var face in this.facesBvh.QueryValuesOverlap(
-                p, overlapTest: true))
+                p, includeEdgeTouch: true))
             {
                 var plane = face.Plane;
 
@@ -388,7 +388,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
         /// <summary>
         /// Creates a mesh from the faces of this builder, optionally handing over its BVH.
         /// </summary>
-        public PolygonalMesh3<TVertex, TScalar> CreateMesh(bool transferBvh)
+        public PolygonalMesh3<TVertex, TScalar> CreateMesh(bool transferBvh = false)
         {
             var r = new PolygonalMesh3<TVertex, TScalar>(this.facesBvh.Values);
 
@@ -408,6 +408,70 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
         }
 
         public IEnumerable<Polygon3<TVertex, TScalar>> Faces => this.facesBvh.Values;
+
+        /// <summary>
+        /// Adds a face. With applyNormals its vertices take the face's normal frame; with closeHoles the cracks at
+        /// T-junctions are closed: the face's vertex positions are put into the edges of the faces around it that they lie
+        /// on, and theirs into the face's.
+        /// </summary>
+        public void InsertFace(Polygon3<TVertex, TScalar> face, bool applyNormals, bool closeHoles)
+        {
+            if (applyNormals)
+            {
+                var planeUV = face.DefaultPlaneUV;
+                var normal = (Vec3<TScalar>)face.Plane.Normal.NormalizeOrThrow();
+                face = face.ModifyVerticesInPlace(v => TVertex.Create(v.Position, normal, planeUV.U, planeUV.V));
+            }
+
+            if (closeHoles)
+            {
+                foreach (var item in this.facesBvh.QueryItemsOverlap(face.BoundsDblEpsilon, includeEdgeTouch: true).ToList())
+                {
+                    var other = item.Value;
+                    var expanded = other;
+                    foreach (var position in face.Positions)
+                        expanded = ExpandFaceShellAtPosition(expanded, position);
+                    if (!ReferenceEquals(expanded, other))
+                    {
+                        item.Inserted = false;
+                        this.facesBvh.Insert(expanded.BoundsDblEpsilon, expanded);
+                    }
+
+                    foreach (var position in other.Positions)
+                        face = ExpandFaceShellAtPosition(face, position);
+                }
+            }
+
+            this.facesBvh.Insert(face.BoundsDblEpsilon, face);
+        }
+
+        /// <summary>
+        /// The ring with a vertex inserted at the position if that lies inside one of its edges; the ring itself otherwise.
+        /// </summary>
+        internal static LinearRing3<TVertex, TScalar> ExpandRingAtPosition(LinearRing3<TVertex, TScalar> ring, Vec3<TScalar> position)
+        {
+            if (ring.HasVertexAt(position))
+            {
+                return ring;
+            }
+
+            for (var i = 0; i < ring.Count; i++)
+            {
+                var a = ring[i].Position;
+                var b = ring[(i + 1) % ring.Count].Position;
+                var ab = b - a;
+                var ap = position - a;
+                var t = ap.Dot(ab);
+                if (ab.Cross(ap).IsZero && t > TScalar.Zero && t < ab.LengthSqr())
+                {
+                    var planeUV = ring.DefaultPlaneUV;
+                    var normal = (Vec3<TScalar>)ring.Plane.Normal.NormalizeOrThrow();
+                    return ring.InsertAt(i + 1, TVertex.Create(position, normal, planeUV.U, planeUV.V));
+                }
+            }
+
+            return ring;
+        }
 
         internal static Polygon3<TVertex, TScalar> ExpandFaceShellAtPosition(
             Polygon3<TVertex, TScalar> polygon, Vec3<TScalar> vertexPosition)
@@ -486,7 +550,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
             public Span3<double> BoundsDblEpsilon => this.mesh.facesBvh.Bounds.Cast<double>().EpsilonExpand(8);
 
             public IEnumerable<Polygon3<TVertex, TScalar>> QueryFaces(Span3<double> bounds) =>
-                this.mesh.facesBvh.QueryValuesOverlap(bounds, overlapTest: true);
+                this.mesh.facesBvh.QueryValuesOverlap(bounds, includeEdgeTouch: true);
 
             public bool ContainsPoint(Vec3<TScalar> point) =>
                 PolygonalMesh3<TVertex, TScalar>.InternalContainsPoint(this.mesh.facesBvh, point);

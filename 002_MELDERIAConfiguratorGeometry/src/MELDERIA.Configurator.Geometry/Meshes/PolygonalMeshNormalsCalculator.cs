@@ -80,7 +80,7 @@ public static class PolygonalMeshNormalsCalculator
                 }
 
                 return applyNormalFunc(vertex, accumulation);
-            }).ToLinearRingUnsafe();
+            }).ToLinearRingUnsafe<TVertex, TScalar>();
 
         }
     }

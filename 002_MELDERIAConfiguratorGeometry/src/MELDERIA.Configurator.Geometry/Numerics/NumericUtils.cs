@@ -37,4 +37,18 @@ public static class NumericUtils
             x = y;
         }
     }
+
+    /// <summary>The largest magnitude of any coordinate of the span.</summary>
+    public static double GetMaxMagnitude(Span2<double> span)
+        => Math.Max(Math.Max(Math.Abs(span.Min.X), Math.Abs(span.Min.Y)), Math.Max(Math.Abs(span.Max.X), Math.Abs(span.Max.Y)));
+
+    /// <summary>
+    /// Every index below count once, spread out: first every segment-th index, then those one further on, and so on.
+    /// </summary>
+    public static IEnumerable<int> SegmentedLoopOrder(int count, int segment)
+    {
+        for (var offset = 0; offset < segment && offset < count; offset++)
+            for (var i = offset; i < count; i += segment)
+                yield return i;
+    }
 }

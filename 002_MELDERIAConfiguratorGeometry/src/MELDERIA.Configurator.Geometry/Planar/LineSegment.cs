@@ -70,6 +70,71 @@ public readonly partial struct LineSegment<TVertex, TScalar>
 		return Intersects(in other, includeEndpointTouch, includeParallelOverlap, out _);
 	}
 
+	public Span2<TScalar> Bounds => Span2<TScalar>.Union(A.Position, B.Position);
+
+	/// <summary>
+	/// The normal on the right of the segment's direction (pointing outwards for a counter-clockwise ring), starting at A.
+	/// </summary>
+	public Ray2<TScalar> OutwardsNormal
+	{
+		get
+		{
+			var d = B.Position - A.Position;
+			return new Ray2<TScalar>(A.Position, new Vec2<TScalar>(d.Y, -d.X));
+		}
+	}
+
+	public bool IsPointOnEdgeOrVertex(Vec2<TScalar> point)
+	{
+		var a = A.Position;
+		var b = B.Position;
+		return (b - a).DeterminantSign(point - a) == 0 && Bounds.Contains(point, true);
+	}
+
+	/// <summary>
+	/// Whether the two segments meet, and where.
+	/// </summary>
+	/// <param name="includeEndpointTouch">whether meeting at an end of either segment counts</param>
+	/// <param name="includeParallelOverlap">whether collinear segments that overlap along a stretch count (the point given out is the start of that stretch)</param>
+	public bool Intersects(in LineSegment<TVertex, TScalar> other, bool includeEndpointTouch, bool includeParallelOverlap, out Vec2<TScalar> intersectionPoint)
+	{
+		var a = A.Position;
+		var d1 = B.Position - a;
+		var c = other.A.Position;
+		var d2 = other.B.Position - c;
+		var zero = TScalar.Zero;
+		var one = TScalar.One;
+		intersectionPoint = default;
+
+		if (GeometryUtils.RayIntersectionTimes(a, d1, c, d2, out var t, out var u))
+		{
+			if (t < zero || t > one || u < zero || u > one)
+				return false;
+			var atEnd = t == zero || t == one || u == zero || u == one;
+			if (atEnd && !includeEndpointTouch)
+				return false;
+			intersectionPoint = a + d1 * t;
+			return true;
+		}
+
+		// parallel: only collinear segments can meet
+		if (d1.DeterminantSign(c - a) != 0)
+			return false;
+		var lengthSqr = d1.LengthSqr();
+		if (TScalar.IsZero(lengthSqr))
+			return false;
+		var t0 = (c - a).Dot(d1) / lengthSqr;
+		var t1 = (other.B.Position - a).Dot(d1) / lengthSqr;
+		var start = TScalar.Max(zero, TScalar.Min(t0, t1));
+		var end = TScalar.Min(one, TScalar.Max(t0, t1));
+		if (start > end)
+			return false;
+		if (start == end ? !includeEndpointTouch : !includeParallelOverlap)
+			return false;
+		intersectionPoint = a + d1 * start;
+		return true;
+	}
+
 	public static IEqualityComparer<LineSegment<TVertex, TScalar>> OrderedComparer { get; } = new OrderedComparerImpl();
 
 	public static IEqualityComparer<LineSegment<TVertex, TScalar>> OrderedPositionComparer { get; } =
@@ -162,6 +227,11 @@ public readonly partial struct LineSegment<TVertex, TScalar>
 
 	private partial class OrderedPositionComparerImpl : IEqualityComparer<LineSegment<TVertex, TScalar>>
 	{
+		public bool Equals(LineSegment<TVertex, TScalar> x, LineSegment<TVertex, TScalar> y)
+		{
+			return x.A.Position.Equals(y.A.Position) && x.B.Position.Equals(y.B.Position);
+		}
+
 		public int GetHashCode(LineSegment<TVertex, TScalar> obj)
 		{
 			return HashCode.Combine(obj.A.Position, obj.B.Position);
@@ -170,6 +240,12 @@ public readonly partial struct LineSegment<TVertex, TScalar>
 
 	private partial class UnorderedPositionComparerImpl : IEqualityComparer<LineSegment<TVertex, TScalar>>
 	{
+		public bool Equals(LineSegment<TVertex, TScalar> x, LineSegment<TVertex, TScalar> y)
+		{
+			return x.A.Position.Equals(y.A.Position) && x.B.Position.Equals(y.B.Position)
+			       || x.A.Position.Equals(y.B.Position) && x.B.Position.Equals(y.A.Position);
+		}
+
 		public int GetHashCode(LineSegment<TVertex, TScalar> e)
 		{
 			unchecked

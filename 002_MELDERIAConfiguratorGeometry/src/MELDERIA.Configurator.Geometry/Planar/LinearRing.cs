@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Frozen;
 using System.Collections.Immutable;
+using System.Diagnostics.CodeAnalysis;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
@@ -333,15 +334,15 @@ public sealed partial class LinearRing<TVertex, TScalar> : IReadOnlyList<TVertex
     {
         return owner.BoundsDbl.EpsilonExpand(8d);
     });
-    public TScalar SignedArea => Cache.Get(this, Key_SignedArea, static owner => GeometryUtils.SignedArea(owner.Vertices));
-    public bool IsConvex => Cache.Get(this, Key_IsConvex, static owner => GeometryUtils.IsRingConvex(owner.Vertices));
+    public TScalar SignedArea => Cache.Get(this, Key_SignedArea, static owner => GeometryUtils.SignedArea<TVertex, TScalar>(owner.Vertices));
+    public bool IsConvex => Cache.Get(this, Key_IsConvex, static owner => GeometryUtils.IsRingConvex<TVertex, TScalar>(owner.Vertices));
     public BvhNode<Span2<TScalar>, LineSegment<TVertex, TScalar>> SegmentsBvh => Cache.Get(this, Key_SegmentsBvh, static owner =>
     {
-        return BvhConstruction.Create(owner.Edges(), edge => edge.Bounds, maxEntriesPerLeaf: 4);
+        return BvhConstruction.Create(owner.Edges(), edge => edge.Bounds, maxChildCount: 4);
     });
     public BvhNode<Span2<double>, LineSegment<TVertex, TScalar>> SegmentsBvhDbl => Cache.Get(this, Key_SegmentsBvhDbl, static owner =>
     {
-        return BvhConstruction.Create(owner.Edges(), edge => edge.Bounds.Cast<double>(), maxEntriesPerLeaf: 4);
+        return BvhConstruction.Create(owner.Edges(), edge => edge.Bounds.Cast<double>(), maxChildCount: 4);
     });
 
     public LinearRing<TVertex, TScalar> SubRing(int startVertexInclusive, int endVertexExclusive)
@@ -363,7 +364,7 @@ public sealed partial class LinearRing<TVertex, TScalar> : IReadOnlyList<TVertex
     
     public ConvexRing<TVertex, TScalar> ConvexHull()
     {
-        return Cache.Get(this, Key_ConvexHull, static owner => ConvexHullCalculator.SimpleIterativeCCW(owner.Vertices));
+        return Cache.Get(this, Key_ConvexHull, static owner => ConvexHullCalculator.SimpleIterativeCCW<TVertex, TScalar>(owner.Vertices));
     }
 
     public LinearRing<Vec2<TScalar>, TScalar> AsVec2()
@@ -385,30 +386,141 @@ public sealed partial class LinearRing<TVertex, TScalar> : IReadOnlyList<TVertex
 
     public IEnumerable<Triangle2<TVertex, TScalar>> Triangulate()
     {
-        var tri = new ConstrainedDelaunayTriangulation<UVVertex2<TVertex, TScalar, ExactRational>>();
-        foreach(var vertex in Vertices)
-            tri.AddVertex(new UVVertex2<TVertex, TScalar, ExactRational>(vertex, 0, 0));
-
-        var prev = tri.Vertices.GetLast();
-        foreach(var vertex in tri.Vertices)
-        {
-            tri.AddConstraintEdge(prev, vertex);
-            prev = vertex;
-        }
-
-        return tri.GetConstraintTriangles().Select(static t =>
-        {
-            var a = t.Item1.Vertex;
-            var b = t.Item2.Vertex;
-            var c = t.Item3.Vertex;
-            return new Triangle2<TVertex, TScalar>(a.Vertex, b.Vertex, c.Vertex);
-        }).OrderBy(static t => t.Cast<Vec2<double>, double>().Area);
+        return new Polygon<TVertex, TScalar>(this).Triangulate().OrderBy(static t => t.Cast<Vec2<double>, double>().Area);
     }
     
     public Vec2<TScalar> AnyDeepContainedPoint => Cache.Get(this, Key_AnyDeepContainedPoint, static owner =>
     {
         return owner.Triangulate().First().Barycenter();
     });
+
+    public TScalar Area => TScalar.Abs(SignedArea);
+
+    public bool IsClockwise() => SignedArea < TScalar.Zero;
+
+    public bool IsCounterClockwise() => SignedArea > TScalar.Zero;
+
+    /// <summary>
+    /// Whether the point lies inside the ring (even-odd rule).
+    /// </summary>
+    /// <param name="includeEdge">whether a point on an edge or vertex counts as inside</param>
+    public bool ContainsPoint(in Vec2<TScalar> point, bool includeEdge = false)
+    {
+        var inside = false;
+        var count = Vertices.Length;
+        for (int i = 0, j = count - 1; i < count; j = i++)
+        {
+            var a = Vertices[j].Position;
+            var b = Vertices[i].Position;
+            var edge = new LineSegment<Vec2<TScalar>, TScalar>(a, b);
+            if (edge.IsPointOnEdgeOrVertex(point))
+                return includeEdge;
+            if ((a.Y > point.Y) != (b.Y > point.Y) && point.X < a.X + (b.X - a.X) * (point.Y - a.Y) / (b.Y - a.Y))
+                inside = !inside;
+        }
+        return inside;
+    }
+
+    public LinearRing<TOtherVertex, TOtherScalar> Cast<TOtherVertex, TOtherScalar>()
+        where TOtherVertex : struct, IVertex2<TOtherVertex, TOtherScalar>
+        where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar>
+    {
+        if (typeof(TOtherVertex) == typeof(TVertex))
+            return (LinearRing<TOtherVertex, TOtherScalar>)(object)this;
+        return new LinearRing<TOtherVertex, TOtherScalar>(Vertices.Select(static v => TOtherVertex.CastFrom<TVertex, TScalar>(v)).ToImmutableArray());
+    }
+
+    /// <summary>
+    /// The ring without repeated vertices and, if asked, without vertices where the ring runs straight on.
+    /// </summary>
+    public LinearRing<TVertex, TScalar> Clean(bool removeStraightLineVertices)
+    {
+        var ring = RemoveDoubleVertices();
+        return removeStraightLineVertices ? ring.RemoveStraightLineVertices(Angle<TScalar>.Zero) : ring;
+    }
+
+    /// <summary>
+    /// Removes each vertex that lies within the tolerance of the vertex kept before it; the ring itself if none does.
+    /// </summary>
+    public LinearRing<TVertex, TScalar> RemoveDoubleVertices(TScalar tolerance = default)
+    {
+        var toleranceSqr = tolerance * tolerance;
+        var kept = new List<TVertex>(Vertices.Length);
+        foreach (var vertex in Vertices)
+        {
+            if (kept.Count == 0 || kept[^1].Position.DistanceToSqr(vertex.Position) > toleranceSqr)
+                kept.Add(vertex);
+        }
+        while (kept.Count > 1 && kept[^1].Position.DistanceToSqr(kept[0].Position) <= toleranceSqr)
+            kept.RemoveAt(kept.Count - 1);
+        return kept.Count == Vertices.Length ? this : new LinearRing<TVertex, TScalar>(kept.ToImmutableArray());
+    }
+
+    /// <summary>
+    /// Removes each vertex at which the ring turns by no more than the tolerance; the ring itself if none does.
+    /// </summary>
+    public LinearRing<TVertex, TScalar> RemoveStraightLineVertices(Angle<TScalar> angleTolerance)
+    {
+        var kept = new List<TVertex>(Vertices);
+        var removed = false;
+        for (var i = 0; kept.Count > 3 && i < kept.Count;)
+        {
+            var prev = kept[(i + kept.Count - 1) % kept.Count].Position;
+            var current = kept[i].Position;
+            var next = kept[(i + 1) % kept.Count].Position;
+            var d0 = current - prev;
+            var d1 = next - current;
+            var straight = d0.DeterminantSign(d1) == 0 && d0.Dot(d1) > TScalar.Zero;
+            if (!straight && angleTolerance > Angle<TScalar>.Zero && !d0.IsZero && !d1.IsZero)
+                straight = TScalar.Abs(Angle<TScalar>.FromDirection(d0).TurnAngleTo(Angle<TScalar>.FromDirection(d1)).Degrees) <= angleTolerance.Degrees;
+            if (straight)
+            {
+                kept.RemoveAt(i);
+                removed = true;
+            }
+            else
+            {
+                i++;
+            }
+        }
+        return removed ? new LinearRing<TVertex, TScalar>(kept.ToImmutableArray()) : this;
+    }
+
+    /// <summary>
+    /// Splits the ring in two along a diagonal from a concave vertex that runs inside the ring; false if the ring is
+    /// convex or no such diagonal exists.
+    /// </summary>
+    public bool TrySliceAtConcaveVertices([NotNullWhen(true)] out LinearRing<TVertex, TScalar>? slice0, [NotNullWhen(true)] out LinearRing<TVertex, TScalar>? slice1)
+    {
+        slice0 = slice1 = null;
+        var count = Count;
+        var orientation = TScalar.Sign(SignedArea);
+        if (count < 4 || orientation == 0)
+            return false;
+
+        for (var i = 0; i < count; i++)
+        {
+            var prev = this[(i + count - 1) % count].Position;
+            var current = this[i].Position;
+            var next = this[(i + 1) % count].Position;
+            if ((current - prev).DeterminantSign(next - current) != -orientation)
+                continue;
+
+            for (var k = 2; k < count - 1; k++)
+            {
+                var j = (i + k) % count;
+                var diagonal = new LineSegment<TVertex, TScalar>(this[i], this[j]);
+                if (EdgeIntersects(diagonal, false, true, out _) || Vertices.Any(v => !v.Position.Equals(current) && !v.Position.Equals(this[j].Position) && diagonal.IsPointOnEdgeOrVertex(v.Position)))
+                    continue;
+                var middle = (current + this[j].Position) / (TScalar.One + TScalar.One);
+                if (!ContainsPoint(middle))
+                    continue;
+                SplitAtVertices(i, j, out slice0, out slice1);
+                return true;
+            }
+        }
+        return false;
+    }
 
     public readonly struct EdgesEnumerable : IEnumerable<LineSegment<TVertex, TScalar>>
     {

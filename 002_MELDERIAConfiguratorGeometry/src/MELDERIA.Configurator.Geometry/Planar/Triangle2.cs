@@ -115,9 +115,9 @@ public readonly struct Triangle2<TVertex, TScalar> : IReadOnlyList<TVertex>
 
     public IEnumerable<Vec2<TScalar>> Vertices()
     {
-        yield return A;
-        yield return B;
-        yield return C;
+        yield return A.Position;
+        yield return B.Position;
+        yield return C.Position;
     }
 
     public bool IsClockwise()
@@ -150,6 +150,28 @@ public readonly struct Triangle2<TVertex, TScalar> : IReadOnlyList<TVertex>
         yield return new LineSegment<TVertex, TScalar>(in A, in B);
         yield return new LineSegment<TVertex, TScalar>(in B, in C);
         yield return new LineSegment<TVertex, TScalar>(in C, in A);
+    }
+
+    /// <summary>
+    /// The (unsigned) area.
+    /// </summary>
+    public TScalar Area => TScalar.Abs((B.Position - A.Position).Determinant(C.Position - A.Position)) / (TScalar.One + TScalar.One);
+
+    /// <summary>
+    /// The mean of the three corners.
+    /// </summary>
+    public Vec2<TScalar> Centroid => (A.Position + B.Position + C.Position) / TScalar.CreateChecked(3);
+
+    public Vec2<TScalar> Barycenter() => Centroid;
+
+    public Triangle2<TOtherVertex, TOtherScalar> Cast<TOtherVertex, TOtherScalar>()
+        where TOtherVertex : struct, IVertex2<TOtherVertex, TOtherScalar>
+        where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar>
+    {
+        return new Triangle2<TOtherVertex, TOtherScalar>(
+            TOtherVertex.CastFrom<TVertex, TScalar>(A),
+            TOtherVertex.CastFrom<TVertex, TScalar>(B),
+            TOtherVertex.CastFrom<TVertex, TScalar>(C));
     }
 
     public Triangle2<TVertex, TScalar> Flip()

@@ -47,6 +47,53 @@ public readonly partial struct Span2<TScalar> : IAxisAlignedSpan<Span2<TScalar>>
 	};
 		
 
+	public Vec2<TScalar> Center => (Min + Max) / (TScalar.One + TScalar.One);
+
+	/// <summary>
+	/// The axis (0 = X, 1 = Y) along which the span is largest.
+	/// </summary>
+	public int MajorAxis => Max.X - Min.X >= Max.Y - Min.Y ? 0 : 1;
+
+	public bool Contains(in Vec2<TScalar> p, bool allowEdgeTouch)
+		=> SpanX.Contains(p.X, allowEdgeTouch) && SpanY.Contains(p.Y, allowEdgeTouch);
+
+	public bool Contains(in Span2<TScalar> other, bool allowEdgeTouch)
+		=> SpanX.Contains(other.SpanX, allowEdgeTouch) && SpanY.Contains(other.SpanY, allowEdgeTouch);
+
+	public bool Intersects(in Span2<TScalar> other, bool includeEdgeTouch)
+		=> SpanX.Intersects(other.SpanX, includeEdgeTouch) && SpanY.Intersects(other.SpanY, includeEdgeTouch);
+
+	public bool TryGetIntersection(Span2<TScalar> other, out Span2<TScalar> intersection)
+	{
+		intersection = new Span2<TScalar>(Min.Maximize(other.Min), Max.Minimize(other.Max));
+		return intersection.Min.X <= intersection.Max.X && intersection.Min.Y <= intersection.Max.Y;
+	}
+
+	public Span2<TScalar>? Intersection(in Span2<TScalar> other)
+		=> TryGetIntersection(other, out var intersection) ? intersection : null;
+
+	/// <summary>
+	/// The span grown by the amount on every side.
+	/// </summary>
+	public Span2<TScalar> Expand(TScalar amount)
+		=> new Span2<TScalar>(Min.X - amount, Min.Y - amount, Max.X + amount, Max.Y + amount);
+
+	/// <summary>
+	/// The point at the relative coordinates (0, 0) = Min, (1, 1) = Max.
+	/// </summary>
+	public Vec2<TScalar> Interpolate(TScalar u, TScalar v)
+		=> new Vec2<TScalar>(Min.X + (Max.X - Min.X) * u, Min.Y + (Max.Y - Min.Y) * v);
+
+	/// <summary>
+	/// The relative coordinates of the point, the inverse of <see cref="Interpolate(TScalar, TScalar)"/>.
+	/// </summary>
+	public Vec2<TScalar> InverseInterpolate(Vec2<TScalar> p)
+		=> new Vec2<TScalar>((p.X - Min.X) / (Max.X - Min.X), (p.Y - Min.Y) / (Max.Y - Min.Y));
+
+	public static Span2<TScalar> Union<TVertex>(IEnumerable<TVertex> vertices)
+		where TVertex : struct, IVertex2<TVertex, TScalar>
+		=> Union(vertices.Select(v => v.Position));
+
 	public Span2<TScalar> GrowAtCenter(TScalar amount)
 		=> new Span2<TScalar>(SpanX.GrowAtCenter(amount), SpanY.GrowAtCenter(amount));
 	

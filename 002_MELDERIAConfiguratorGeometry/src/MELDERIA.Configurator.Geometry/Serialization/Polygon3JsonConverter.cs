@@ -39,7 +39,7 @@ public class Polygon3JsonConverter<TVertex, TScalar>
         return new(
             shell: wrap.Shell,
             holes: wrap.Holes?.ToImmutableArray() ?? [],
-            parent: null
+            tag: null
         );
     }
 

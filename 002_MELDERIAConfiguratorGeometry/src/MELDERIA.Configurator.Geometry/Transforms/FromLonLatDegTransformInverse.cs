@@ -11,7 +11,7 @@ public class FromLonLatDegTransformInverse<TScalar> : FromLonLatDegTransform<TSc
 {
     public FromLonLatDegTransformInverse(IInvertibleTransform<Vec2<TScalar>, Vec2<TScalar>> transform) : base(transform)
     {
-        transformRev = transform;
+        transformRev = transform.Inverse();
     }
 
     private readonly IInvertibleTransform<Vec2<TScalar>, Vec2<TScalar>> transformRev;

@@ -31,4 +31,16 @@ public sealed partial class ViewportTransform<TScalar> : IInvertibleTransform<Ve
         lazyInverse = new ViewportTransform<TScalar>(viewport, viewportInWorld, invertX, invertY);
         return lazyInverse;
     }
+
+    /// <summary>
+    ///     maps the point's relative position in the world span to the same relative position in the viewport, mirrored on
+    ///     the inverted axes
+    /// </summary>
+    public Vec2<TScalar> Transform(Vec2<TScalar> value)
+    {
+        var uv = viewportInWorld.InverseInterpolate(value);
+        var u = invertX ? TScalar.One - uv.X : uv.X;
+        var v = invertY ? TScalar.One - uv.Y : uv.Y;
+        return viewport.Interpolate(u, v);
+    }
 }

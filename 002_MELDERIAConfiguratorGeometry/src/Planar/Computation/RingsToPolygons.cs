@@ -18,7 +18,7 @@ public static class RingsToPolygons {
 
 	public static ImmutableArray<ResultPolygon<TRingTag>> CreatePolygons<TVertex, TScalar, TRingTag>(
 		IEnumerable<(LinearRing<TVertex, TScalar> ring, TRingTag ringTag)> rings)
-		where TVertex : unmanaged, IVertex2<TVertex, TScalar> where TScalar : unmanaged, IFloatingPointIeee754<TScalar> {
+		where TVertex : struct, IVertex2<TVertex, TScalar> where TScalar : struct, IFloatingPointIeee754<TScalar> {
 		Node<TVertex, TScalar, TRingTag> root = new (null!, default!);
 		foreach (var (ring, ringTag) in rings) {
 			root.AddNode(new Node<TVertex, TScalar, TRingTag>(ring, ringTag));
@@ -38,7 +38,7 @@ public static class RingsToPolygons {
 		return polygonBuilder.MoveToImmutable();
 	}
 
-	public static ImmutableArray<Polygon<TVertex, TScalar>> CreatePolygonsCCW<TVertex, TScalar>(IReadOnlyList<LinearRing<TVertex, TScalar>> rings) where TVertex : unmanaged, IVertex2<TVertex, TScalar> where TScalar : unmanaged, IFloatingPointIeee754<TScalar> {
+	public static ImmutableArray<Polygon<TVertex, TScalar>> CreatePolygonsCCW<TVertex, TScalar>(this IReadOnlyList<LinearRing<TVertex, TScalar>> rings) where TVertex : struct, IVertex2<TVertex, TScalar> where TScalar : struct, IFloatingPointIeee754<TScalar> {
 		if (rings.Count == 0) {
 			return [];
 		} else {
@@ -52,7 +52,7 @@ public static class RingsToPolygons {
 		}
 	}
 
-	private class Node<TVertex, TScalar, TRingTag> where TVertex : unmanaged, IVertex2<TVertex, TScalar> where TScalar : unmanaged, IFloatingPointIeee754<TScalar> {
+	private class Node<TVertex, TScalar, TRingTag> where TVertex : struct, IVertex2<TVertex, TScalar> where TScalar : struct, IFloatingPointIeee754<TScalar> {
 		private readonly LinearRing<TVertex, TScalar> ring;
 		private readonly TRingTag tag;
 		private readonly List<Node<TVertex, TScalar, TRingTag>> childNodes = new ();

@@ -197,7 +197,7 @@ namespace MELDERIA.Configurator.Geometry.Planar
 
         public ConvexRing<TVertex, TScalar> ConvexHull() {
             return ConvexHullCalculator
-                .SimpleIterativeCCW(Polygons.Select(p => p.Shell).SelectMany(s => s.Vertices));
+                .SimpleIterativeCCW<TVertex, TScalar>(Polygons.Select(p => p.Shell).SelectMany(s => s.Vertices));
         }
 
         public MultiPolygon<TVertex, TScalar> Translate(in Vec2<TScalar> translation) {

@@ -73,7 +73,7 @@ public sealed class Polygon<TVertex, TScalar>
             return this;
 
         var newShell = Shell.AsClockwise();
-        var newHoles = Holes.SelectToImmutableArray(h => h.AsCounterClockwise(), maintainOrder: false);
+        var newHoles = Holes.SelectToImmutableArray(h => h.AsCounterClockwise(), useParallel: false);
 
         return new Polygon<TVertex, TScalar>(newShell, newHoles);
     }
@@ -84,7 +84,7 @@ public sealed class Polygon<TVertex, TScalar>
             return this;
 
         var newShell = Shell.AsCounterClockwise();
-        var newHoles = Holes.SelectToImmutableArray(h => h.AsClockwise(), maintainOrder: false);
+        var newHoles = Holes.SelectToImmutableArray(h => h.AsClockwise(), useParallel: false);
         return new Polygon<TVertex, TScalar>(newShell, newHoles);
     }
 
@@ -130,7 +130,7 @@ public sealed class Polygon<TVertex, TScalar>
                     pointDbl.X + eps,
                     pointDbl.Y + epsY
                 );
-                foreach (var hole in HolesBvhDbl.QueryIntersects(query))
+                foreach (var hole in HolesBvhDbl.QueryIntersects(query, true))
                 {
                     if (hole.ContainsPoint(point))
                         return false;
@@ -152,7 +152,7 @@ public sealed class Polygon<TVertex, TScalar>
     public Polygon<TVertex, TScalar> Clean(bool removeStraightLineVertices)
     {
         var newShell = Shell.Clean(removeStraightLineVertices);
-        var newHoles = Holes.SelectToImmutableArray(h => h.Clean(removeStraightLineVertices), maintainOrder: false);
+        var newHoles = Holes.SelectToImmutableArray(h => h.Clean(removeStraightLineVertices), useParallel: false);
 
         return new Polygon<TVertex, TScalar>(newShell, newHoles);
     }
@@ -160,7 +160,7 @@ public sealed class Polygon<TVertex, TScalar>
     public Polygon<TVertex, TScalar> RemoveDoubleVertices(TScalar tolerance = default)
     {
         var newShell = Shell.RemoveDoubleVertices(tolerance);
-        var newHoles = Holes.SelectToImmutableArray(h => h.RemoveDoubleVertices(tolerance), maintainOrder: false);
+        var newHoles = Holes.SelectToImmutableArray(h => h.RemoveDoubleVertices(tolerance), useParallel: false);
 
         if (ReferenceEquals(newShell, Shell) && newHoles.SequenceEqual(Holes, ReferenceEquals))
             return this;
@@ -172,7 +172,7 @@ public sealed class Polygon<TVertex, TScalar>
     {
         var newShell = Shell.RemoveStraightLineVertices(angleTolerance);
         var newHoles =
-            Holes.SelectToImmutableArray(h => h.RemoveStraightLineVertices(angleTolerance), maintainOrder: false);
+            Holes.SelectToImmutableArray(h => h.RemoveStraightLineVertices(angleTolerance), useParallel: false);
 
         if (ReferenceEquals(newShell, Shell) && newHoles.SequenceEqual(Holes))
             return this;
@@ -212,7 +212,7 @@ public sealed class Polygon<TVertex, TScalar>
             return this;
 
         var newShell = Shell.Transform(transform);
-        var newHoles = Holes.SelectToImmutableArray(h => h.Transform(transform), maintainOrder: false);
+        var newHoles = Holes.SelectToImmutableArray(h => h.Transform(transform), useParallel: false);
 
         return new Polygon<TVertex, TScalar>(newShell, newHoles);
     }
@@ -263,7 +263,7 @@ public sealed class Polygon<TVertex, TScalar>
                     var bridge = new LineSegment<TVertex, TScalar>(hole[holeVertex], outline[outlineVertex]);
 
                     var bridgeIntersects = false;
-                    foreach (var edge in segmentBvh.QueryValuesOverlap(bridge.Bounds.Cast<double>()))
+                    foreach (var edge in segmentBvh.QueryValuesOverlap(bridge.Bounds.Cast<double>(), true))
                     {
                         if (edge.Intersects(bridge, false, false, out _))
                         {
@@ -307,6 +307,8 @@ public sealed class Polygon<TVertex, TScalar>
     {
         var triangulation =
             new ConstrainedDelaunayTriangulation<UVVertex2<TVertex, TScalar, ExactRational>>();
+        var bounds = Bounds.Cast<ExactRational>();
+        triangulation.InitializeByBoundary(bounds.Expand(bounds.Max.X - bounds.Min.X + bounds.Max.Y - bounds.Min.Y + ExactRational.One));
 
         void AddRing(LinearRing<TVertex, TScalar> ring)
         {
@@ -325,18 +327,69 @@ public sealed class Polygon<TVertex, TScalar>
         foreach (var hole in Holes)
             AddRing(hole);
 
-        foreach (var (e1, e2, e3) in triangulation.GetInteriorSeedFaceEnumeration())
+        foreach (var (e1, e2, e3) in triangulation.TrianglesNoBoundary)
         {
             Triangle2<TVertex, TScalar> t = (
-                triangulation.GetVertex(e1), triangulation.GetVertex(e3), triangulation.GetVertex(e2));
-            if (IsPointOnEdgeOrVertex(t.Centroid.Cast<TScalar>()))
+                e1.Vertex.Vertex, e3.Vertex.Vertex, e2.Vertex.Vertex);
+            if (IsPointOnEdgeOrVertex(t.Centroid.Cast<TScalar>()) || !ContainsPoint(t.Centroid))
                 continue;
             yield return new Triangle2<TVertex, TScalar>(
-                triangulation.GetVertex(e1).Original,
-                triangulation.GetVertex(e2).Original,
-                triangulation.GetVertex(e3).Original
-            );
+                e1.Vertex.Vertex,
+                e2.Vertex.Vertex,
+                e3.Vertex.Vertex
+            ).AsClockwise(Shell.IsClockwise());
         }
+    }
+
+    /// <summary>
+    /// Splits the polygon by the line of the ray into the part on its left (negative) and on its right (positive); a
+    /// side not wanted is null. Each ring is clipped on its own (Sutherland-Hodgman); vertices made where edges cross the
+    /// line are cast from their positions.
+    /// </summary>
+    /// <param name="useSeparatingAxisChecks">whether a polygon whose bounds lie on one side is handed over whole first</param>
+    public (IReadOnlyList<Polygon<TVertex, TScalar>>? NegSlice, IReadOnlyList<Polygon<TVertex, TScalar>>? PosSlice) Slice(
+        Ray2<TScalar> splitRay, bool wantNeg, bool wantPos, bool useSeparatingAxisChecks)
+    {
+        TScalar Side(Vec2<TScalar> p) => (p - splitRay.Origin).Determinant(splitRay.Direction);
+
+        if (useSeparatingAxisChecks)
+        {
+            var sides = Bounds.CornersCounterClockwise.Select(c => TScalar.Sign(Side(c))).ToList();
+            if (sides.All(s => s <= 0) || sides.All(s => s >= 0))
+            {
+                var whole = new[] { this };
+                var left = sides.All(s => s <= 0);
+                return (wantNeg && left ? whole : wantNeg ? [] : null, wantPos && !left ? whole : wantPos ? [] : null);
+            }
+        }
+
+        LinearRing<TVertex, TScalar>? Clip(LinearRing<TVertex, TScalar> ring, TScalar sign)
+        {
+            var result = new List<TVertex>(ring.Count + 2);
+            for (var i = 0; i < ring.Count; i++)
+            {
+                var a = ring[i];
+                var b = ring[(i + 1) % ring.Count];
+                var da = Side(a.Position) * sign;
+                var db = Side(b.Position) * sign;
+                if (da >= TScalar.Zero)
+                    result.Add(a);
+                if (da > TScalar.Zero && db < TScalar.Zero || da < TScalar.Zero && db > TScalar.Zero)
+                    result.Add(TVertex.CastFrom<Vec2<TScalar>, TScalar>(Vec2<TScalar>.Lerp(a.Position, b.Position, da / (da - db))));
+            }
+            var clipped = new LinearRing<TVertex, TScalar>(result.ToImmutableArray()).RemoveDoubleVertices();
+            return clipped.Count < 3 || TScalar.IsZero(clipped.SignedArea) ? null : clipped;
+        }
+
+        IReadOnlyList<Polygon<TVertex, TScalar>> SideOf(TScalar sign)
+        {
+            if (Clip(Shell, sign) is not { } shell)
+                return [];
+            var holes = Holes.Select(h => Clip(h, sign)).OfType<LinearRing<TVertex, TScalar>>().ToImmutableArray();
+            return [new Polygon<TVertex, TScalar>(shell, holes)];
+        }
+
+        return (wantNeg ? SideOf(-TScalar.One) : null, wantPos ? SideOf(TScalar.One) : null);
     }
 
     public readonly struct VerticesEnumerable(Polygon<TVertex, TScalar> polygon) : IEnumerable<TVertex>
@@ -434,7 +487,7 @@ public sealed class Polygon<TVertex, TScalar>
 
         return new Polygon<TOtherVertex, TOtherScalar>(
             Shell.Cast<TOtherVertex, TOtherScalar>(),
-            Holes.SelectToImmutableArray(h => h.Cast<TOtherVertex, TOtherScalar>(), maintainOrder: false)
+            Holes.SelectToImmutableArray(h => h.Cast<TOtherVertex, TOtherScalar>(), useParallel: false)
         );
     }
 
@@ -447,7 +500,7 @@ public sealed class Polygon<TVertex, TScalar>
         where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar>
     {
         var shell = Shell.ConvertTo3D(vertexConvert, plane);
-        var holes = Holes.SelectToImmutableArray(h => h.ConvertTo3D(vertexConvert, plane), maintainOrder: false);
+        var holes = Holes.SelectToImmutableArray(h => h.ConvertTo3D(vertexConvert, plane), useParallel: false);
         return new Polygon3<TOtherVertex, TOtherScalar>(
             shell,
             holes,

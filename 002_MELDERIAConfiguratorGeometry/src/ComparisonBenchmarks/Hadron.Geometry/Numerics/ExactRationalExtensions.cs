@@ -422,4 +422,19 @@ public static class ExactRationalExtensions
 		}
 		return new Span3<ExactRational>(min, max);
 	}
+	/// <summary>The bounds of exact points, built from exact comparisons (no infinities are involved).</summary>
+	public static Span2<ExactRational> ExSpan2Union(this IEnumerable<Vec2<ExactRational>> points)
+	{
+		using var e = points.GetEnumerator();
+		if (!e.MoveNext())
+			return Span2<ExactRational>.InverseInfinity;
+		var min = e.Current;
+		var max = e.Current;
+		while (e.MoveNext())
+		{
+			min = min.Minimize(e.Current);
+			max = max.Maximize(e.Current);
+		}
+		return new Span2<ExactRational>(min, max);
+	}
 }

@@ -19,4 +19,9 @@ public interface IVertex2<TVertex, TScalar> : IEquatable<TVertex>
     TVertex Translate(in Vec2<TScalar> translation);
 
     bool Equals(in TVertex other) => Equals(other);
+
+    /// <summary>Converts a vertex of another type (and scalar) into this type.</summary>
+    static abstract TVertex CastFrom<TOtherVertex, TOtherScalar>(TOtherVertex v)
+        where TOtherVertex : struct, IVertex2<TOtherVertex, TOtherScalar>
+        where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar>;
 }

@@ -20,5 +20,10 @@ public interface IVertex3<TVertex, TScalar> : IEquatable<TVertex>
     bool Equals(in TVertex other) => Equals(other);
 
     /// <summary>Creates a vertex at the position with the given normal frame (a vertex without one keeps only the position).</summary>
+    /// <summary>Converts a vertex of another type (and scalar) into this type.</summary>
+    static abstract TVertex CastFrom<TOtherVertex, TOtherScalar>(TOtherVertex v)
+        where TOtherVertex : struct, IVertex3<TOtherVertex, TOtherScalar>
+        where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar>;
+
     static abstract TVertex Create(Vec3<TScalar> position, Vec3<TScalar> normal, Vec3<TScalar> tangent, Vec3<TScalar> bitangent);
 }

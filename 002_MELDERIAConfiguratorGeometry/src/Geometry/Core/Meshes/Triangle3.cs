@@ -60,6 +60,40 @@ public readonly partial struct Triangle3<TVertex, TScalar>
     public static TScalar CalculateArea(in Vec3<TScalar> v0, in Vec3<TScalar> v1, in Vec3<TScalar> v2) => 
         CalculateArea(v0.DistanceTo(v1), v1.DistanceTo(v2), v2.DistanceTo(v0));
 
+    /// <summary>
+    /// The area of a triangle with the given side lengths (Heron's formula).
+    /// </summary>
+    public static TScalar CalculateArea(TScalar a, TScalar b, TScalar c)
+    {
+        var s = (a + b + c) / (TScalar.One + TScalar.One);
+        var product = s * (s - a) * (s - b) * (s - c);
+        return product <= TScalar.Zero ? TScalar.Zero : TScalar.Sqrt(product);
+    }
+
+    /// <summary>
+    /// The (unnormalized) normal, (B - A) x (C - A): its length is twice the area.
+    /// </summary>
+    public Vec3<TScalar> CalculateNormal() => (B.Position - A.Position).Cross(C.Position - A.Position);
+
+    public bool IsZeroArea => CalculateNormal().IsZero;
+
+    /// <summary>
+    /// The plane of the triangle with a unit normal along <see cref="CalculateNormal"/>.
+    /// </summary>
+    public Plane<TScalar> CalculatePlane() => Plane<TScalar>.FromOriginNormal(A.Position, (Vec3<TScalar>)CalculateNormal().NormalizeOrThrow());
+
+    public Span3<TScalar> BoundingBox => Span3<TScalar>.Union(A.Position, B.Position, C.Position);
+
+    public Triangle3<TOtherVertex, TOtherScalar> Cast<TOtherVertex, TOtherScalar>()
+        where TOtherVertex : struct, IVertex3<TOtherVertex, TOtherScalar>
+        where TOtherScalar : struct, IFloatingPointIeee754<TOtherScalar>
+    {
+        return new Triangle3<TOtherVertex, TOtherScalar>(
+            TOtherVertex.CastFrom<TVertex, TScalar>(A),
+            TOtherVertex.CastFrom<TVertex, TScalar>(B),
+            TOtherVertex.CastFrom<TVertex, TScalar>(C));
+    }
+
     public EdgesEnumerable Edges()
     {
         return new EdgesEnumerable(this);
@@ -183,9 +217,9 @@ public sealed class TriangleMesh<TVertex, TScalar>
 
     public int TriangleCount => TriangleIndices.Length / 3;
     
-    public Span3<TScalar> Bounds => lazyBounds ??= Span3<TScalar>.Union(Vertices.Select(v => v.Position)); 
+    public Span3<TScalar> Bounds => (lazyBounds ??= Span3<TScalar>.Union(Vertices.Select(v => v.Position))).Value; 
     public BvhNode<Span3<TScalar>, Triangle3<TVertex, TScalar>> TrianglesBvh => 
-        lazyTrianglesBvh ??= BvhConstruction.Create(Triangles, t => t.BoundingBox, maxLeafLength:4);
+        lazyTrianglesBvh ??= BvhConstruction.Create(Triangles, t => t.BoundingBox, maxChildCount:4);
 
     public IEnumerable<Triangle3<TVertex, TScalar>> Triangles
     {
@@ -212,4 +246,42 @@ public static partial class TriangleMeshNormalsCalculator<TScalar>
 {
     public static IReadOnlyList<Vec3<TScalar>> CalculateNormals(IReadOnlyList<Vec3<TScalar>> inputTriangles) =>
         CalculateNormals(inputTriangles, Angle<TScalar>.PositiveInfinity);
+
+    /// <summary>
+    /// Smooth normals for a triangle list (three positions per triangle, one normal given back per position): each is
+    /// the normalized sum of the area-weighted normals of the triangles at that position whose normal lies within the
+    /// angle tolerance of the triangle's own.
+    /// </summary>
+    public static IReadOnlyList<Vec3<TScalar>> CalculateNormals(IReadOnlyList<Vec3<TScalar>> inputTriangles, Angle<TScalar> angleTolerance)
+    {
+        var faceNormals = new Vec3<TScalar>[inputTriangles.Count / 3];
+        var trianglesByPosition = new Dictionary<Vec3<TScalar>, List<int>>();
+        for (var t = 0; t < faceNormals.Length; t++)
+        {
+            var a = inputTriangles[3 * t];
+            faceNormals[t] = (inputTriangles[3 * t + 1] - a).Cross(inputTriangles[3 * t + 2] - a);
+            for (var k = 0; k < 3; k++)
+            {
+                if (!trianglesByPosition.TryGetValue(inputTriangles[3 * t + k], out var list))
+                    trianglesByPosition[inputTriangles[3 * t + k]] = list = [];
+                list.Add(t);
+            }
+        }
+
+        var result = new Vec3<TScalar>[faceNormals.Length * 3];
+        for (var i = 0; i < result.Length; i++)
+        {
+            var own = faceNormals[i / 3];
+            var sum = Vec3<TScalar>.Zero;
+            foreach (var t in trianglesByPosition[inputTriangles[i]])
+            {
+                var other = faceNormals[t];
+                if (t == i / 3 || own.IsZero || other.IsZero
+                    || own.NormalizeOrThrow().AngleTo(other.NormalizeOrThrow()) <= angleTolerance)
+                    sum += other;
+            }
+            result[i] = sum.NormalizeOr(UnitVec3<TScalar>.UnitZ);
+        }
+        return result;
+    }
 }

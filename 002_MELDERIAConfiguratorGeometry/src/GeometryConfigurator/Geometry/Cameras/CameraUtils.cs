@@ -31,4 +31,41 @@ public static partial class CameraUtils<TScalar> where TScalar : struct, IFloati
         );
         return result;
     }
+
+    /// <summary>
+    /// Adds the frustum's planes to the list, normals pointing inwards: left, right, bottom, top, then near and far if given.
+    /// </summary>
+    public static void GetCameraFrustumPlanes(
+        List<PlaneOriginUnitNormal<TScalar>> result,
+        in Vec3<TScalar> cameraPosition,
+        in UnitVec3<TScalar> cameraDirection,
+        in UnitVec3<TScalar> cameraUp,
+        in Vec2<TScalar> halfViewSizeAtDepthOne,
+        TScalar? nearZ,
+        TScalar? farZ
+    ) {
+        Vec3<TScalar> direction = cameraDirection;
+        Vec3<TScalar> up = cameraUp;
+        Vec3<TScalar> right = GetCameraRightRH(direction, up);
+        up = right.Cross(-direction);
+        var halfRight = right * halfViewSizeAtDepthOne.X;
+        var halfUp = up * halfViewSizeAtDepthOne.Y;
+
+        void AddSide(Vec3<TScalar> edgeDirection, Vec3<TScalar> along, List<PlaneOriginUnitNormal<TScalar>> planes, Vec3<TScalar> position)
+        {
+            var normal = edgeDirection.Cross(along);
+            if (normal.Dot(direction) < TScalar.Zero)
+                normal = -normal;
+            planes.Add(new PlaneOriginUnitNormal<TScalar>(position, normal.NormalizeOrThrow()));
+        }
+
+        AddSide(direction - halfRight, up, result, cameraPosition);
+        AddSide(direction + halfRight, up, result, cameraPosition);
+        AddSide(direction - halfUp, right, result, cameraPosition);
+        AddSide(direction + halfUp, right, result, cameraPosition);
+        if (nearZ.HasValue)
+            result.Add(new PlaneOriginUnitNormal<TScalar>(cameraPosition + direction * nearZ.Value, cameraDirection));
+        if (farZ.HasValue)
+            result.Add(new PlaneOriginUnitNormal<TScalar>(cameraPosition + direction * farZ.Value, -cameraDirection));
+    }
 }

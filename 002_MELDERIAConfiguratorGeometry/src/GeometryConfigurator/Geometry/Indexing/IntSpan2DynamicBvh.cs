@@ -19,4 +19,9 @@ public class IntSpan2DynamicBvh<TScalar, TValue> : AbstractDynamicBvh<IntSpan2<T
     {
         return v1.Intersects(v2, includeEdgeTouch);
     }
+
+    protected override int Volume_CompareSize(IntSpan2<TScalar> a, IntSpan2<TScalar> b)
+    {
+        return (a.SizeX + a.SizeY).CompareTo(b.SizeX + b.SizeY);
+    }
 }

@@ -46,4 +46,9 @@ public sealed class Span2DynamicBvh<TScalar, TValue> : AbstractDynamicBvh<Span2<
         int axis = overallSpan.MajorAxis;
         DistributeOnAxis(axis, nodes, bucket1, bucket2);
     }
+
+    protected override int Volume_CompareSize(Span2<TScalar> a, Span2<TScalar> b)
+    {
+        return (a.SpanX.Size + a.SpanY.Size).CompareTo(b.SpanX.Size + b.SpanY.Size);
+    }
 }

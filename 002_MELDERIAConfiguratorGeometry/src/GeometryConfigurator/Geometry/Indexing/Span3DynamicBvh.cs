@@ -56,4 +56,9 @@ public class Span3DynamicBvh<TScalar, TValue> : AbstractDynamicBvh<Span3<TScalar
         for (int i = half; i < nodes.Count; i++)
             bucket2.Add(tempSorted[i].node);
     }
+
+    protected override int Volume_CompareSize(Span3<TScalar> a, Span3<TScalar> b)
+    {
+        return (a.SpanX.Size + a.SpanY.Size + a.SpanZ.Size).CompareTo(b.SpanX.Size + b.SpanY.Size + b.SpanZ.Size);
+    }
 }

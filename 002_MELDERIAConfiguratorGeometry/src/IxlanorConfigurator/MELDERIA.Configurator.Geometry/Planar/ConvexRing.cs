@@ -78,6 +78,25 @@ public sealed partial class ConvexRing<TVertex, TScalar>
         return GetSpanOnAxis(in ray);
     }
 
+    /// <summary>
+    /// The span of times along the ray at which the ring's vertices project onto it.
+    /// </summary>
+    public Span1<TScalar> GetSpanOnAxis(in UnitRay2<TScalar> ray) {
+        var min = TScalar.PositiveInfinity;
+        var max = TScalar.NegativeInfinity;
+        Vec2<TScalar> direction = ray.Direction;
+        foreach (var vertex in Vertices) {
+            var time = (vertex.Position - ray.Origin).Dot(direction);
+            min = TScalar.Min(min, time);
+            max = TScalar.Max(max, time);
+        }
+        return new Span1<TScalar>(min, max);
+    }
+
+    public bool IsClockwise() => SignedArea < TScalar.Zero;
+
+    public bool IsCounterClockwise() => SignedArea > TScalar.Zero;
+
     #endregion
 
     public TScalar SignedArea => (lazySignedArea ??= new LazyValueBox<TScalar>(GeometryUtils.SignedArea<TVertex, TScalar>(Vertices))).Value;
@@ -105,7 +124,7 @@ public sealed partial class ConvexRing<TVertex, TScalar>
     #region Cast
 
     public LinearRing<TVertex, TScalar> ToLinearRing() {
-        return LinearRing<TVertex, TScalar>.Wrap(Vertices);
+        return LinearRing<TVertex, TScalar>.Wrap(Vertices, null);
     }
 
     [return: NotNullIfNotNull(nameof(convexRing))]
@@ -130,7 +149,7 @@ public sealed partial class ConvexRing<TVertex, TScalar>
     }
 
     public bool HasVertexAt(Vec2<TScalar> v) {
-        return Vertices.Any(vertex => vertex.Point == v);
+        return Vertices.Any(vertex => vertex.Position == v);
     }
 
     public bool EdgeIntersects(in LineSegment<TVertex, TScalar> segment, bool includeTouch, bool includeParallelOverlap, out Vec2<TScalar> intersectionPoint) {

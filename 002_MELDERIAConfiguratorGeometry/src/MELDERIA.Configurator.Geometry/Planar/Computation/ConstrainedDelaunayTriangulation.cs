@@ -350,6 +350,159 @@ namespace MELDERIA.Configurator.Geometry.Planar.Computation {
             InternalAddConstraint((VertexHandle)v0, (VertexHandle)v1, true);
         }
 
+        /// <summary>
+        /// True if p lies on the segment a-b, strictly between its ends (exact).
+        /// </summary>
+        internal static bool IsPointOnEdge(in Vec2<ExactRational> p, in Vec2<ExactRational> a, in Vec2<ExactRational> b) {
+            var ab = b - a;
+            var ap = p - a;
+            if (!ab.Determinant(ap).IsZero) {
+                return false;
+            }
+            var dot = ap.Dot(ab);
+            return dot > ExactRational.Zero && dot < ab.LengthSqr();
+        }
+
+        /// <summary>
+        /// The centre of the circle through the three points and its squared radius (exact).
+        /// </summary>
+        internal static (Vec2<ExactRational> center, ExactRational radiusSqr) TriangleCircumcenter(in Vec2<ExactRational> a, in Vec2<ExactRational> b, in Vec2<ExactRational> c) {
+            var ab = b - a;
+            var ac = c - a;
+            var d = ab.Determinant(ac) * ExactRational.Two;
+            var abSqr = ab.LengthSqr();
+            var acSqr = ac.LengthSqr();
+            var offset = new Vec2<ExactRational>((ac.Y * abSqr - ab.Y * acSqr) / d, (ab.X * acSqr - ac.X * abSqr) / d);
+            return (a + offset, offset.LengthSqr());
+        }
+
+        /// <summary>
+        /// Makes the segment v0-v1 an edge of the triangulation and marks it as a constraint: a vertex on the segment splits
+        /// it, a constraint it crosses is split at the crossing, and the triangles it crosses are replaced by triangulations
+        /// of the two pockets on either side.
+        /// </summary>
+        private void InternalAddConstraint(VertexHandle v0, VertexHandle v1, bool refineEdges) {
+            if (v0 == v1) {
+                return;
+            }
+            if (v0.TryGetEdgeTo(v1, out var existing)) {
+                existing.IsConstraint = true;
+                return;
+            }
+
+            var query = Span2<double>.Union(v0.PositionD, v1.PositionD).Expand(bvhTolerance);
+            var nearEdges = edgesBvh.QueryValuesOverlap(query, true).ToList();
+
+            // a vertex lying on the segment splits the constraint there (nearest to v0 first)
+            var onSegment = nearEdges.SelectMany(e => new[] { e.A, e.B }).Distinct()
+                .Where(v => IsPointOnEdge(v.Position, v0.Position, v1.Position))
+                .OrderBy(v => v.Position.ExDistanceToSqr(v0.Position))
+                .FirstOrDefault();
+            if (onSegment != null) {
+                InternalAddConstraint(v0, onSegment, false);
+                InternalAddConstraint(onSegment, v1, refineEdges);
+                return;
+            }
+
+            var crossing = nearEdges.Where(e => EdgeIntersectsSegment(e, v0, v1)).ToList();
+
+            // a constraint crossing the segment is split at the crossing point
+            var crossedConstraint = crossing.FirstOrDefault(e => e.IsConstraint);
+            if (crossedConstraint != null) {
+                GeometryUtilsExact.LineLineIntersection<ExactRational>(v0.Position, v1.Position, crossedConstraint.A.Position, crossedConstraint.B.Position, out var point, out _, out _);
+                var splitVertex = InternalGetOrAddVertex(point, default, false, true, false);
+                InternalAddConstraint(v0, splitVertex, false);
+                InternalAddConstraint(splitVertex, v1, refineEdges);
+                return;
+            }
+
+            var removedTriangles = crossing.SelectMany(e => e.GetTriangles()).Distinct().ToList();
+            var pocketEdges = removedTriangles.SelectMany(t => t.Edges).Where(e => !crossing.Contains(e)).Distinct().ToList();
+            foreach (var triangle in removedTriangles) {
+                RemoveTriangle(triangle);
+            }
+            foreach (var edge in crossing) {
+                RemoveEdge(edge);
+            }
+
+            InsertEdge(new Edge(v0, v1, true), true);
+            foreach (var chain in GetPocketChains(pocketEdges, v0, v1)) {
+                TriangulatePocket(chain);
+            }
+
+            if (refineEdges) {
+                DelaunayRefineEdges();
+            }
+        }
+
+        /// <summary>
+        /// The two chains from v0 to v1 around the boundary of the removed triangles.
+        /// </summary>
+        private static IEnumerable<List<VertexHandle>> GetPocketChains(List<Edge> boundary, VertexHandle v0, VertexHandle v1) {
+            foreach (var first in boundary.Where(e => e.HasVertex(v0))) {
+                var chain = new List<VertexHandle> { v0 };
+                var edge = first;
+                var current = first.OtherVertex(v0);
+                while (current != v1) {
+                    chain.Add(current);
+                    var previousEdge = edge;
+                    edge = boundary.First(e => e != previousEdge && e.HasVertex(current));
+                    current = edge.OtherVertex(current);
+                }
+                chain.Add(v1);
+                yield return chain;
+            }
+        }
+
+        /// <summary>
+        /// Triangulates the pocket bounded by the chain and its closing edge (from the chain's last vertex back to its first) by
+        /// ear clipping; the edges are Delaunay refined afterwards.
+        /// </summary>
+        private void TriangulatePocket(List<VertexHandle> pocket) {
+            var polygon = new List<VertexHandle>(pocket);
+            var doubleArea = ExactRational.Zero;
+            for (var i = 0; i < polygon.Count; i++) {
+                doubleArea += polygon[i].Position.Determinant(polygon[(i + 1) % polygon.Count].Position);
+            }
+            var orientation = ExactRational.Sign(doubleArea);
+            while (polygon.Count > 3) {
+                var earFound = false;
+                for (var i = 0; i < polygon.Count; i++) {
+                    var a = polygon[(i + polygon.Count - 1) % polygon.Count];
+                    var b = polygon[i];
+                    var c = polygon[(i + 1) % polygon.Count];
+                    if (GeometryUtilsExact.OrientationSign(c.Position, a.Position, b.Position) != orientation) {
+                        continue;
+                    }
+                    var triangle = new Triangle2<Vec2<ExactRational>, ExactRational>(a.Position, b.Position, c.Position);
+                    if (polygon.Any(v => v != a && v != b && v != c && GeometryUtilsExact.PointInTriangle(v.Position, triangle, true, true))) {
+                        continue;
+                    }
+                    AddPocketTriangle(a, b, c);
+                    polygon.RemoveAt(i);
+                    earFound = true;
+                    break;
+                }
+                if (!earFound) {
+                    throw new InvalidOperationException("The pocket of a constraint could not be triangulated.");
+                }
+            }
+            AddPocketTriangle(polygon[0], polygon[1], polygon[2]);
+        }
+
+        private void AddPocketTriangle(VertexHandle a, VertexHandle b, VertexHandle c) {
+            if (!a.HasEdgeTo(b)) {
+                InsertEdge(new Edge(a, b, false), true);
+            }
+            if (!b.HasEdgeTo(c)) {
+                InsertEdge(new Edge(b, c, false), true);
+            }
+            if (!c.HasEdgeTo(a)) {
+                InsertEdge(new Edge(c, a, false), true);
+            }
+            InsertTriangle(new Triangle(a, b, c), true);
+        }
+
         private sealed class VertexHandle : IVertexHandle {
             public readonly List<Edge> Edges = new();
             public readonly List<Triangle> Triangles = new();

@@ -109,4 +109,52 @@ public partial class DirectedEdgeGraph<TScalar> where TScalar : unmanaged, IFloa
 		edges.Clear();
 		vertices.Clear();
 	}
+
+	/// <param name="tolerance">positions closer than this snap to the same vertex</param>
+	public DirectedEdgeGraph(TScalar tolerance) {
+		this.tolerance = tolerance;
+		toleranceSqr = tolerance * tolerance;
+		vertices = new Span2DynamicBvh<TScalar, Vertex>();
+		edges = new Span2DynamicBvh<TScalar, Edge>();
+	}
+
+	/// <summary>
+	/// The vertex within the tolerance of the position, created there if missing and allowed (otherwise an
+	/// <see cref="ArgumentException"/>).
+	/// </summary>
+	private Vertex GetOrCreateVertex(Vec2<TScalar> position, bool createIfMissing) {
+		var query = new Span2<TScalar>(position).Expand(tolerance);
+		var nearest = vertices.QueryValuesOverlap(query, true)
+			.Where(v => v.Position.DistanceToSqr(position) <= toleranceSqr)
+			.MinBy(v => v.Position.DistanceToSqr(position));
+		if (nearest != null) {
+			return nearest;
+		}
+		if (!createIfMissing) {
+			throw new ArgumentException("No vertex at that position.", nameof(position));
+		}
+		var vertex = new Vertex(position);
+		vertex.TreeItem = vertices.Insert(new Span2<TScalar>(position), vertex);
+		return vertex;
+	}
+
+	/// <summary>
+	/// Adds the edge from v0 to v1 if it is missing and allowed, or deletes it if it exists and that is asked.
+	/// </summary>
+	private void AddEdgeInternal(Vertex v0, Vertex v1, bool createIfMissing, bool deleteIfExists) {
+		var existing = v0.GetEdgeTo(v1);
+		if (existing != null) {
+			if (deleteIfExists) {
+				DeleteEdge(existing, true);
+			}
+			return;
+		}
+		if (!createIfMissing) {
+			return;
+		}
+		var edge = new Edge(v0, v1);
+		v0.edges.Add(edge);
+		v1.edges.Add(edge);
+		edge.TreeItem = edges.Insert(Span2<TScalar>.Union(v0.Position, v1.Position), edge);
+	}
 }
