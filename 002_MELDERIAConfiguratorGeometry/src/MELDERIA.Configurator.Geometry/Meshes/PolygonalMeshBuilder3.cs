@@ -431,11 +431,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
                     var expanded = other;
                     foreach (var position in face.Positions)
                         expanded = ExpandFaceShellAtPosition(expanded, position);
-                    if (!ReferenceEquals(expanded, other))
-                    {
-                        item.Inserted = false;
-                        this.facesBvh.Insert(expanded.BoundsDblEpsilon, expanded);
-                    }
+                    item.Value = expanded; // a vertex put into an edge leaves the bounds as they are
 
                     foreach (var position in other.Positions)
                         face = ExpandFaceShellAtPosition(face, position);
