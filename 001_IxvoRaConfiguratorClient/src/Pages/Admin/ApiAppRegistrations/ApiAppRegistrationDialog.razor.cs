@@ -72,7 +72,7 @@ public class ApiAppRegistrationDialog
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenComponent<MudBlazor.MudDialog>(0);
-        builder.AddComponentParameter(1, "DisableSidePadding", true);
+        builder.AddComponentParameter(1, "Gutters", false);
         builder.AddAttribute(2, "DialogContent", (RenderFragment)BuildDialogContent);
         builder.AddAttribute(3, "DialogActions", (RenderFragment)BuildDialogActions);
         builder.CloseComponent();
@@ -344,7 +344,7 @@ public class ApiAppRegistrationDialog
                 var uiError = response.Error switch
                 {
                     UpdateApiAppRegistrationErrors.InvalidName => LanguageCommon.Dialog.Validators.InvalidName,
-                    UpdateApiAppRegistrationErrors.NameAlreadyExists => LanguageCommon.Dialog.Validators.Name_already_exists,
+                    UpdateApiAppRegistrationErrors.NameAlreadyExist => LanguageCommon.Dialog.Validators.Name_already_exists,
                     _ => throw new ArgumentOutOfRangeException()
                 };
 
@@ -426,7 +426,7 @@ public class ApiAppRegistrationDialog
             Position = DialogPosition.Center,
             FullWidth = true,
             MaxWidth = MaxWidth.Small,
-            DisableBackdropClick = true,
+            BackdropClick = false,
         };
     }
 

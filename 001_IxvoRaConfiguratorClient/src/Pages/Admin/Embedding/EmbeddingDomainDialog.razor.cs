@@ -129,7 +129,7 @@ public partial class EmbeddingDomainDialog : DialogBase
             Position = DialogPosition.Center,
             FullWidth = true,
             MaxWidth = MaxWidth.Small,
-            DisableBackdropClick = true
+            BackdropClick = false
         };
     }
 }

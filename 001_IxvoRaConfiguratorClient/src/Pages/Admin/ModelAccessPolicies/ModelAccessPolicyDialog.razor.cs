@@ -8,7 +8,6 @@ using System.Collections.Immutable;
 using IxvoRa.Configurator.Server.Api.Admin.FileTypes;
 using IxvoRa.Configurator.Server.Api.Admin.Groups;
 using IxvoRa.Configurator.Server.Api.Admin.ModelAccessPolicies;
-using IxvoRa.Configurator.Server.Api.Utilities;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.ModelAccessPolicies;
 
@@ -160,7 +159,7 @@ public partial class ModelAccessPolicyDialog : DialogBase
             Position = DialogPosition.Center,
             FullWidth = true,
             MaxWidth = MaxWidth.ExtraExtraLarge,
-            DisableBackdropClick = true,
+            BackdropClick = false,
         };
     }
 

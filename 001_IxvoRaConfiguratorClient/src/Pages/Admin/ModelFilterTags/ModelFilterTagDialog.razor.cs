@@ -81,7 +81,7 @@ public partial class ModelFilterTagDialog : DialogBase
                 }
                 MudDialog.Close(DialogResult.Ok(true));
             }
-            else if (result is { Error: UpdateModelFilterTagsResponseErrors.CannotHaveSameName })
+            else if (result is { Error: UpdateModelFilterTagsResponseErrors.TagAlreadyExist })
             {
                 Snackbar.Add(Language.Texts.Admin.ModelFilterTags.Dialog.AddEditTagCommon.Validation.AlreadyExist, Severity.Error);
             }
@@ -129,7 +129,7 @@ public partial class ModelFilterTagDialog : DialogBase
             Position = DialogPosition.Center,
             FullWidth = true,
             MaxWidth = MaxWidth.Small,
-            DisableBackdropClick = true
+            BackdropClick = false
         };
     }
 
