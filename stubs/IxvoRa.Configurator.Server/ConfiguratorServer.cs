@@ -23,6 +23,9 @@ public static class ConfiguratorServer
         app.UseBlazorFrameworkFiles();
         app.UseStaticFiles();
         app.MapPost("/api/rpc/{apiName}", (string apiName, HttpContext http, RpcEndpoint rpc) => rpc.Handle(apiName, http));
+        app.MapGet("/api/WebImageResource/Image/{id}", (string id, HttpContext http, Store store) =>
+            store.UserOfToken(http.Request.Cookies["access_token"]) == null ? Results.Unauthorized()
+            : store.Images.TryGetValue(id, out var image) ? Results.File(image.Data, image.ContentType) : Results.NotFound());
         app.MapFallbackToFile("index.html");
     }
 }

@@ -40,6 +40,9 @@ public partial class Store
         public bool ShowShareButton { get; set; } = true;
         public bool ShowRequestForQuoteButton { get; set; } = true;
         public bool ShowBookmarkButtons { get; set; } = true;
+        /// <summary>Whether the site shows only the models that carry one of <see cref="ModelFilterTagIds"/>.</summary>
+        public bool UseModelsFilter { get; set; }
+        public List<int> ModelFilterTagIds { get; set; } = [];
         public bool EnableGroundReflection { get; set; }
         public bool EnableEnvironmentMap { get; set; } = true;
         public int LightPreset { get; set; }
@@ -51,6 +54,7 @@ public partial class Store
         public string? TopbarImageKey { get; set; }
         public int ResetTokenLifetimeMinutes { get; set; } = 60;
         public List<string> EmbeddingDomains { get; set; } = [];
+        public bool UseFitToView { get; set; } = true;
     }
 
     public record ResetToken(int UserId, DateTimeOffset Expires);

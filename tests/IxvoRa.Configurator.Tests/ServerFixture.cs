@@ -43,6 +43,7 @@ public class ServerFixture : CommonBlazor.MudTestContext
         Services.AddScoped<AuthenticationStateProvider, AuthenticationStateProviderImpl>();
         Services.AddTransient<IWorkingTaskHandler, WorkingTaskHandler>();
         Services.AddSingleton<IDisplayFilesService, DisplayFilesService>();
+        Services.AddSingleton<IxvoRa.Configurator.Client.EmbedApi.IEmbedApiService, IxvoRa.Configurator.Client.EmbedApi.EmbedApiService>();
         Services.AddSingleton<IDownloadService>(_ => new DownloadService("http://localhost/api/", Browser));
         Services.AddSingleton<IWebImageResourceApi>(_ => new WebImageResourceApi("http://localhost/api/WebImageResource/"));
         // Every XxxApiHttpClient of the first commit as its IXxxApi, named "Xxx", as Program.cs registers them.

@@ -18,4 +18,9 @@ public class DisplayFilesService : IDisplayFilesService
     public string GetSketchResourceBaseUrl(int versionId) => $"{FilesBaseUrl}Sketch/{versionId}/";
 
     public string GetCustomEnvironmentMapUrl(int id) => $"{FilesBaseUrl}EnvironmentMap/{id}";
+
+    public string GetModelResourceBaseUrl(int modelId, int versionId) => $"{FilesBaseUrl}Model/{modelId}/{versionId}/";
+
+    public string GetInventorModelGeometry(int versionId, string geometry) =>
+        $"{FilesBaseUrl}Geometry/{versionId}/{Uri.EscapeDataString(geometry)}";
 }

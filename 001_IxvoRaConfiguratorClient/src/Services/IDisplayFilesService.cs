@@ -13,4 +13,6 @@ public interface IDisplayFilesService
     /// </summary>
     string GetSketchResourceBaseUrl (int versionId);
     string GetCustomEnvironmentMapUrl(int id);
+    string GetModelResourceBaseUrl(int modelId, int versionId);
+    string GetInventorModelGeometry(int versionId, string geometry);
 }

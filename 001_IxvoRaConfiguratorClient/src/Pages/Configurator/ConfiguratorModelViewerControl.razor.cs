@@ -14,7 +14,7 @@ using System.Diagnostics;
 
 namespace IxvoRa.Configurator.Client.Pages.Configurator;
 
-public partial class ConfiguratorModelViewerControl : ComponentBase, IModelViewerControl
+public partial class ConfiguratorModelViewerControl : ComponentBase, IModelViewerControl, IDisposable
 {
     [Inject] private IDisplayFilesService DisplayFilesService { get; set; }
     [Inject] private IConfiguratorApi ConfiguratorApi { get; set; }
@@ -85,13 +85,13 @@ public partial class ConfiguratorModelViewerControl : ComponentBase, IModelViewe
                 };
             }
         }
-        else if (settings.ModelDisplayMode == ViewerSettings_1_0_0.ModelDisplayModes.Configurator)
+        else if (settings.ModelDisplayMode == ViewerSettings_1_0_0.ModelDisplayModes.Inventor)
         {
             if (ConfigurationId == null)
                 return new EmptyDisplayInfo();
             return new InventorDisplayInfo() { ConfigurationId = ConfigurationId.Value };
         }
-        else if (settings.ModelDisplayMode == ViewerSettings_1_0_0.ModelDisplayModes.Mixed)
+        else if (settings.ModelDisplayMode == ViewerSettings_1_0_0.ModelDisplayModes.Hybrid)
         {
             if (CurrentFormState == null || ContentFormState == null)
             {
@@ -263,7 +263,7 @@ public partial class ConfiguratorModelViewerControl : ComponentBase, IModelViewe
         await modelViewer.LoadInventorModel(
             baseUrl,
             g => DisplayFilesService.GetInventorModelGeometry(VersionId, g),
-            () => ConfiguratorApi.OnGetInventorScene(VersionId, inventorDisplayInfo.ConfigurationId));
+            () => ConfiguratorApi.GetInventorSceneInfo(inventorDisplayInfo.ConfigurationId));
 
         currentScaling = 1.0;
     }
@@ -285,6 +285,9 @@ public partial class ConfiguratorModelViewerControl : ComponentBase, IModelViewe
     {
         return new Vec3<double>(v.X, v.Y, v.Z);
     }
+
+    /// <summary>What the viewer shows: nothing, a sketch or an Inventor model.</summary>
+    private interface IDisplayInfo { }
 
     private sealed class EmptyDisplayInfo : IDisplayInfo
     {

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Text;
 using System.Text.Json.Nodes;
 using MudBlazor;
+using MELDERIA.Configurator.Forms.BlazorUI.Components;
 using MELDERIA.Configurator.Forms.BlazorUI.FormControls;
 using IxvoRa.Configurator.Client.EmbedApi;
 using IxvoRa.Configurator.Client.Pages.Configurator.Bookmarks;
@@ -506,7 +507,10 @@ public partial class ConfiguratorViewerPage : IDisposable
     /// version of the current model.</summary>
     public async Task OnGoToOperatingVersion()
     {
-        await LoadModel(modelId!.Value, null);
+        if (configurationId.HasValue)
+            await OnAttemptVersionUpgrade();
+        else
+            await LoadModel(modelId!.Value, null);
     }
 
     /// <summary>Handles the event that the user, or custom code requests an upgrade (migration) to an updated model

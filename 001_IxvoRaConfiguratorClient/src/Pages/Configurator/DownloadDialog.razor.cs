@@ -9,8 +9,6 @@ using IxvoRa.Configurator.Client.Shared;
 using IxvoRa.Configurator.Language;
 using IxvoRa.Configurator.Server.Api.Admin.FileTypes;
 using IxvoRa.Configurator.Server.Api.Configurator;
-using IxvoRa.Configurator.Server.Api.ModelViewer;
-using IxvoRa.Configurator.Server.Api.ModelViewer.Dto;
 using Color = MudBlazor.Color;
 
 namespace IxvoRa.Configurator.Client.Pages.Configurator;
@@ -97,8 +95,8 @@ public class DownloadDialog : DialogBase
             actions.AddAttribute(16, "Disabled", LoadingOrSaving);
             actions.AddAttribute(17, "Dense", true);
             actions.AddAttribute(18, "Label", LanguageDialog.Checkbox.Also_zip_single_files);
-            actions.AddAttribute(19, "Checked", zipSingleFiles);
-            actions.AddAttribute(20, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => zipSingleFiles = value));
+            actions.AddAttribute(19, "Value", zipSingleFiles);
+            actions.AddAttribute(20, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => zipSingleFiles = value));
             actions.CloseComponent();
 
             actions.OpenComponent<FlexGrow>(21);
@@ -134,7 +132,7 @@ public class DownloadDialog : DialogBase
     ) => builder =>
     {
         builder.OpenComponent<MudExpansionPanel>(0);
-        builder.AddAttribute(1, "DisableGutters", true);
+        builder.AddAttribute(1, "Gutters", false);
         builder.AddAttribute(2, "TitleContent", (RenderFragment)(titleContent =>
         {
             titleContent.OpenComponent<FlexBox>(3);
@@ -264,7 +262,7 @@ public class DownloadDialog : DialogBase
         return builder =>
         {
             builder.OpenComponent<MudExpansionPanel>(0);
-            builder.AddAttribute(1, "DisableGutters", true);
+            builder.AddAttribute(1, "Gutters", false);
             builder.AddAttribute(2, "TitleContent", (RenderFragment)(titleContent =>
             {
                 titleContent.OpenComponent<FlexBox>(3);
@@ -324,8 +322,8 @@ public class DownloadDialog : DialogBase
                                     row.OpenComponent<MudCheckBox<bool>>(33);
                                     row.AddAttribute(34, "Dense", true);
                                     row.AddAttribute(35, "Size", Size.Small);
-                                    row.AddAttribute(36, "Checked", fileType.Checked);
-                                    row.AddAttribute(37, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => fileType.Checked = value));
+                                    row.AddAttribute(36, "Value", fileType.Checked);
+                                    row.AddAttribute(37, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => fileType.Checked = value));
                                     row.CloseComponent();
 
                                     row.OpenComponent<MarginBox>(38);
@@ -446,7 +444,7 @@ public class DownloadDialog : DialogBase
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Medium,
-                DisableBackdropClick = true
+                BackdropClick = false
         });
         await dialog.Result;
     }
@@ -610,7 +608,7 @@ public class DownloadDialog : DialogBase
                 RequesterDateTime = DateTime.Now,
             });
 
-            if (handle is null)
+            if (!handle.Success)
             {
                 Snackbar.Add(LanguageDialog.Snackbar.Download_failed, Severity.Error);
             }

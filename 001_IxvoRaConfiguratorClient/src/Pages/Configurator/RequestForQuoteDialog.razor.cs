@@ -116,7 +116,7 @@ namespace IxvoRa.Configurator.Client.Pages.Configurator
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Small,
-                DisableBackdropClick = true,
+                BackdropClick = false,
             };
         }
 

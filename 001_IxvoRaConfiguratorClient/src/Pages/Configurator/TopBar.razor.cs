@@ -81,9 +81,8 @@ namespace IxvoRa.Configurator.Client.Pages.Configurator
                 builder.AddComponentParameter(14, "Size", Size.Large);
                 builder.AddComponentParameter(15, "Color", Color.Inherit);
                 builder.AddComponentParameter(16, "Dense", true);
-                builder.AddComponentParameter(17, "OffsetX", true);
-                builder.AddComponentParameter(18, "OffsetY", true);
-                builder.AddComponentParameter(19, "Direction", Direction.Right);
+                builder.AddComponentParameter(17, "AnchorOrigin", Origin.BottomRight);
+                builder.AddComponentParameter(18, "TransformOrigin", Origin.TopRight);
                 builder.AddAttribute(20, "ChildContent", (RenderFragment)BuildMenuContent);
                 builder.CloseComponent();
             }

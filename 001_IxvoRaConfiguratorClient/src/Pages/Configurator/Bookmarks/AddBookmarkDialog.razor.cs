@@ -169,7 +169,7 @@ public class AddBookmarkDialog : DialogBase {
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Small,
-                DisableBackdropClick = true,
+                BackdropClick = false,
             });
 
         await info.Result;

@@ -100,7 +100,7 @@ public class BookmarksDialog : DialogBase {
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Small,
-                DisableBackdropClick = true,
+                BackdropClick = false,
             });
 
         var result = await dialog.Result;

@@ -3,11 +3,6 @@ using MudBlazor;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Client.Shared;
 using IxvoRa.Configurator.Language;
-using IxvoRa.Configurator.Language.ILanguageTexts;
-using IxvoRa.Configurator.Language.ILanguageTexts.IConfigurator;
-using IxvoRa.Configurator.Language.ILanguageTexts.IConfigurator.IModel;
-using IxvoRa.Configurator.Language.ILanguageTexts.IConfigurator.IModel.IDialog;
-using IxvoRa.Configurator.Language.ILanguageTexts.IConfigurator.IModel.IDialog.IBookmarks;
 using static IxvoRa.Configurator.Client.Shared.DialogBaseContent;
 
 namespace IxvoRa.Configurator.Client.Pages.Configurator.Bookmarks
@@ -61,7 +56,7 @@ namespace IxvoRa.Configurator.Client.Pages.Configurator.Bookmarks
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Small,
-                DisableBackdropClick = true
+                BackdropClick = false
             })).Result;
             
             if (result.Canceled)
