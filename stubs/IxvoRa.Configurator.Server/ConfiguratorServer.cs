@@ -14,6 +14,7 @@ public static class ConfiguratorServer
     {
         services.AddSingleton(_ => Store.Load(seedPath));
         services.AddSingleton<RpcEndpoint>();
+        services.AddHttpContextAccessor(); // the Configurator API's links name the address the request reached
         foreach (var api in RpcEndpoint.Implementations)
             services.AddSingleton(api);
     }
@@ -26,6 +27,9 @@ public static class ConfiguratorServer
         app.MapGet("/api/WebImageResource/Image/{id}", (string id, HttpContext http, Store store) =>
             store.UserOfToken(http.Request.Cookies["access_token"]) == null ? Results.Unauthorized()
             : store.Images.TryGetValue(id, out var image) ? Results.File(image.Data, image.ContentType) : Results.NotFound());
+        app.MapGet("/api/Files/Drawing/{configurationId:int}/{*path}", (int configurationId, string path, HttpContext http, Store store, ConfiguratorApi api) =>
+            store.UserOfToken(http.Request.Cookies["access_token"]) is not { } user ? Results.Unauthorized()
+            : api.DrawingPdf(user, configurationId, Uri.UnescapeDataString(path)) is { } pdf ? Results.File(pdf, "application/pdf") : Results.NotFound());
         app.MapFallbackToFile("index.html");
     }
 }

@@ -14,7 +14,7 @@ using static System.FormattableString;
 
 namespace IxvoRa.Configurator.Server.Apis;
 
-public class ConfiguratorApi(Store store) : IConfiguratorApi<RequestContext>
+public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfiguratorApi<RequestContext>
 {
     public Task<int?> TryGetSiteByName(RequestContext context, string site) => Task.FromResult(FindSite(site)?.Id);
     public Task<GetAvailableModelsResponse> GetAvailableModels(RequestContext context, int siteId)
@@ -88,7 +88,15 @@ public class ConfiguratorApi(Store store) : IConfiguratorApi<RequestContext>
             return Task.FromResult<StatusResponse<CreateConfigurationResponse>>(new CreateConfigurationResponse { ConfigurationId = configuration.Id, ResultForm = FormState.Create(configuration.FormJson) });
         }
     }
-    public Task<GetConfigurationDrawingsResponse> GetConfigurationDrawings(RequestContext context, int configurationId) => Task.FromResult(new GetConfigurationDrawingsResponse { Drawings = [] }); // Step 13 (issue 14) makes the drawings
+    public Task<GetConfigurationDrawingsResponse> GetConfigurationDrawings(RequestContext context, int configurationId)
+    {
+        lock (store)
+            return Task.FromResult(new GetConfigurationDrawingsResponse
+            {
+                Drawings = Drawings(VisibleConfiguration(context, configurationId).Version)
+                    .Select(d => new GetConfigurationDrawingsResponse.Drawing { Title = Path.GetFileNameWithoutExtension(d), PathInAssembly = d }).ToList()
+            });
+    }
     public Task<StatusResponse<string>> Download(RequestContext context, CreateDownloadRequest request) => throw new NotImplementedException(); // Step 13 (issue 14)
     public Task<StatusResponse<int>> AttemptVersionUpgrade(RequestContext context, int configurationId)
     {
@@ -116,9 +124,24 @@ public class ConfiguratorApi(Store store) : IConfiguratorApi<RequestContext>
     }
     public Task<GetAvailableBomsResponse> GetAvailableBoms(RequestContext context, int modelId) => Task.FromResult(new GetAvailableBomsResponse { Boms = [] }); // Step 13 (issue 14) lists the BOMs
     public Task<GetBomTableResponse> GetBomTable(RequestContext context, int configurationId, int bomId) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task<string> GetConfigurationLink(RequestContext context, int configurationId) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task<string> GetVersionLink(RequestContext context, int versionId) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task<string> GetConfiguratorLinkBase(RequestContext context) => throw new NotImplementedException(); // Step 13 (issue 14)
+    public Task<string> GetConfigurationLink(RequestContext context, int configurationId)
+    {
+        lock (store)
+        {
+            var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
+            var version = VisibleVersion(context, configuration?.VersionId) ?? throw new RpcObjectNotFoundException();
+            return Task.FromResult($"{LinkBase()}{version.ModelId}/{version.Id}/{configuration!.Id}");
+        }
+    }
+    public Task<string> GetVersionLink(RequestContext context, int versionId)
+    {
+        lock (store)
+        {
+            var version = VisibleVersion(context, versionId) ?? throw new RpcObjectNotFoundException();
+            return Task.FromResult($"{LinkBase()}{version.ModelId}/{version.Id}");
+        }
+    }
+    public Task<string> GetConfiguratorLinkBase(RequestContext context) => Task.FromResult(LinkBase());
     public Task<SiteOptions> GetSiteOptions(RequestContext context, string site)
     {
         var s = FindSite(site) ?? throw new RpcObjectNotFoundException();
@@ -155,14 +178,78 @@ public class ConfiguratorApi(Store store) : IConfiguratorApi<RequestContext>
         }
     }
     public Task<TopbarLayout> GetTopbarLayout(RequestContext context) => Task.FromResult(TopbarLayout());
-    public Task<GetBookmarksResponse> GetBookmarks(RequestContext context) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task<int> CreateBookmark(RequestContext context, int parentFolderId, string name, string note, int configurationId) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task<int> CreateBookmarkFolder(RequestContext context, int parentFolderId, string name) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task RenameBookmarkNode(RequestContext context, int nodeId, string newName) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task DeleteBookmarkNodes(RequestContext context, List<int> nodesToDelete) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task UpdateBookmark(RequestContext context, int itemNodeNodeId, string rvName, string rvNote) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task<string> SuggestBookmarkName(RequestContext context, int configurationId) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task MoveBookmarkNodes(RequestContext context, int targetFolderId, List<int> nodesToMove) => throw new NotImplementedException(); // Step 13 (issue 14)
+    public Task<GetBookmarksResponse> GetBookmarks(RequestContext context)
+    {
+        lock (store)
+            return Task.FromResult(new GetBookmarksResponse { RootFolder = (GetBookmarksResponse.FolderNode)BookmarkNode(context, RootFolder(context)) });
+    }
+    public Task<int> CreateBookmark(RequestContext context, int parentFolderId, string name, string note, int configurationId)
+    {
+        lock (store)
+        {
+            if (VisibleVersion(context, store.Configurations.FirstOrDefault(c => c.Id == configurationId)?.VersionId) == null)
+                throw new RpcObjectNotFoundException();
+            return Task.FromResult(AddBookmarkNode(context, parentFolderId, name, false, note, configurationId).Id);
+        }
+    }
+    public Task<int> CreateBookmarkFolder(RequestContext context, int parentFolderId, string name)
+    {
+        lock (store)
+            return Task.FromResult(AddBookmarkNode(context, parentFolderId, name, true, "", null).Id);
+    }
+    public Task RenameBookmarkNode(RequestContext context, int nodeId, string newName)
+    {
+        lock (store)
+        {
+            var node = OwnBookmarkNode(context, nodeId, n => n.ParentId != null);
+            node.Name = FreeBookmarkName(context, node.ParentId!.Value, newName, node);
+        }
+        return Task.CompletedTask;
+    }
+    public Task DeleteBookmarkNodes(RequestContext context, List<int> nodesToDelete)
+    {
+        lock (store)
+        {
+            var deleted = nodesToDelete.Select(id => OwnBookmarkNode(context, id, n => n.ParentId != null).Id).ToHashSet();
+            while (store.Bookmarks.RemoveAll(n => deleted.Contains(n.Id)) > 0) // and what they held
+                deleted = store.Bookmarks.Where(n => n.ParentId is { } parent && deleted.Contains(parent)).Select(n => n.Id).ToHashSet();
+        }
+        return Task.CompletedTask;
+    }
+    public Task UpdateBookmark(RequestContext context, int itemNodeNodeId, string rvName, string rvNote)
+    {
+        lock (store)
+        {
+            var node = OwnBookmarkNode(context, itemNodeNodeId, n => !n.IsFolder);
+            (node.Name, node.Note) = (FreeBookmarkName(context, node.ParentId!.Value, rvName, node), rvNote ?? "");
+        }
+        return Task.CompletedTask;
+    }
+    public Task<string> SuggestBookmarkName(RequestContext context, int configurationId)
+    {
+        lock (store)
+        {
+            var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
+            var model = store.Models.FirstOrDefault(m => m.Id == VisibleVersion(context, configuration?.VersionId)?.ModelId) ?? throw new RpcObjectNotFoundException();
+            return Task.FromResult($"{model.DisplayName ?? model.Name}, configuration {configurationId}");
+        }
+    }
+    public Task MoveBookmarkNodes(RequestContext context, int targetFolderId, List<int> nodesToMove)
+    {
+        lock (store)
+        {
+            var target = OwnBookmarkNode(context, targetFolderId, n => n.IsFolder);
+            foreach (var node in nodesToMove.Select(id => OwnBookmarkNode(context, id, n => n.ParentId != null)))
+            {
+                for (var folder = target; folder != null; folder = store.Bookmarks.FirstOrDefault(n => n.Id == folder.ParentId))
+                    if (folder == node)
+                        throw new InvalidOperationException("A folder can't be moved into itself.");
+                node.Name = FreeBookmarkName(context, target.Id, node.Name, node);
+                node.ParentId = target.Id;
+            }
+        }
+        return Task.CompletedTask;
+    }
     public Task<bool> TEMP_UseFitToView(RequestContext context, int configurationId) => Task.FromResult(store.Settings.UseFitToView);
     public Task<InventorSceneInfo_1_0_0> GetInventorSceneInfo(RequestContext context, int configurationId) => Task.FromResult(new InventorSceneInfo_1_0_0
     {
@@ -210,6 +297,102 @@ public class ConfiguratorApi(Store store) : IConfiguratorApi<RequestContext>
             store.Configurations.Add(configuration);
         }
         return configuration;
+    }
+
+    /// <summary>The configuration, if its model is one the user may see, with its version.</summary>
+    private (Store.Configuration Configuration, Store.Version Version) VisibleConfiguration(RequestContext context, int configurationId)
+    {
+        var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
+        return (configuration!, VisibleVersion(context, configuration?.VersionId) ?? throw new RpcObjectNotFoundException());
+    }
+
+    /// <summary>The paths of the drawings in the version's model.</summary>
+    private IEnumerable<string> Drawings(Store.Version version) =>
+        store.Parts.Where(p => p.VersionId == version.Id && (p.Path.EndsWith(".idw", StringComparison.OrdinalIgnoreCase) || p.Path.EndsWith(".dwg", StringComparison.OrdinalIgnoreCase)))
+            .Select(p => p.Path);
+
+    /// <summary>The PDF of the configuration's drawing (its path in the model with ".pdf" added): the drawing's and the
+    /// model's names and the configuration's values. Null when there is no such drawing for the user.</summary>
+    public byte[]? DrawingPdf(Store.User user, int configurationId, string pdfPath)
+    {
+        lock (store)
+        {
+            var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
+            var version = VisibleVersion(new RequestContext("en-US", 0, user), configuration?.VersionId);
+            var drawing = version == null ? null : Drawings(version).FirstOrDefault(d => d + ".pdf" == pdfPath);
+            if (drawing == null)
+                return null;
+            var model = store.Models.First(m => m.Id == version!.ModelId);
+            return Outputs.Pdf([drawing, $"{model.DisplayName ?? model.Name}, version {version!.VersionIndex}, configuration {configurationId}", "", .. Outputs.ValueLines(configuration!.FormJson)]);
+        }
+    }
+
+    /// <summary>The configurator page's address on this server, as the calling request reached it.</summary>
+    private string LinkBase()
+    {
+        var request = http.HttpContext!.Request;
+        return $"{request.Scheme}://{request.Host}{request.PathBase}/configurator/";
+    }
+
+    /// <summary>The user's root folder of bookmarks, made on first use.</summary>
+    private Store.BookmarkNode RootFolder(RequestContext context)
+    {
+        var root = store.Bookmarks.FirstOrDefault(n => n.UserId == context.User!.Id && n.ParentId == null);
+        if (root == null)
+            store.Bookmarks.Add(root = new Store.BookmarkNode { Id = store.Bookmarks.Select(n => n.Id).DefaultIfEmpty().Max() + 1, UserId = context.User!.Id, IsFolder = true });
+        return root;
+    }
+
+    private GetBookmarksResponse.Node BookmarkNode(RequestContext context, Store.BookmarkNode node) => node.IsFolder
+        ? new GetBookmarksResponse.FolderNode
+        {
+            NodeId = node.Id,
+            Name = node.Name,
+            Nodes = store.Bookmarks.Where(n => n.ParentId == node.Id).OrderBy(n => !n.IsFolder).ThenBy(n => n.Name, StringComparer.CurrentCultureIgnoreCase)
+                .Select(n => BookmarkNode(context, n)).ToList(),
+        }
+        : new GetBookmarksResponse.ItemNode
+        {
+            NodeId = node.Id,
+            Name = node.Name,
+            Note = node.Note,
+            // null once the configuration is gone, or its model is no longer for the user
+            ConfigurationId = VisibleVersion(context, store.Configurations.FirstOrDefault(c => c.Id == node.ConfigurationId)?.VersionId) != null ? node.ConfigurationId : null,
+        };
+
+    /// <summary>The user's bookmark or folder of that id that <paramref name="allowed"/> lets through.</summary>
+    private Store.BookmarkNode OwnBookmarkNode(RequestContext context, int id, Func<Store.BookmarkNode, bool> allowed)
+    {
+        RootFolder(context);
+        return store.Bookmarks.FirstOrDefault(n => n.Id == id && n.UserId == context.User!.Id && allowed(n)) ?? throw new RpcObjectNotFoundException();
+    }
+
+    private Store.BookmarkNode AddBookmarkNode(RequestContext context, int parentFolderId, string name, bool isFolder, string note, int? configurationId)
+    {
+        var parent = OwnBookmarkNode(context, parentFolderId, n => n.IsFolder);
+        var node = new Store.BookmarkNode
+        {
+            Id = store.Bookmarks.Select(n => n.Id).DefaultIfEmpty().Max() + 1,
+            UserId = context.User!.Id,
+            ParentId = parent.Id,
+            IsFolder = isFolder,
+            Name = FreeBookmarkName(context, parent.Id, name, null),
+            Note = note ?? "",
+            ConfigurationId = configurationId,
+        };
+        store.Bookmarks.Add(node);
+        return node;
+    }
+
+    /// <summary>The trimmed name, when it isn't empty and no other node in the folder has it.</summary>
+    private string FreeBookmarkName(RequestContext context, int folderId, string name, Store.BookmarkNode? node)
+    {
+        name = name?.Trim() ?? "";
+        if (name.Length == 0)
+            throw new ArgumentException("The name must not be empty.");
+        if (store.Bookmarks.Any(n => n.ParentId == folderId && n != node && string.Equals(n.Name, name, StringComparison.CurrentCultureIgnoreCase)))
+            throw new InvalidOperationException($"The folder already holds a bookmark or folder named '{name}'.");
+        return name;
     }
 
     /// <summary>Sets the control's error text when its value is outside its own limits; the form can be configured

@@ -833,6 +833,19 @@ public partial class ConfiguratorViewerPage : IDisposable
         }
     }
 
+    /// <summary>Shows the link to the configuration, and copies it to the clipboard.</summary>
+    private async Task OnShareButton()
+    {
+        var link = await ConfiguratorApi.GetConfigurationLink(configurationId!.Value);
+
+        if (await ClipboardService.CopyTextToClipboard(link))
+        {
+            Snackbar.Add(Language.Texts.Common.Clipboard.Copied_to_clipboard(link), Severity.Success);
+        }
+
+        await SD.StandardDialogHelpers.ShowMessage(DialogService, Language, link, null, Language.Texts.Configurator.Model.Dialog.LinkGenerator.Title);
+    }
+
     private async Task HandleAutomaticRefresh()
     {
         if (IsUpdatingModel())

@@ -614,7 +614,7 @@ public class DownloadDialog : DialogBase
             }
             else
             {
-                DownloadService.DownloadByHandle(handle);
+                DownloadService.DownloadByHandle(handle.Value!);
                 MudDialog.Close();
             }
         }

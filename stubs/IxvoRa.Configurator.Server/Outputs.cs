@@ -1,0 +1,52 @@
+// Stand-in server: the plain files that stand in for what Inventor on Autodesk's cloud makes of a configuration
+// (drawing PDFs, BOM tables), written from the configuration's values.
+using System.Globalization;
+using System.Text;
+using MELDERIA.Configurator.DataFormats.Forms;
+using static MELDERIA.Configurator.DataFormats.Forms.ConfiguratorForm_1_0_0;
+
+namespace IxvoRa.Configurator.Server;
+
+public static class Outputs
+{
+    /// <summary>The control's value as invariant text (a date as yyyy-MM-dd).</summary>
+    public static string ValueText(ValueControl control) => control.GetValueAsObject() switch
+    {
+        DateTime date => date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
+        IFormattable value => value.ToString(null, CultureInfo.InvariantCulture),
+        var value => value?.ToString() ?? "",
+    };
+
+    /// <summary>"Title: value units", a line for each value control of the configuration's form.</summary>
+    public static IEnumerable<string> ValueLines(string formJson) =>
+        ConfiguratorForm_1_0_0.Deserialize(formJson)!.AllControls().OfType<ValueControl>()
+            .Select(c => $"{c.Title ?? c.ControlId}: {ValueText(c)} {(c as NumericControl)?.Units}".TrimEnd());
+
+    /// <summary>A one-page PDF (A4, Helvetica) that shows the lines.</summary>
+    public static byte[] Pdf(IEnumerable<string> lines)
+    {
+        static string Escape(string s) => s.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
+        var text = "BT /F1 11 Tf 50 790 Td 15 TL " + string.Concat(lines.Select(l => $"({Escape(l)}) Tj T* ")) + "ET";
+        string[] objects =
+        [
+            "<< /Type /Catalog /Pages 2 0 R >>",
+            "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+            "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+            "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>",
+            $"<< /Length {text.Length} >>\nstream\n{text}\nendstream",
+        ];
+        // Latin-1 writes one byte a character, so the text's lengths are the byte offsets of the cross-reference table.
+        var pdf = new StringBuilder("%PDF-1.4\n");
+        var offsets = new List<int>();
+        foreach (var (o, i) in objects.Select((o, i) => (o, i)))
+        {
+            offsets.Add(pdf.Length);
+            pdf.Append($"{i + 1} 0 obj\n{o}\nendobj\n");
+        }
+        var xref = pdf.Length;
+        pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+        offsets.ForEach(o => pdf.Append($"{o:D10} 00000 n \n"));
+        pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+        return Encoding.Latin1.GetBytes(pdf.ToString());
+    }
+}

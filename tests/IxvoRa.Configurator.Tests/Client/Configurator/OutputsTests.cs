@@ -1,0 +1,165 @@
+using System.Text;
+using AngleSharp.Dom;
+using BlazorRpc.Core;
+using Bunit;
+using IxvoRa.Configurator.Client.Pages.Configurator;
+using IxvoRa.Configurator.Client.Services;
+using IxvoRa.Configurator.Server.Api.Configurator;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using MudBlazor;
+
+namespace IxvoRa.Configurator.Tests.Client.Configurator;
+
+/// <summary>
+/// The viewer page's outputs as the admin: bookmarks, share, drawings, BOMs, downloads and requests for quote, through
+/// the client's page and dialogs over the in-process stand-in server.
+/// </summary>
+public class OutputsTests : ServerFixture
+{
+    // The icons' paths, to find their buttons by.
+    private const string AddBookmarkIcon = "M21,7h-2v2h-2V7", BookmarksIcon = "M19 18l2 1V3", NewFolderIcon = "M20 6h-8l-2-2H4",
+        MoveHereIcon = "M3,11c0,2.45", ShareIcon = "M18 16.08", EditIcon = "M3 17.25V21", DeleteIcon = "M6 19c0 1.1", CloseIcon = "M19 6.41L17.59";
+
+    private readonly IRenderedComponent<MudDialogProvider> dialogs;
+
+    private NavigationManager Navigation => Services.GetRequiredService<NavigationManager>();
+    private IConfiguratorApi Api => Services.GetRequiredService<IConfiguratorApi>();
+    private IEnumerable<string> Snackbars => Services.GetRequiredService<ISnackbar>().ShownSnackbars.Select(s => s.Message);
+
+    public OutputsTests()
+    {
+        Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).Result);
+        Render<MudPopoverProvider>();
+        dialogs = Render<MudDialogProvider>();
+    }
+
+    /// <summary>A configuration of the Table with that width.</summary>
+    private async Task<int> Configure(string width)
+    {
+        var form = Store.Versions[0].Form!.Clone();
+        form.SetControlValueAsDotNetString("width", width);
+        return (await Api.GetOrCreateConfiguration(1, form.Serialize(), false)).Value!.ConfigurationId;
+    }
+
+    private async Task<IRenderedComponent<ConfiguratorViewerPage>> Open(int configurationId)
+    {
+        var page = Render<ConfiguratorViewerPage>();
+        page.WaitForAssertion(() => Assert.Contains("\"busy\":false", page.Find("[cy-id=status]").GetAttribute("cy-data"))); // initialized
+        await page.InvokeAsync(() => page.Instance.LoadConfiguration(configurationId));
+        page.WaitForAssertion(() => Assert.Contains("configurator-status-frame ok", page.Markup));
+        return page;
+    }
+
+    private static IElement IconButton(IElement within, string icon) => within.QuerySelectorAll("button").First(b => b.InnerHtml.Contains(icon));
+    private static IElement IconButton<T>(IRenderedComponent<T> within, string icon) where T : IComponent => within.FindAll("button").First(b => b.InnerHtml.Contains(icon));
+    private IElement Button(string text) => dialogs.FindAll("button").Last(b => b.TextContent.Trim() == text);
+    /// <summary>The tree row of the bookmark or folder of that name.</summary>
+    private IElement Row(string name) => dialogs.FindAll(".mud-treeview-item-content").Last(r => r.TextContent.Contains(name));
+
+    /// <summary>Clicks the element once it is there.</summary>
+    private static void Click<T>(IRenderedComponent<T> within, Func<IElement> element) where T : IComponent
+    {
+        within.WaitForAssertion(() => element());
+        element().Click();
+    }
+
+    /// <summary>Answers the prompt dialog on top.</summary>
+    private void Prompt(string text)
+    {
+        dialogs.WaitForAssertion(() => Assert.Equal(2, dialogs.FindAll(".mud-dialog").Count));
+        dialogs.FindAll(".mud-dialog input").Last().Input(text);
+        Button("OK").Click();
+    }
+
+    [Fact]
+    public async Task Bookmarks_TwoInANewFolder_RenameMoveDeleteOne_AndOpenTheOther()
+    {
+        var (first, second) = (await Configure("1000"), await Configure("2000"));
+        var page = await Open(first);
+        IconButton(page, AddBookmarkIcon).Click();
+        dialogs.WaitForAssertion(() => Assert.Equal($"Table, configuration {first}", dialogs.Find("input").GetAttribute("value")));
+        Click(dialogs, () => IconButton(Row("Bookmarks"), NewFolderIcon));
+        Prompt("Tables");
+        dialogs.WaitForAssertion(() => Assert.Contains("mud-treeview-item-selected", Row("Tables").ClassName));
+        Button("Save").Click();
+        dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")));
+
+        await page.InvokeAsync(() => page.Instance.LoadConfiguration(second));
+        IconButton(page, AddBookmarkIcon).Click();
+        Click(dialogs, () => Row("Tables"));
+        dialogs.Find("input").Input("Wide");
+        Button("Save").Click();
+        dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")));
+
+        IconButton(page, BookmarksIcon).Click();
+        Click(dialogs, () => Row("Tables").QuerySelector("button")!); // expands it
+        dialogs.WaitForAssertion(() => Row("Wide"));
+        Button("Manage").Click();
+        IconButton(Row("Tables"), EditIcon).Click();
+        Prompt("Desks");
+        dialogs.WaitForAssertion(() => Row("Desks").QuerySelector("input[type=checkbox]")); // renamed
+        Row($"Table, configuration {first}").QuerySelector("input[type=checkbox]")!.Change(true);
+        IconButton(dialogs, DeleteIcon).Click();
+        Click(dialogs, () => Button("Yes"));
+        dialogs.WaitForAssertion(() => Assert.DoesNotContain($"configuration {first}", dialogs.Markup));
+        Row("Wide").QuerySelector("input[type=checkbox]")!.Change(true);
+        Click(dialogs, () => IconButton(Row("Bookmarks"), MoveHereIcon));
+        dialogs.WaitForAssertion(() => Assert.DoesNotContain("Wide", Row("Desks").ParentElement!.TextContent));
+        IconButton(dialogs, CloseIcon).Click();
+        Click(dialogs, () => dialogs.FindAll(".mud-link").Single(a => a.TextContent.Trim() == "Wide"));
+        page.WaitForAssertion(() => Assert.EndsWith($"/configurator/1/1/{second}", Navigation.Uri));
+        Assert.Equal(["Bookmarks", "Desks", "Wide"], Store.Bookmarks.Select(b => b.Name == "" ? "Bookmarks" : b.Name).Order());
+    }
+
+    [Fact]
+    public async Task Bookmarks_ANameAlreadyInTheFolderIsRefused()
+    {
+        var configurationId = await Configure("1000");
+        var root = (await Api.GetBookmarks()).RootFolder.NodeId;
+        var folder = await Api.CreateBookmarkFolder(root, "Mine");
+        await Api.CreateBookmark(root, "Table", "", configurationId);
+        await Assert.ThrowsAsync<BlazorRpcRemoteException>(() => Api.CreateBookmark(root, " mine ", "", configurationId));
+        await Assert.ThrowsAsync<BlazorRpcRemoteException>(() => Api.RenameBookmarkNode(folder, "TABLE"));
+        await Api.CreateBookmark(folder, "Table", "", configurationId); // another folder
+        Assert.Equal(4, Store.Bookmarks.Count);
+    }
+
+    [Fact]
+    public async Task Share_ShowsTheConfigurationsLink_AndCopiesIt()
+    {
+        var configurationId = await Configure("1000");
+        var page = await Open(configurationId);
+        IconButton(page, ShareIcon).Click();
+        var link = $"http://localhost/configurator/1/1/{configurationId}";
+        dialogs.WaitForAssertion(() => Assert.Contains(link, dialogs.Find(".mud-dialog").TextContent));
+        Assert.Contains($"{link} copied to clipboard", Snackbars);
+    }
+
+    [Fact]
+    public async Task Drawings_TwoOpen_EachAPdfOfTheConfigurationsValues()
+    {
+        var configurationId = await Configure("1600");
+        var page = await Open(configurationId);
+        Click(page, () => page.FindAll("button").Single(b => b.TextContent.Trim() == "Drawings"));
+        page.WaitForAssertion(() => Assert.Equal(["Table", "Top"], page.FindAll(".drawings-list-item").Select(i => i.TextContent.Trim())));
+        foreach (var (item, path) in new[] { (0, "Drawings%2FTable.idw.pdf"), (1, "Drawings%2FTop.idw.pdf") })
+        {
+            page.FindAll(".drawings-list-item")[item].Click();
+            page.WaitForAssertion(() => Assert.Equal($"Files/Drawing/{configurationId}/{path}", page.Find("iframe").GetAttribute("src")));
+            var pdf = Encoding.Latin1.GetString(await Get("http://localhost/api/" + page.Find("iframe").GetAttribute("src")));
+            Assert.StartsWith("%PDF-1.4", pdf);
+            Assert.Contains("(Width: 1600 mm) Tj", pdf);
+        }
+    }
+
+    /// <summary>The file at the URL, with the token cookie that the browser sends.</summary>
+    private async Task<byte[]> Get(string url)
+    {
+        var request = new HttpRequestMessage(HttpMethod.Get, url);
+        request.Headers.Add("Cookie", "access_token=" + Services.GetRequiredService<IAuthenticationService>().AccessToken);
+        var response = await RpcHttpClient(Services).SendAsync(request);
+        response.EnsureSuccessStatusCode();
+        return await response.Content.ReadAsByteArrayAsync();
+    }
+}
