@@ -7,12 +7,9 @@ using IxvoRa.Configurator.Client.Pages.Admin.Shared;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Client.Shared;
 using IxvoRa.Configurator.Client.Shared.StandardDialogs;
-using IxvoRa.Configurator.Language.ILanguageTexts.ICommon.IDialog;
 using IxvoRa.Configurator.Server.Api.Admin;
 using IxvoRa.Configurator.Server.Api.Admin.FileTypes;
-using IxvoRa.Configurator.Language.ILanguageTexts.IAdmin;
-using IxvoRa.Configurator.Language.ILanguageTexts.ICommon;
-using IxvoRa.Configurator.Language.ILanguageTexts;
+using IxvoRa.Configurator.Language;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.FileTypes;
 
@@ -22,9 +19,9 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.FileTypes;
 public partial class AdminFileTypes : ComponentBase
 {
 	#region Language
-	IFiletypes LanguageFiletypes => Language.Texts.Admin.Filetypes;
-	IFileTypes LanguageCommonFiletypes => Language.Texts.Common.Dialog.FileTypes;
-	IButtons LanguageCommonButtons => Language.Texts.Common.Buttons;
+	ILanguageTexts.IAdmin.IFiletypes LanguageFiletypes => Language.Texts.Admin.Filetypes;
+	ILanguageTexts.ICommon.IDialog.IFileTypes LanguageCommonFiletypes => Language.Texts.Common.Dialog.FileTypes;
+	ILanguageTexts.ICommon.IButtons LanguageCommonButtons => Language.Texts.Common.Buttons;
 	#endregion
 
 	#region Icons

@@ -109,7 +109,7 @@ public partial class FileTypeDialog : DialogBase
         var parameters = new DialogParameters { ["FileTypeInstanceId"] = 0 };
         var dialog = await dialogService.Show<FileTypeDialog>(title, parameters, GetDialogOptions()).Result;
 
-        if (dialog.Cancelled)
+        if (dialog.Canceled)
         {
             return null;
         }
@@ -122,7 +122,7 @@ public partial class FileTypeDialog : DialogBase
         var parameters = new DialogParameters { ["FileTypeInstanceId"] = fileTypeInstanceId };
         var dialog = await dialogService.Show<FileTypeDialog>(title, parameters, GetDialogOptions()).Result;
 
-        if (dialog.Cancelled)
+        if (dialog.Canceled)
         {
             return false;
         }
@@ -132,7 +132,7 @@ public partial class FileTypeDialog : DialogBase
 
     private static DialogOptions GetDialogOptions()
     {
-        return new DialogOptions { CloseButton = false, Position = DialogPosition.Center, FullWidth = true, MaxWidth = MaxWidth.Small, DisableBackdropClick = true };
+        return new DialogOptions { CloseButton = false, Position = DialogPosition.Center, FullWidth = true, MaxWidth = MaxWidth.Small, BackdropClick = false };
     }
 
     #endregion

@@ -145,7 +145,7 @@ public class FileTypeForm_Assembly_Bitmap : ComponentBase, IFileTypeForm
             margin.AddComponentParameter(2, "ChildContent", (RenderFragment)(row =>
             {
                 row.OpenElement(0, "div");
-                row.AddAttribute(1, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { backgroundColorPicker?.Open(); }));
+                row.AddAttribute(1, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { backgroundColorPicker?.OpenAsync(); }));
                 row.AddAttribute(2, "style", "width: 30px; height: 30px;border: 1px solid black; border-radius: 4px; background-color:" + BackgroundColor.ToString(MudColorOutputFormats.Hex));
                 row.CloseElement();
                 row.OpenComponent<Space>(3);
@@ -153,7 +153,7 @@ public class FileTypeForm_Assembly_Bitmap : ComponentBase, IFileTypeForm
                 row.CloseComponent();
                 row.OpenComponent<MudColorPicker>(5);
                 row.AddComponentParameter(6, "Text", BackgroundColorText);
-                row.AddComponentParameter(7, "DisableToolbar", false);
+                row.AddComponentParameter(7, "ShowToolbar", true);
                 row.AddComponentParameter(8, "Value", BackgroundColor);
                 row.AddComponentParameter(9, "ValueChanged", EventCallback.Factory.Create<MudBlazor.Utilities.MudColor>(this, value => BackgroundColor = value));
                 row.AddComponentReferenceCapture(10, reference => backgroundColorPicker = (MudColorPicker)reference);

@@ -6,7 +6,6 @@ using IxvoRa.Configurator.FileTypeSettings;
 using System.Net.Http.Json;
 using System.Text.Json;
 using static IxvoRa.Configurator.FileTypeSettings.FileTypeSettings_Assembly_FlatPattern_DXF_DWG_v1;
-using ConfiguratorApi.Model.FileTypes.V1;
 using System.Collections.Immutable;
 using MELDERIA.Configurator.Common.Blazor;
 using Microsoft.AspNetCore.Components.WebAssembly.Http;

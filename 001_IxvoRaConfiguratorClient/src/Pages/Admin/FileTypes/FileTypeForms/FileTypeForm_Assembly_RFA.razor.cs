@@ -1,11 +1,9 @@
 using BlazorRpc;
-using ConfiguratorApi.Model.FileTypes.V1;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.WebUtilities;
 using MELDERIA.Configurator.Common.Blazor;
-using MELDERIA.Configurator.Forms.BlazorUI.Controllers;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.FileTypeSettings;
 using IxvoRa.Configurator.Server.Api.Admin.FileTypes;

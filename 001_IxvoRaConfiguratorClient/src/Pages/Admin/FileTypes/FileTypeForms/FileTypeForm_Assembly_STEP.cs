@@ -83,8 +83,8 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.FileTypes.FileTypeForms
         private void RenderApplicationProtocolGroup(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudRadioGroup<FileTypeSettings_Assembly_STEP_v1.ApplicationProtocols>>(0);
-            builder.AddComponentParameter(1, "SelectedOption", ApplicationProtocol);
-            builder.AddComponentParameter(2, "SelectedOptionChanged", EventCallback.Factory.Create<FileTypeSettings_Assembly_STEP_v1.ApplicationProtocols>(this, (FileTypeSettings_Assembly_STEP_v1.ApplicationProtocols value) => { ApplicationProtocol = value; }));
+            builder.AddComponentParameter(1, "Value", ApplicationProtocol);
+            builder.AddComponentParameter(2, "ValueChanged", EventCallback.Factory.Create<FileTypeSettings_Assembly_STEP_v1.ApplicationProtocols>(this, (FileTypeSettings_Assembly_STEP_v1.ApplicationProtocols value) => { ApplicationProtocol = value; }));
             builder.AddComponentParameter(3, "ChildContent", (RenderFragment)(group =>
             {
                 group.OpenComponent<FlexBox>(4);
