@@ -89,16 +89,16 @@ namespace IxvoRa.Configurator.Client.Shared.StandardDialogs
             }
 
             builder.OpenComponent<MudTreeView<Node>>(0);
-            builder.AddAttribute(1, "Items", rootNodes);
+            builder.AddAttribute(1, "Items", TreeItems(rootNodes));
             builder.AddAttribute(2, "Hover", true);
-            builder.AddAttribute(3, "ItemTemplate", (RenderFragment<Node>)(node => item => RenderTreeItem(item, node)));
+            builder.AddAttribute(3, "ItemTemplate", (RenderFragment<TreeItemData<Node>>)(node => item => RenderTreeItem(item, node.Value!)));
             builder.CloseComponent();
         }
 
         private void RenderTreeItem(RenderTreeBuilder builder, Node node)
         {
             builder.OpenComponent<MudTreeViewItem<Node>>(0);
-            builder.AddAttribute(1, "Items", node.Items);
+            builder.AddAttribute(1, "Items", TreeItems(node.Items));
             builder.AddAttribute(2, "Icon", node.Icon);
             builder.AddAttribute(3, "IconColor", node.IconColor);
             builder.AddAttribute(4, "Expanded", node.IsExpanded);
@@ -127,8 +127,8 @@ namespace IxvoRa.Configurator.Client.Shared.StandardDialogs
                 builder.OpenComponent<MudCheckBox<bool>>(0);
                 builder.AddAttribute(1, "Dense", true);
                 builder.AddAttribute(2, "Disabled", !node.CheckboxEnabled);
-                builder.AddAttribute(3, "Checked", node.IsChecked);
-                builder.AddAttribute(4, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => node.IsChecked = value));
+                builder.AddAttribute(3, "Value", node.IsChecked);
+                builder.AddAttribute(4, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => node.IsChecked = value));
                 builder.CloseComponent();
             }
             else
@@ -183,6 +183,8 @@ namespace IxvoRa.Configurator.Client.Shared.StandardDialogs
                 builder.CloseComponent();
             }
         }
+
+        private static List<TreeItemData<Node>>? TreeItems(HashSet<Node>? nodes) => nodes?.Select(n => new TreeItemData<Node> { Value = n }).ToList();
 
         private static void AddSpace(RenderTreeBuilder builder, int sequence, string width)
         {

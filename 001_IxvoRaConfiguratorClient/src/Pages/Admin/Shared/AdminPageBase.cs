@@ -20,9 +20,12 @@ public class AdminPageBase : LayoutComponentBase
         __builder.AddComponentParameter(1, "InitialLoading", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((initializePage > 0)));
         __builder.AddComponentParameter(2, "LoadingOrSaving", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((loadingOrSaving > 0)));
         __builder.AddAttribute(3, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
-            __Blazor.IxvoRa.Configurator.Client.Pages.Admin.Shared.AdminPageBase.TypeInference.CreateCascadingValue_0<AdminPageBase>(__builder2, 4, 5, this, 6, (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
+            __builder2.OpenComponent<CascadingValue<AdminPageBase>>(4);
+            __builder2.AddComponentParameter(5, "Value", this);
+            __builder2.AddAttribute(6, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                 __builder3.AddContent(7, Body);
             }));
+            __builder2.CloseComponent();
         }));
         __builder.CloseComponent();
     }

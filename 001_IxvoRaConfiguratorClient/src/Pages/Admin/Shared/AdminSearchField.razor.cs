@@ -30,7 +30,16 @@ public class AdminSearchField : ComponentBase
     {
         __builder.OpenElement(0, "div");
         __builder.AddAttribute(1, "style", "width: min(350px, 50%)");
-        __Blazor.IxvoRa.Configurator.Client.Pages.Admin.Shared.AdminSearchField.TypeInference.CreateMudTextField_0<string>(__builder, 2, 3, (System.Collections.Generic.Dictionary<string, object>)CypressUtils.AddId("element-search"), 4, (bool)(true), 5, (string)(Language.Texts.Common.Generic_words.Search), 6, global::MudBlazor.Adornment.Start, 7, (string)("<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M15.5 14h-.79l-.28-.27C15.41 12.59 16 11.11 16 9.5 16 5.91 13.09 3 9.5 3S3 5.91 3 9.5 5.91 16 9.5 16c1.61 0 3.09-.59 4.23-1.57l.27.28v.79l5 4.99L20.49 19l-4.99-5zm-6 0C7.01 14 5 11.99 5 9.5S7.01 5 9.5 5 14 7.01 14 9.5 11.99 14 9.5 14z\"/>"), 8, global::MudBlazor.Size.Medium, 9, SearchText, 10, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<string>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => SearchText = __value, SearchText)));
+        __builder.OpenComponent<global::MudBlazor.MudTextField<string>>(2);
+        __builder.AddComponentParameter(3, "UserAttributes", (System.Collections.Generic.Dictionary<string, object>)CypressUtils.AddId("element-search"));
+        __builder.AddComponentParameter(4, "Immediate", true);
+        __builder.AddComponentParameter(5, "Placeholder", Language.Texts.Common.Generic_words.Search);
+        __builder.AddComponentParameter(6, "Adornment", global::MudBlazor.Adornment.Start);
+        __builder.AddComponentParameter(7, "AdornmentIcon", "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M15.5 14h-.79l-.28-.27C15.41 12.59 16 11.11 16 9.5 16 5.91 13.09 3 9.5 3S3 5.91 3 9.5 5.91 16 9.5 16c1.61 0 3.09-.59 4.23-1.57l.27.28v.79l5 4.99L20.49 19l-4.99-5zm-6 0C7.01 14 5 11.99 5 9.5S7.01 5 9.5 5 14 7.01 14 9.5 11.99 14 9.5 14z\"/>");
+        __builder.AddComponentParameter(8, "IconSize", global::MudBlazor.Size.Medium);
+        __builder.AddComponentParameter(9, "Value", SearchText);
+        __builder.AddComponentParameter(10, "ValueChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<string>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => SearchText = __value, SearchText)));
+        __builder.CloseComponent();
         __builder.CloseElement();
     }
 }

@@ -17,7 +17,7 @@ public class AdminTablePager : ComponentBase
 	{
 		__builder.OpenComponent<global::MudBlazor.MudTablePager>(0);
 		__builder.AddComponentParameter(1, "InfoFormat", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>((infoFormat)));
-		__builder.AddComponentParameter(2, "DisableRowsPerPage", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((bool)(true)));
+		__builder.AddComponentParameter(2, "HideRowsPerPage", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>((bool)(true)));
 		__builder.AddComponentParameter(3, "PageSizeOptions", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<int[]>((int[])(new int[] { (int)(20) })));
 		__builder.CloseComponent();
 	}

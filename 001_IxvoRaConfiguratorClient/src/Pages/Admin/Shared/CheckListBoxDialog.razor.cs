@@ -54,12 +54,12 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Shared
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Medium,
-                DisableBackdropClick = true
+                BackdropClick = false
             };
 
             var result = await dialogService.Show<CheckListBoxDialog<TTag>>(dialogTitle, parameters, options).Result;
 
-            if (result.Cancelled)
+            if (result.Canceled)
                 return null;
 
             return (CheckedListBox<TTag>.Item[])result.Data!;
