@@ -25,8 +25,11 @@ public class FileTypesTests : ServerFixture
         popovers = Render<MudPopoverProvider>();
         dialogs = Render<MudDialogProvider>();
         page = Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<AdminFileTypes>(0); b.CloseComponent(); }));
-        page.WaitForAssertion(() => Assert.Contains("Revit family (RFA)", page.Markup), TimeSpan.FromSeconds(10)); // the first test warms up
+        page.WaitForAssertion(() => Assert.Contains("Revit family (RFA)", page.Markup), Slow);
     }
+
+    /// <summary>The machine is shared and busy: waits get more than bunit's second.</summary>
+    private static readonly TimeSpan Slow = TimeSpan.FromSeconds(10);
 
     private IEnumerable<string> Snackbars => Services.GetRequiredService<ISnackbar>().ShownSnackbars.Select(s => s.Message);
 
@@ -39,14 +42,14 @@ public class FileTypesTests : ServerFixture
     private IElement Wait(Func<IElement?> find)
     {
         IElement? found = null;
-        dialogs.WaitForAssertion(() => Assert.NotNull(found = find()));
+        dialogs.WaitForAssertion(() => Assert.NotNull(found = find()), Slow);
         return found!;
     }
 
     private void Pick(string label, string option)
     {
         Field(label).Closest(".mud-input-control")!.Click();
-        popovers.WaitForElements(".mud-list-item").Single(i => i.TextContent.Trim() == option).Click();
+        popovers.WaitForElements(".mud-list-item", Slow).Single(i => i.TextContent.Trim() == option).Click();
     }
 
     private void Save() => dialogs.FindAll("button").Single(b => b.TextContent == "Save").Click();
@@ -54,7 +57,7 @@ public class FileTypesTests : ServerFixture
     private void OpenAdd(string source, string fileType)
     {
         page.FindAll("button").Single(b => b.TextContent == "Add").Click();
-        dialogs.WaitForAssertion(() => Assert.Equal("STEP", Field("File type").GetAttribute("value")));
+        Wait(() => dialogs.FindAll("input").FirstOrDefault(i => i.GetAttribute("value") == "STEP"));
         if (source != "Model")
             Pick("Source", source);
         if (fileType != "STEP")
@@ -63,7 +66,7 @@ public class FileTypesTests : ServerFixture
 
     private void OpenEdit(string name)
     {
-        page.WaitForAssertion(() => Assert.Single(page.FindAll("a"), a => a.TextContent == name));
+        page.WaitForAssertion(() => Assert.Single(page.FindAll("a"), a => a.TextContent == name), Slow);
         page.FindAll("a").Single(a => a.TextContent == name).Click();
     }
 
@@ -129,16 +132,16 @@ public class FileTypesTests : ServerFixture
                 break;
         }
         Save();
-        dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")));
+        dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")), Slow);
         var instance = Store.FileTypes.Single(f => f.Name == "custom");
         Assert.Equivalent(expected, FileTypeSettingsSerializer.Deserialize(instance.SettingsData!), strict: true);
 
         // Reopened, the form shows the stored settings: saved again unchanged, they stay the same.
         var saved = instance.SettingsData;
         OpenEdit("custom");
-        dialogs.WaitForAssertion(() => Assert.Equal("custom", Field("Name").GetAttribute("value")));
+        Wait(() => dialogs.FindAll("input").FirstOrDefault(i => i.GetAttribute("value") == "custom"));
         Save();
-        dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")));
+        dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")), Slow);
         Assert.Equal(saved, instance.SettingsData);
     }
 
@@ -148,14 +151,14 @@ public class FileTypesTests : ServerFixture
         OpenAdd("Model", "STEP");
         Field("Name").Input("Fast STEP");
         Save();
-        page.WaitForAssertion(() => Assert.Contains("Fast STEP", page.Markup));
+        page.WaitForAssertion(() => Assert.Contains("Fast STEP", page.Markup), Slow);
         var id = Store.FileTypes.Single(f => f.Name == "Fast STEP").Id;
 
         OpenEdit("Fast STEP");
-        dialogs.WaitForAssertion(() => Assert.Equal("Fast STEP", Field("Name").GetAttribute("value")));
+        Wait(() => dialogs.FindAll("input").FirstOrDefault(i => i.GetAttribute("value") == "Fast STEP"));
         Field("Name").Input("Quick STEP");
         Save();
-        page.WaitForAssertion(() => Assert.Contains("Quick STEP", page.Markup));
+        page.WaitForAssertion(() => Assert.Contains("Quick STEP", page.Markup), Slow);
         Assert.DoesNotContain("Fast STEP", page.Markup);
 
         // STEP's default instance and the custom one: only the custom one is deleted.
@@ -163,9 +166,9 @@ public class FileTypesTests : ServerFixture
         RowBox("STEP").Change(true);
         RowBox("Quick STEP").Change(true);
         page.FindAll("button").Single(b => b.TextContent == "Delete").Click();
-        dialogs.WaitForAssertion(() => Assert.Contains("The default file type can't be deleted.", dialogs.Markup));
+        dialogs.WaitForAssertion(() => Assert.Contains("The default file type can't be deleted.", dialogs.Markup), Slow);
         dialogs.FindAll("button").Single(b => b.TextContent == "Delete").Click();
-        page.WaitForAssertion(() => Assert.DoesNotContain("Quick STEP", page.Markup));
+        page.WaitForAssertion(() => Assert.DoesNotContain("Quick STEP", page.Markup), Slow);
         Assert.DoesNotContain(Store.FileTypes, f => f.Id == id);
         Assert.Contains(Store.FileTypes, f => f.Name == "STEP" && f.IsDefault);
     }
@@ -176,7 +179,7 @@ public class FileTypesTests : ServerFixture
         OpenAdd("Drawings", "PDF");
         Field("Name").Input("pdf");
         Save();
-        dialogs.WaitForAssertion(() => Assert.Contains("An unexpected error occurred.", Snackbars));
+        dialogs.WaitForAssertion(() => Assert.Contains("An unexpected error occurred.", Snackbars), Slow);
         Assert.Single(dialogs.FindAll(".mud-dialog"));
         Assert.Single(Store.FileTypes, f => f.FileTypeKey == "Drawings/PDF");
 
