@@ -23,8 +23,25 @@ public static class ConfiguratorServer
         app.UseBlazorFrameworkFiles();
         app.UseStaticFiles();
         app.MapPost("/api/rpc/{apiName}", (string apiName, HttpContext http, RpcEndpoint rpc) => rpc.Handle(apiName, http));
+        app.MapGet("/api/WebImageResource/Image/{id}", (string id, Store store) =>
+        {
+            lock (store)
+                return store.Images.TryGetValue(id, out var image) ? Results.File(image.Bytes, ContentType(image.FileName)) : Results.NotFound();
+        });
+        app.MapGet("/api/Download/{handle}", (string handle, HttpContext http, Store store) =>
+        {
+            lock (store)
+            {
+                if (store.UserOfToken(http.Request.Cookies["access_token"]) == null)
+                    return Results.Unauthorized();
+                return store.Downloads.Remove(handle, out var file) ? Results.File(file.Bytes, ContentType(file.FileName), file.FileName) : Results.NotFound();
+            }
+        });
         app.MapFallbackToFile("index.html");
     }
+
+    private static string ContentType(string fileName) =>
+        new Microsoft.AspNetCore.StaticFiles.FileExtensionContentTypeProvider().TryGetContentType(fileName, out var type) ? type : "application/octet-stream";
 }
 
 /// <summary>Who may call an API: anyone (log-in), a logged-in user, or an administrator.</summary>

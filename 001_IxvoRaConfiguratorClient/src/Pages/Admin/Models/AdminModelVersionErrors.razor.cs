@@ -13,7 +13,6 @@ using Microsoft.JSInterop;
 using IxvoRa.Configurator.Server.Api;
 using Microsoft.AspNetCore.Components.Routing;
 using MELDERIA.Configurator.DataFormats;
-using MELDERIA.Configurator.Geometry.Geometry2d;
 using IxvoRa.Configurator.Client.Pages.Admin.Shared;
 using IxvoRa.Configurator.Server.Api.Admin.Models;
 using static IxvoRa.Configurator.Server.Api.Admin.Models.GetModelVersionErrorsResponse;

@@ -46,7 +46,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
             // Only if it is neither processing nor failed
             Element element = selectedElements.FirstOrDefault()!; // For sure it's not null because of the check above
             if (element.Processing == GetModelVersionsResponse.ProcessingStates.Processing) return false;
-            if (element.Processing == GetModelVersionsResponse.ProcessingStates.Failed) return false;
+            if (element.Processing == GetModelVersionsResponse.ProcessingStates.ProcessingFailed) return false;
 
             return true;
         }

@@ -110,6 +110,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
         private async Task OnNewModel()
         {
             await ModelDialog.ShowAsCreate(DialogService, LanguageModels.Dialog.New_Model.Title);
+            await RefreshElementsFromServer(false);
         }
 
         private async Task OnDeleteSelectedModels()
@@ -318,7 +319,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
                 builder.AddAttribute(1, "style", "display: flex; flex-direction: column");
                 builder.OpenElement(2, "div");
                 builder.AddAttribute(3, "style", "display: flex; flex-direction: row");
-                if (context.Processing == ProcessingStates.Processing)
+                if (context.Processing == GetModelsResponse.ProcessingStates.Processing)
                 {
                     builder.OpenComponent<MudProgressCircular>(4);
                     builder.AddComponentParameter(5, "Size", Size.Small);
@@ -327,7 +328,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
                     builder.CloseComponent();
                     builder.AddMarkupContent(8, "<div style=\"width: 5px\"></div>");
                 }
-                else if (context.Processing == ProcessingStates.Failed)
+                else if (context.Processing == GetModelsResponse.ProcessingStates.ProcessingFailed)
                 {
                     builder.OpenComponent<MudIcon>(9);
                     builder.AddComponentParameter(10, "Icon", Icons.Material.Filled.Error);
@@ -379,7 +380,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
             public string? PreviewUrl { get; set; }
             public int? OperatingVersionId { get; set; }
             public int OperatingVersion { get; set; }
-            public ProcessingStates Processing { get; set; }
+            public GetModelsResponse.ProcessingStates Processing { get; set; }
             public string Description { get; set; } = null!;
             public string AccessPolicy { get; set; } = null!;
             public string? VersionAddedBy { get; set; }

@@ -101,7 +101,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudBlazor.MudDialog>(0);
-            builder.AddAttribute(1, "DisableSidePadding", true);
+            builder.AddAttribute(1, "Gutters", false);
             builder.AddAttribute(2, "DialogContent", (RenderFragment)BuildDialogContent);
             builder.AddAttribute(185, "DialogActions", (RenderFragment)BuildDialogActions);
             builder.CloseComponent();
@@ -141,7 +141,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
                 builder.AddAttribute(19, "ChildContent", (RenderFragment)BuildOperatingWhenReadyCheckBox);
                 builder.CloseComponent();
             }
-            else if (processingState == ProcessingStates.InProcess)
+            else if (processingState == ProcessingStates.Processing)
             {
                 builder.OpenComponent<CfFormField>(26);
                 builder.AddAttribute(27, "ChildContent", (RenderFragment)(field =>
@@ -157,7 +157,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
                 builder.AddAttribute(34, "ChildContent", (RenderFragment)BuildOperatingWhenReadyCheckBox);
                 builder.CloseComponent();
             }
-            else if (processingState == ProcessingStates.Failed)
+            else if (processingState == ProcessingStates.ProcessingFailed)
             {
                 builder.OpenComponent<CfFormField>(41);
                 builder.AddAttribute(42, "ChildContent", (RenderFragment)(field =>
@@ -190,8 +190,8 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
             builder.AddMultipleAttributes(21, CypressUtils.AddId("VersionDialog-setoperating"));
             builder.AddAttribute(22, "Dense", true);
             builder.AddAttribute(23, "Label", LanguageDialog.Labels.Set_operating_when_ready);
-            builder.AddAttribute(24, "Checked", operatingWhenReady);
-            builder.AddAttribute(25, "CheckedChanged", EventCallback.Factory.Create<bool>(this, value => operatingWhenReady = value));
+            builder.AddAttribute(24, "Value", operatingWhenReady);
+            builder.AddAttribute(25, "ValueChanged", EventCallback.Factory.Create<bool>(this, value => operatingWhenReady = value));
             builder.CloseComponent();
         }
 
@@ -199,7 +199,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
         {
             builder.OpenComponent<MudExpansionPanel>(50);
             builder.AddAttribute(51, "Text", LanguageDialog.ExpansionPanels.Inventor_Model.Title);
-            builder.AddAttribute(52, "IsInitiallyExpanded", true);
+            builder.AddAttribute(52, "Expanded", true);
             builder.AddAttribute(53, "ChildContent", (RenderFragment)(panel =>
             {
                 panel.OpenComponent<CfFormField>(54);
@@ -285,7 +285,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
         {
             builder.OpenComponent<MudExpansionPanel>(95);
             builder.AddAttribute(96, "Text", LanguageDialog.ExpansionPanels.Logic_Engine.Title);
-            builder.AddAttribute(97, "IsInitiallyExpanded", true);
+            builder.AddAttribute(97, "Expanded", true);
             builder.AddAttribute(98, "ChildContent", (RenderFragment)(panel =>
             {
                 panel.OpenComponent<CfFormField>(99);
@@ -373,14 +373,14 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
         {
             builder.OpenComponent<MudExpansionPanel>(140);
             builder.AddAttribute(141, "Text", LanguageDialog.ExpansionPanels.Viewer.Title);
-            builder.AddAttribute(142, "IsInitiallyExpanded", true);
+            builder.AddAttribute(142, "Expanded", true);
             builder.AddAttribute(143, "ChildContent", (RenderFragment)(panel =>
             {
                 panel.OpenComponent<ViewerSettingsControl>(144);
                 panel.AddAttribute(145, "ViewModel", viewerSettings);
                 panel.CloseComponent();
 
-                if (inventorEngine == null && viewerSettings.ViewerType != ViewerSettings_1_0_0.ViewerTypes.Image)
+                if (inventorEngine == null && viewerSettings.ViewerType != ViewerSettings_1_0_0.ViewerTypes.Configurator)
                 {
                     panel.OpenComponent<MudAlert>(146);
                     panel.AddAttribute(147, "Severity", Severity.Error);
@@ -396,7 +396,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
         {
             builder.OpenComponent<MudExpansionPanel>(151);
             builder.AddAttribute(152, "Text", LanguageDialog.ExpansionPanels.Thumbnail.Title);
-            builder.AddAttribute(153, "IsInitiallyExpanded", true);
+            builder.AddAttribute(153, "Expanded", true);
             builder.AddAttribute(154, "ChildContent", (RenderFragment)(panel =>
             {
                 panel.OpenComponent<FlexBox>(155);
@@ -440,7 +440,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
         {
             builder.OpenComponent<MudExpansionPanel>(175);
             builder.AddAttribute(176, "Text", LanguageCommon.Generic_words.Note);
-            builder.AddAttribute(177, "IsInitiallyExpanded", true);
+            builder.AddAttribute(177, "Expanded", true);
             builder.AddAttribute(178, "ChildContent", (RenderFragment)(panel =>
             {
                 panel.OpenComponent<MudTextField<string>>(179);
@@ -532,10 +532,10 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
             if (!internalViewerPossible)
             {
                 if (inventorEngine is not null)
-                    viewerSettings.ModelDisplayMode = ViewerSettings_1_0_0.ModelDisplayModes.NoModel;
+                    viewerSettings.ModelDisplayMode = ViewerSettings_1_0_0.ModelDisplayModes.Inventor;
 
                 if (logicEngine == LogicEngines.Custom)
-                    viewerSettings.ModelDisplayMode = ViewerSettings_1_0_0.ModelDisplayModes.Skeleton;
+                    viewerSettings.ModelDisplayMode = ViewerSettings_1_0_0.ModelDisplayModes.Sketch;
             }
         }
 
@@ -582,7 +582,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
 
             if (inventorEngine is null)
             {
-                if (viewerSettings.ViewerType != ViewerSettings_1_0_0.ViewerTypes.Image) return false;
+                if (viewerSettings.ViewerType != ViewerSettings_1_0_0.ViewerTypes.Configurator) return false;
             }
 
             if (logicEngine == LogicEngines.Custom)
@@ -614,7 +614,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Medium,
-                DisableBackdropClick = true
+                BackdropClick = false
             };
 
             var dialog = await dialogService.ShowAsync<VersionDialog>(title, parameters, options);
@@ -633,7 +633,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Medium,
-                DisableBackdropClick = true
+                BackdropClick = false
             };
 
             var dialog = await dialogService.ShowAsync<VersionDialog>(title, parameters, options);
@@ -698,7 +698,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Models
                 // Initialize version
                 ViewerSettings_1_0_0 viewerSettingsObj = new()
                 {
-                    ViewerType = ViewerSettings_1_0_0.ViewerTypes.Interactive
+                    ViewerType = ViewerSettings_1_0_0.ViewerTypes.Forge
                 };
                 viewerSettings.SetData(viewerSettingsObj, customEnvironmentMaps);
             }

@@ -4,12 +4,9 @@ using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.JSInterop;
 using MudBlazor;
 using MELDERIA.Configurator.Common.Blazor;
-using MELDERIA.Configurator.DataFormats.Config.Models.ViewerSettings_1_0_0;
-using IxvoRa.Configurator.Client.Servers;
+using static MELDERIA.Configurator.DataFormats.Config.Models.ViewerSettings_1_0_0;
 using IxvoRa.Configurator.Client.Services;
-using IxvoRa.Configurator.Client.Services.AdminFormUpgrade;
 using IxvoRa.Configurator.Language;
-using IxvoRa.Configurator.Language.Client;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.Models
 {

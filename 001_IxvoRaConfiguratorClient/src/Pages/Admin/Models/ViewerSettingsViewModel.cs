@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 using MELDERIA.Configurator.Common.Blazor;
-using MELDERIA.Configurator.DataFormats.Config.Models.ViewerSettings_1_0_0;
+using MELDERIA.Configurator.DataFormats.Config.Models;
 using MELDERIA.Configurator.Forms.BlazorUI.FormControls;
 
 /// <summary>
@@ -45,7 +45,7 @@ public sealed class ViewerSettingsViewModel : INotifyPropertyChanged
         get
         {
             bool invalid =
-                this.modelDisplayMode == ViewerSettings_1_0_0.ModelDisplayModes.Configurator &&
+                this.modelDisplayMode == ViewerSettings_1_0_0.ModelDisplayModes.Inventor &&
                 this.inventorEngine is "2021" or "2022";
             return !invalid;
         }
@@ -92,11 +92,11 @@ public sealed class ViewerSettingsViewModel : INotifyPropertyChanged
         }
         else
         {
-            this.ModelDisplayMode = ViewerSettings_1_0_0.ModelDisplayModes.None;
+            this.ModelDisplayMode = ViewerSettings_1_0_0.ModelDisplayModes.Inventor;
             this.EnvironmentMap = DefaultEnvironmentMap;
             this.BackgroundColor = "#808080FF";
             this.BackgroundColorEnabled = false;
-            this.InventorModelPlacement = ViewerSettings_1_0_0.InventorModelPlacements.CenterOfMesh;
+            this.InventorModelPlacement = ViewerSettings_1_0_0.InventorModelPlacements.PlaceAtOrigin;
             this.ShowGroundShadow = true;
             this.InitialCameraAzimuthDeg = 45;
             this.InitialCameraElevationDeg = 45;
