@@ -23,11 +23,9 @@ public static class ConfiguratorServer
         app.UseBlazorFrameworkFiles();
         app.UseStaticFiles();
         app.MapPost("/api/rpc/{apiName}", (string apiName, HttpContext http, RpcEndpoint rpc) => rpc.Handle(apiName, http));
-        app.MapGet("/api/WebImageResource/Image/{id}", (string id, Store store) =>
-        {
-            lock (store)
-                return store.Images.TryGetValue(id, out var image) ? Results.File(image.Bytes, ContentType(image.FileName)) : Results.NotFound();
-        });
+        app.MapGet("/api/WebImageResource/Image/{id}", (string id, HttpContext http, Store store) =>
+            store.UserOfToken(http.Request.Cookies["access_token"]) == null ? Results.Unauthorized()
+            : store.Images.TryGetValue(id, out var image) ? Results.File(image.Data, image.ContentType) : Results.NotFound());
         app.MapGet("/api/Download/{handle}", (string handle, HttpContext http, Store store) =>
         {
             lock (store)
@@ -40,7 +38,7 @@ public static class ConfiguratorServer
         app.MapFallbackToFile("index.html");
     }
 
-    private static string ContentType(string fileName) =>
+    public static string ContentType(string fileName) =>
         new Microsoft.AspNetCore.StaticFiles.FileExtensionContentTypeProvider().TryGetContentType(fileName, out var type) ? type : "application/octet-stream";
 }
 

@@ -1,5 +1,5 @@
-// Stand-in server: models, their versions and configurations, the versions' errors and work items, uploads, images and
-// downloads, in memory.
+// Stand-in server: the models, their versions and the configurations made of them, the versions' errors and work
+// items, the admin pages' uploads and the downloads they prepare, in memory.
 using System.Text.Json.Serialization;
 using MELDERIA.Configurator.DataFormats.Config.Models;
 using MELDERIA.Configurator.DataFormats.Forms;
@@ -27,10 +27,12 @@ public partial class Store
         public int Id { get; set; }
         public int ModelId { get; set; }
         public int VersionIndex { get; set; }
+        public ProcessingStates Processing { get; set; }
         /// <summary>The form the version's logic engine starts from; null until the version is processed.</summary>
         public ConfiguratorForm_1_0_0? Form { get; set; }
-        public ViewerSettings_1_0_0 ViewerSettings { get; set; } = new() { ViewerType = ViewerSettings_1_0_0.ViewerTypes.Configurator };
-        public ProcessingStates Processing { get; set; }
+        public ViewerSettings_1_0_0 ViewerSettings { get; set; } = new();
+        public bool HasInventorModel { get; set; }
+        public int SketchMaxLevelOfDetail { get; set; }
         public bool OperatingWhenReady { get; set; }
         public string Note { get; set; } = "";
         public string? PreviewImageId { get; set; }
@@ -51,7 +53,10 @@ public partial class Store
         public int Id { get; set; }
         public int VersionId { get; set; }
         public string FormJson { get; set; } = "";
+        /// <summary>The form's input key: the same input gives the same configuration.</summary>
         public string InputKey { get; set; } = "";
+        /// <summary>The id of the user who made it.</summary>
+        public int CreatedBy { get; set; }
         public DateTimeOffset Created { get; set; }
         public DateTimeOffset LastUseTime { get; set; }
         public bool IsProcessing { get; set; }
@@ -83,8 +88,6 @@ public partial class Store
 
     /// <summary>Upload id → the file the admin pages upload in chunks.</summary>
     [JsonIgnore] public Dictionary<string, Upload> Uploads { get; } = [];
-    /// <summary>Image id → image, served at api/WebImageResource/Image/{id}.</summary>
-    [JsonIgnore] public Dictionary<string, StoredFile> Images { get; } = [];
     /// <summary>Handle → file, served once at api/Download/{handle}.</summary>
     [JsonIgnore] public Dictionary<string, StoredFile> Downloads { get; } = [];
 
@@ -103,11 +106,11 @@ public partial class Store
         return handle;
     }
 
-    /// <summary>Makes the version its model's operating one, whose preview the model shows.</summary>
+    /// <summary>Makes the version its model's operating one; the model shows the version's preview, if it has one.</summary>
     public void SetOperating(Model model, Version? version)
     {
         model.OperatingVersionId = version?.Id;
-        model.PreviewImageId = version?.PreviewImageId;
+        model.PreviewImageId = version?.PreviewImageId ?? model.PreviewImageId;
     }
 
     partial void ListModelsOfPolicy(int policyId, List<string> modelNames) =>
@@ -121,4 +124,10 @@ public partial class Store
         ModelVersionErrors.RemoveAll(e => versionIds.Contains(e.VersionId));
         WorkItems.RemoveAll(w => versionIds.Contains(w.VersionId));
     }
+
+    /// <summary>Whether the user may see the model: a model without an access policy is for everyone, one with a
+    /// policy for the policy's allowed groups.</summary>
+    public bool MaySee(User user, Model model) =>
+        model.ModelAccessPolicyId is not { } policyId
+        || ModelAccessPolicies.FirstOrDefault(p => p.Id == policyId) is { } policy && GroupsOf(user).Any(g => policy.AllowedGroupIds.Contains(g.Id));
 }

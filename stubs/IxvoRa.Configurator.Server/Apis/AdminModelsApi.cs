@@ -91,6 +91,7 @@ public class AdminModelsApi(Store store, AdminFileUploadApi uploads, ILogger<Adm
                 AddedBy = UserName(context.User),
                 AddedTimestamp = DateTimeOffset.UtcNow,
                 InventorEngine = request.InventorEngine,
+                HasInventorModel = request.InventorEngine != null,
                 Assembly = request.InventorEngine != null ? uploads.Take(request.AssemblyUploadId) : null,
                 AssemblyFile = request.AssemblyFile,
                 SkeletonFile = request.SkeletonFile,
@@ -171,7 +172,7 @@ public class AdminModelsApi(Store store, AdminFileUploadApi uploads, ILogger<Adm
             + $"<text x=\"80\" y=\"55\" text-anchor=\"middle\" font-family=\"sans-serif\" font-size=\"11\">{text}</text>"
             + $"<text x=\"80\" y=\"75\" text-anchor=\"middle\" font-family=\"sans-serif\" font-size=\"11\">Version {version.VersionIndex}</text></svg>";
         var id = Store.NewToken();
-        store.Images[id] = new Store.StoredFile("preview.svg", Encoding.UTF8.GetBytes(svg));
+        store.Images[id] = new Store.Image("image/svg+xml", Encoding.UTF8.GetBytes(svg));
         return id;
     }
 
@@ -464,7 +465,7 @@ public class AdminModelsApi(Store store, AdminFileUploadApi uploads, ILogger<Adm
                     IsProcessing = c.IsProcessing,
                     IsSuccess = c.IsSuccess,
                     CreatedTime = c.Created,
-                    LastUseTime = c.LastUseTime,
+                    LastUseTime = c.LastUseTime > c.Created ? c.LastUseTime : c.Created,
                     ErrorMessage = c.ErrorMessage!,
                 }).ToList()
             });
@@ -506,7 +507,7 @@ public class AdminModelsApi(Store store, AdminFileUploadApi uploads, ILogger<Adm
         var image = uploads.Take(uploadId);
         var id = Store.NewToken();
         lock (store)
-            store.Images[id] = image;
+            store.Images[id] = new Store.Image(ConfiguratorServer.ContentType(image.FileName), image.Bytes);
         return Task.FromResult(id);
     }
 
