@@ -26,8 +26,20 @@ public static class ConfiguratorServer
         app.MapGet("/api/WebImageResource/Image/{id}", (string id, HttpContext http, Store store) =>
             store.UserOfToken(http.Request.Cookies["access_token"]) == null ? Results.Unauthorized()
             : store.Images.TryGetValue(id, out var image) ? Results.File(image.Data, image.ContentType) : Results.NotFound());
+        app.MapGet("/api/Download/{handle}", (string handle, HttpContext http, Store store) =>
+        {
+            lock (store)
+            {
+                if (store.UserOfToken(http.Request.Cookies["access_token"]) == null)
+                    return Results.Unauthorized();
+                return store.Downloads.Remove(handle, out var file) ? Results.File(file.Bytes, ContentType(file.FileName), file.FileName) : Results.NotFound();
+            }
+        });
         app.MapFallbackToFile("index.html");
     }
+
+    public static string ContentType(string fileName) =>
+        new Microsoft.AspNetCore.StaticFiles.FileExtensionContentTypeProvider().TryGetContentType(fileName, out var type) ? type : "application/octet-stream";
 }
 
 /// <summary>Who may call an API: anyone (log-in), a logged-in user, or an administrator.</summary>
