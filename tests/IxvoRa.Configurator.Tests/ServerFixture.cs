@@ -74,9 +74,14 @@ public class FakeBrowser : IJSInProcessRuntime
 {
     public Dictionary<string, Dictionary<string, string>> Storage { get; } = new() { ["localStorage"] = [], ["sessionStorage"] = [] };
     public string? TokenCookie { get; private set; }
+    /// <summary>The calls to window.jsapi (attach, sendEvent, invokeResponseSuccess, invokeResponseError), in order.</summary>
+    public List<(string Function, object?[] Args)> JsApiCalls { get; } = [];
 
     public TResult Invoke<TResult>(string identifier, params object?[]? args)
     {
+        if (identifier.StartsWith("window.jsapi."))
+            lock (JsApiCalls)
+                JsApiCalls.Add((identifier["window.jsapi.".Length..], args!));
         object? result = identifier switch
         {
             "appInterop.storageAvailable" => true,

@@ -444,6 +444,11 @@ public partial class ConfiguratorViewerPage : IDisposable
 
             await UpdateViewInfo(UrlModelId, UrlVersionId, UrlConfigurationId);
         }
+        catch (Exception ex)
+        {
+            EmbedApiService.OnStartupError(ex.Message);
+            throw;
+        }
         finally
         {
             initializingLayout--;
@@ -454,14 +459,20 @@ public partial class ConfiguratorViewerPage : IDisposable
         {
             // Indicates that the embedding API is ready to receive requests
             EmbedApiService.OnStartupSuccess(new EmbedConfiguratorApi(this));
+            StatusResponseVoid<string> result = StatusResponseVoid<string>.MakeSuccess();
             
             if (UrlConfigurationId.GetValueOrDefault() != 0)
             {
-                await LoadConfiguration(UrlConfigurationId!.Value);
+                result = await LoadConfiguration(UrlConfigurationId!.Value);
             }
             else if (UrlModelId.GetValueOrDefault() != 0)
             {
-                await LoadModel(UrlModelId!.Value, UrlVersionId);
+                result = await LoadModel(UrlModelId!.Value, UrlVersionId);
+            }
+
+            if (!result.Success)
+            {
+                EmbedApiService.OnStartupError(result.Error!);
             }
         });
     }
@@ -555,6 +566,8 @@ public partial class ConfiguratorViewerPage : IDisposable
                 {
                     throw new Exception($"Control '{targetControlId}' not found.");
                 }
+
+                targetControlId = control.ControlId!;
 
                 if (control is NumericControl numericControl)
                 {
@@ -900,7 +913,8 @@ public partial class ConfiguratorViewerPage : IDisposable
         _modelViewer?.ZoomToModel();
     }
 
-    /// <summary>Embedding API implementation that forwards requests to the page.</summary>
+    /// <summary>Embedding API implementation that forwards requests to the page, on the page's dispatcher (the requests
+    /// come from the host's messages, outside the renderer).</summary>
     private class EmbedConfiguratorApi : IEmbedConfiguratorApi
     {
         private readonly ConfiguratorViewerPage owner;
@@ -932,25 +946,29 @@ public partial class ConfiguratorViewerPage : IDisposable
                 throw new Exception("Can't configure the model in the current state.");
             }
 
-            await owner.OnConfigureButton();
+            await owner.InvokeAsync(owner.OnConfigureButton);
         }
 
         public async Task SetControlValue(string controlId, string value)
         {
             CheckNotWorking();
-            await owner.SetControlValue(controlId, value, true);
+            await owner.InvokeAsync(() => owner.SetControlValue(controlId, value, true));
         }
 
-        public Task<StatusResponseVoid<string>> LoadModel(int modelId, int? versionId)
+        public async Task<StatusResponseVoid<string>> LoadModel(int modelId, int? versionId)
         {
             CheckNotWorking();
-            return owner.LoadModel(modelId, versionId);
+            StatusResponseVoid<string> result = default;
+            await owner.InvokeAsync(async () => result = await owner.LoadModel(modelId, versionId));
+            return result;
         }
 
-        public Task<StatusResponseVoid<string>> LoadConfiguration(int configurationId)
+        public async Task<StatusResponseVoid<string>> LoadConfiguration(int configurationId)
         {
             CheckNotWorking();
-            return owner.LoadConfiguration(configurationId);
+            StatusResponseVoid<string> result = default;
+            await owner.InvokeAsync(async () => result = await owner.LoadConfiguration(configurationId));
+            return result;
         }
 
         public async Task<ApiConfiguratorState> GetConfiguratorState()
@@ -968,12 +986,12 @@ public partial class ConfiguratorViewerPage : IDisposable
         public async Task LockUi(string message)
         {
             CheckNotWorking();
-            owner.LockUi(message);
+            await owner.InvokeAsync(() => owner.LockUi(message));
         }
 
         public async Task UnlockUi()
         {
-            owner.UnlockUi();
+            await owner.InvokeAsync(owner.UnlockUi);
         }
     }
 }
