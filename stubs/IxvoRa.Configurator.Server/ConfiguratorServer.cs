@@ -61,7 +61,8 @@ public class RpcEndpoint
     private void Add<TApi>(string apiName, IBlazorRpcInvoker<TApi, RequestContext> invoker, TApi api, Access access) where TApi : class
     {
         var target = AccessGuard<TApi>.Create(api, store, access);
-        handlers[apiName] = (r, w, contextFactory) => invoker.Invoke(target, contextFactory, r, w, null);
+        var logger = new SystemErrorLogger(store, apiName);
+        handlers[apiName] = (r, w, contextFactory) => invoker.Invoke(target, contextFactory, r, w, logger);
     }
 
     public async Task Handle(string apiName, HttpContext http)

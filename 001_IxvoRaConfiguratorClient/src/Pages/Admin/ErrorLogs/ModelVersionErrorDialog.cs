@@ -103,7 +103,7 @@ public class ModelVersionErrorDialog : ComponentBase
         ));
         __builder.AddAttribute(50, "DialogActions", (RenderFragment)((__builder2) => {
             __builder2.OpenComponent<MudBlazor.MudButton>(51);
-            __builder2.AddComponentParameter(52, "Link", (object?)(global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>(modelLinkHref)));
+            __builder2.AddComponentParameter(52, "Href", (object?)(global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.String>(modelLinkHref)));
             __builder2.AddComponentParameter(53, "Variant", (object?)(global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<MudBlazor.Variant>(MudBlazor.Variant.Filled)));
             __builder2.AddComponentParameter(54, "Color", (object?)(global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<MudBlazor.Color>(MudBlazor.Color.Primary)));
             __builder2.AddAttribute(55, "ChildContent", (RenderFragment)((__builder3) => {

@@ -8,29 +8,15 @@ using Microsoft.AspNetCore.Components.WebAssembly.Http;
 using Microsoft.JSInterop;
 using IxvoRa.Configurator.Client;
 using IxvoRa.Configurator.Client.Pages;
-using IxvoRa.Configurator.Client.Pages.Shared;
-using MELDERIA.Configurator.Common.Client.Data;
-using MELDERIA.Configurator.Common.Blazor.Components;
-using MELDERIA.Configurator.Common.Blazor.Forms;
-using IxvoRa.Configurator.FileTypeSettings.Forms;
-using IxvoRa.Configurator.FileTypeSettings.ViewModels;
-using IxvoRa.Configurator.Server.Api.File;
-using IxvoRa.Configurator.Client.Pages.Shared.FileTypes;
-using IxvoRa.Configurator.FileTypeSettings.ViewModels.Geometry;
 using IxvoRa.Configurator.Language;
-using MELDERIA.Configurator.Common.Geometry.Creator;
-using MELDERIA.Configurator.Common.Geometry;
 using MELDERIA.Configurator.Forms.BlazorUI;
 using MELDERIA.Configurator.Common.Blazor.Flex;
-using IxvoRa.Configurator.Server.Api.Admin.Statistics;
 using MudBlazor;
 using MudBlazor.Charts;
 using MudBlazor.Extensions;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Server.Api.Admin.Usage;
 using Microsoft.AspNetCore.Authorization;
-using IxvoRa.Configurator.Server.Api.Admin.Statistics.Entries;
-using static IxvoRa.Configurator.Server.Api.Admin.ServerStats.IAdminServerStatsBlazorRpc;
 using IxvoRa.Configurator.Client.Pages.Admin.Shared;
 using static IxvoRa.Configurator.Language.ILanguageTexts.IAdmin.IStatistics.IUsage;
 
@@ -164,12 +150,12 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics
             forgeChartOptions = new ChartOptions
             {
                 ChartPalette = new[] { "#26A8FF", "#C0C0C0" },
-                DisableLegend = false,
+                ShowLegend = true,
             };
             storageChartOptions = new ChartOptions
             {
                 ChartPalette = new[] { "#C0C0C0", "#FF8772", "#26A8FF" },
-                DisableLegend = false
+                ShowLegend = true
             };
 
             await AdminPage.InitializePageTask(async () =>

@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using IxvoRa.Configurator.Client.Pages.Admin.Shared;
 using IxvoRa.Configurator.Client.Services;
-using IxvoRa.Configurator.Language.ILanguageTexts.IAdmin.IStatistics.IModelViewsByModel.IComponents.IListByModel.IList;
 using IxvoRa.Configurator.Server.Api.Admin.Usage;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByModels.Components
@@ -18,7 +17,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByModels.C
         private ILanguageService Language { get; set; }
         [Inject]
         private IAdminUsageApi AdminUsageApi { get; set; }
-        private IColumns Columns => this.Language.Texts.Admin.Statistics.ModelViewsByModel.Components.ListByModel.List.Columns;
+        private IxvoRa.Configurator.Language.ILanguageTexts.IAdmin.IStatistics.IModelViewsByModel.IComponents.IListByModel.IList.IColumns Columns => this.Language.Texts.Admin.Statistics.ModelViewsByModel.Components.ListByModel.List.Columns;
         [Parameter]
         public EventCallback<ByModelsViewDetails> CurrentViewEventCallback { get; set; }
         [Parameter]

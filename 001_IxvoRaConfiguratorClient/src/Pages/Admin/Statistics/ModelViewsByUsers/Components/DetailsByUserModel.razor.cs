@@ -6,7 +6,6 @@ using Microsoft.JSInterop;
 using MudBlazor;
 using IxvoRa.Configurator.Client.Pages.Admin.Shared;
 using IxvoRa.Configurator.Client.Services;
-using IxvoRa.Configurator.Language.ILanguageTexts.IAdmin.IStatistics.IModelViewsByUsers.IComponents.IDetailsByUserModel.IList;
 using IxvoRa.Configurator.Server.Api.Admin.Usage;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByUsers.Components;
@@ -17,7 +16,7 @@ public class DetailsByUserModel : ComponentBase, IRefreshView
     private const string OpenConfigurationIcon =
         "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M19 4H5c-1.11 0-2 .9-2 2v12c0 1.1.89 2 2 2h4v-2H5V8h14v10h-4v2h4c1.1 0 2-.9 2-2V6c0-1.1-.89-2-2-2zm-7 6l-4 4h3v6h2v-6h3l-4-4z\"/>";
 
-    private IColumns Columns => Language.Texts.Admin.Statistics.ModelViewsByUsers.Components.DetailsByUserModel.List.Columns;
+    private IxvoRa.Configurator.Language.ILanguageTexts.IAdmin.IStatistics.IModelViewsByUsers.IComponents.IDetailsByUserModel.IList.IColumns Columns => Language.Texts.Admin.Statistics.ModelViewsByUsers.Components.DetailsByUserModel.List.Columns;
 
     [Parameter] public DateTime? FromDate { get; set; }
 

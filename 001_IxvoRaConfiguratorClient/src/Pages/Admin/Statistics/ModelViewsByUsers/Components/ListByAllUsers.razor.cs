@@ -5,7 +5,6 @@ using MudBlazor;
 using IxvoRa.Configurator.Client.Pages.Admin.Shared;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Client.Shared;
-using IxvoRa.Configurator.Language.ILanguageTexts.IAdmin.IStatistics.IModelViewsByUsers.IComponents.IListByAllUsers.IList;
 using IxvoRa.Configurator.Server.Api.Admin.Usage;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByUsers.Components;
@@ -13,7 +12,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByUsers.Co
 [Authorize]
 public class ListByAllUsers : ComponentBase, IRefreshView
 {
-    private IColumns Columns => Language.Texts.Admin.Statistics.ModelViewsByUsers.Components.ListByAllUsers.List.Columns;
+    private IxvoRa.Configurator.Language.ILanguageTexts.IAdmin.IStatistics.IModelViewsByUsers.IComponents.IListByAllUsers.IList.IColumns Columns => Language.Texts.Admin.Statistics.ModelViewsByUsers.Components.ListByAllUsers.List.Columns;
 
     [Parameter] public EventCallback<ByUserViewDetails> CurrentViewEventCallback { get; set; }
 
