@@ -464,6 +464,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics
             ConfigurationsCount = 0;
             CacheHitPercentage = 0;
             UniqueUsersCount = 0;
+            MaxProcessingTime = MinProcessingTime = AverageProcessing = "00:00:00";
             Series.Clear();
         }
 

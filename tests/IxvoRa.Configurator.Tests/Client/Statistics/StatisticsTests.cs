@@ -1,0 +1,105 @@
+using Bunit;
+using IxvoRa.Configurator.Client.Pages.Admin.Shared;
+using IxvoRa.Configurator.Client.Pages.Admin.Statistics;
+using IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByModels;
+using IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByUsers;
+using IxvoRa.Configurator.Client.Services;
+using IxvoRa.Configurator.Server;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using MudBlazor;
+
+namespace IxvoRa.Configurator.Tests.Client.Statistics;
+
+/// <summary>The statistics pages, on model views that the tests log, over the in-process stand-in server.</summary>
+public class StatisticsTests : ServerFixture
+{
+    public StatisticsTests()
+    {
+        Store.Users.Add(new Store.User { Id = 3, UserName = "bob", Password = "bob" });
+        Store.LogModelView(1, 10, 100, 1000, TimeSpan.FromSeconds(30), cacheHit: false);
+        Store.LogModelView(1, 10, 100, 1000, TimeSpan.Zero, cacheHit: true);
+        Store.LogModelView(3, 10, 100, 1001, TimeSpan.FromSeconds(90), cacheHit: false);
+        Store.LogModelView(3, 20, 200, 2000, TimeSpan.FromSeconds(60), cacheHit: false);
+        Store.ModelViews[^1].Time = DateTimeOffset.Now.AddDays(-20); // only in the last 30 days
+        Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).GetAwaiter().GetResult();
+        Render<MudPopoverProvider>();
+    }
+
+    private IRenderedComponent<AdminPageBase> RenderAdminPage<TPage>() where TPage : IComponent =>
+        Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<TPage>(0); b.CloseComponent(); }));
+
+    private static string[] Numbers(IRenderedComponent<AdminPageBase> page) =>
+        page.FindAll(".mud-card-content .mud-typography-h1, .mud-card-content .mud-typography-h4").Select(e => e.TextContent).ToArray();
+
+    [Fact]
+    public void Usage_ShowsTheAutodeskMinutesOfTheSettings_AndTheStorageHeld()
+    {
+        var page = RenderAdminPage<AdminUsage>();
+        page.WaitForAssertion(() => Assert.Contains("Used (0:12:30)", page.Markup));
+        Assert.Contains("20.83%", page.Markup);
+        Assert.Contains("Cache (0B)", page.Markup);
+        Assert.Matches(@"Data \(\d+(\.\d)?KB\)", page.Markup);
+    }
+
+    [Fact]
+    public void ModelViews_CountsTheViewsOfTheRange_AndSaysSoWhenToIsBeforeFrom()
+    {
+        var page = RenderAdminPage<AdminModelViews>();
+        // last 7 days: models, configurations, cache hits, highest / average / lowest processing, users
+        page.WaitForAssertion(() => Assert.Equal(["1", "2", "33 %", "00:01:30", "00:01:00", "00:00:30", "2"], Numbers(page)));
+
+        page.FindAll("button").Single(b => b.TextContent == "Last 30 days").Click();
+        page.WaitForAssertion(() => Assert.Equal(["2", "3", "25 %", "00:01:30", "00:01:00", "00:00:30", "2"], Numbers(page)));
+
+        var dates = page.FindAll(".mud-picker input");
+        dates[0].Change(DateTime.Today.AddDays(-60).ToShortDateString());
+        page.FindAll(".mud-picker input")[1].Change(DateTime.Today.AddDays(-40).ToShortDateString());
+        page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
+        page.WaitForAssertion(() => Assert.Equal(["0", "0", "0 %", "00:00:00", "00:00:00", "00:00:00", "0"], Numbers(page)));
+
+        page.FindAll(".mud-picker input")[0].Change(DateTime.Today.ToShortDateString());
+        page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
+        var snackbars = Services.GetRequiredService<ISnackbar>();
+        page.WaitForAssertion(() => Assert.Single(snackbars.ShownSnackbars));
+    }
+
+    private static string Cells(AngleSharp.Dom.IElement row) => string.Join("|", row.QuerySelectorAll("td").Select(c => c.TextContent.Trim()));
+
+    private static string[] Rows(IRenderedComponent<AdminPageBase> page) => page.FindAll("tbody tr").Select(Cells).ToArray();
+
+    private static void ClickLinkOfRow(IRenderedComponent<AdminPageBase> page, string rowStart) =>
+        page.FindAll("tbody tr").Single(r => Cells(r).StartsWith(rowStart)).QuerySelector("a")!.Click();
+
+    [Fact]
+    public void ModelViewsByUsers_DrillsDownFromUsersToModelsToViews_AndBackByTheBreadcrumbs()
+    {
+        var page = RenderAdminPage<AdminUsageModelViewsByUsers>();
+        page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|1|1"], Rows(page)));
+
+        ClickLinkOfRow(page, "3|bob");
+        page.WaitForAssertion(() => Assert.Equal(["#10|1"], Rows(page)));
+        ClickLinkOfRow(page, "#10");
+        page.WaitForAssertion(() => Assert.Single(Rows(page), r => r.Contains("|100|")));
+        Assert.Contains("By user: bob", page.Markup);
+        Assert.Contains("By model: #10", page.Markup);
+
+        page.FindAll(".mud-breadcrumbs a").First().Click();
+        page.FindAll("button").Single(b => b.TextContent == "Last 30 days").Click();
+        page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
+        page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|2|2"], Rows(page)));
+    }
+
+    [Fact]
+    public void ModelViewsByModels_DrillsDownFromModelsToUsersToViews()
+    {
+        var page = RenderAdminPage<AdminUsageModelViewsByModels>();
+        page.WaitForAssertion(() => Assert.Equal(["10|#10|2|3"], Rows(page)));
+
+        ClickLinkOfRow(page, "10");
+        page.WaitForAssertion(() => Assert.Equal(["1|admin|2", "3|bob|1"], Rows(page)));
+        ClickLinkOfRow(page, "1|admin");
+        page.WaitForAssertion(() => Assert.Equal(2, Rows(page).Count(r => r.Contains("|100|"))));
+        Assert.Contains("By user: admin", page.Markup);
+    }
+}
