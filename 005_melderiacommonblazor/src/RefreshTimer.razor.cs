@@ -84,7 +84,7 @@ public class RefreshTimer : ComponentBase, IDisposable
 					{
 						if (OnRefresh.HasDelegate)
 						{
-							await OnRefresh.InvokeAsync(cancellationTokenSource.Token);
+							await InvokeAsync(() => OnRefresh.InvokeAsync(cancellationTokenSource.Token));
 						}
 					}
 					finally
