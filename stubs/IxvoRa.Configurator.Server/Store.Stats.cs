@@ -59,8 +59,8 @@ public partial class Store
 
     public string? UserNameOf(int? userId) => Users.FirstOrDefault(u => u.Id == userId)?.UserName;
 
-    /// <summary>Models come with Step 7 (Store.Models.cs); till then a model is named by its id.</summary>
-    public string ModelNameOf(int modelId) => $"#{modelId}";
+    /// <summary>The model's name, or its id once it is deleted.</summary>
+    public string ModelNameOf(int modelId) => Models.FirstOrDefault(m => m.Id == modelId)?.Name ?? $"#{modelId}";
 }
 
 /// <summary>

@@ -1,6 +1,7 @@
 // Stand-in server: the usage statistics, computed from the store's model-view log (Store.Stats.cs). Where the real
 // server asks Autodesk's cloud for the minutes used today and its daily limit, the stand-in reads them from
-// "UsageSettings" in seed.json; storage is the bytes the store holds (as JSON), against the limit there.
+// "UsageSettings" in seed.json; storage is the bytes the store holds (its data as JSON, images and downloads), against
+// the limit there, of which the configurations and downloads, which the real server computes, are the cache.
 using System.Text.Json;
 using IxvoRa.Configurator.Server.Api.Admin.Usage;
 
@@ -72,14 +73,15 @@ public class AdminUsageApi(Store store) : IAdminUsageApi<RequestContext>
     public Task<StorageUsageResponse> GetStorageUsage(RequestContext context)
     {
         lock (store)
+        {
+            var downloads = store.Downloads.Values.Sum(f => (long)f.Bytes.Length);
             return Task.FromResult(new StorageUsageResponse
             {
                 Limit = store.UsageSettings.StorageLimitBytes,
-                TotalSize = JsonSerializer.SerializeToUtf8Bytes(store).Length,
-                // The configurations' results are what the real server caches; the stand-in counts the configurations it
-                // holds (Step 12), when it holds them.
-                CacheSize = typeof(Store).GetProperty("Configurations")?.GetValue(store) is { } cache ? JsonSerializer.SerializeToUtf8Bytes(cache).Length : 0,
+                TotalSize = JsonSerializer.SerializeToUtf8Bytes(store).Length + store.Images.Values.Sum(i => (long)i.Bytes.Length) + downloads,
+                CacheSize = JsonSerializer.SerializeToUtf8Bytes(store.Configurations).Length + downloads,
             });
+        }
     }
 
     public Task<ForgeUsageResponse> GetForgeUsage(RequestContext context) =>

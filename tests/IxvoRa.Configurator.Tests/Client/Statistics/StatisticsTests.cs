@@ -14,9 +14,12 @@ namespace IxvoRa.Configurator.Tests.Client.Statistics;
 /// <summary>The statistics pages, on model views that the tests log, over the in-process stand-in server.</summary>
 public class StatisticsTests : ServerFixture
 {
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10); // the round trips, on a busy machine
+
     public StatisticsTests()
     {
         Store.Users.Add(new Store.User { Id = 3, UserName = "bob", Password = "bob" });
+        Store.Models.AddRange([new Store.Model { Id = 10, Name = "Table" }, new Store.Model { Id = 20, Name = "Shelf" }]);
         Store.LogModelView(1, 10, 100, 1000, TimeSpan.FromSeconds(30), cacheHit: false);
         Store.LogModelView(1, 10, 100, 1000, TimeSpan.Zero, cacheHit: true);
         Store.LogModelView(3, 10, 100, 1001, TimeSpan.FromSeconds(90), cacheHit: false);
@@ -36,10 +39,9 @@ public class StatisticsTests : ServerFixture
     public void Usage_ShowsTheAutodeskMinutesOfTheSettings_AndTheStorageHeld()
     {
         var page = RenderAdminPage<AdminUsage>();
-        page.WaitForAssertion(() => Assert.Contains("Used (0:12:30)", page.Markup));
+        page.WaitForAssertion(() => Assert.Contains("Used (0:12:30)", page.Markup), Wait);
         Assert.Contains("20.83%", page.Markup);
-        Assert.Contains("Cache (0B)", page.Markup);
-        Assert.Matches(@"Data \(\d+(\.\d)?KB\)", page.Markup);
+        Assert.Matches(@"(?s)Free \(1024MB\).*Cache \(\d+B\).*Data \(\d+(\.\d)?KB\)", page.Markup);
     }
 
     [Fact]
@@ -47,21 +49,21 @@ public class StatisticsTests : ServerFixture
     {
         var page = RenderAdminPage<AdminModelViews>();
         // last 7 days: models, configurations, cache hits, highest / average / lowest processing, users
-        page.WaitForAssertion(() => Assert.Equal(["1", "2", "33 %", "00:01:30", "00:01:00", "00:00:30", "2"], Numbers(page)));
+        page.WaitForAssertion(() => Assert.Equal(["1", "2", "33 %", "00:01:30", "00:01:00", "00:00:30", "2"], Numbers(page)), Wait);
 
         page.FindAll("button").Single(b => b.TextContent == "Last 30 days").Click();
-        page.WaitForAssertion(() => Assert.Equal(["2", "3", "25 %", "00:01:30", "00:01:00", "00:00:30", "2"], Numbers(page)));
+        page.WaitForAssertion(() => Assert.Equal(["2", "3", "25 %", "00:01:30", "00:01:00", "00:00:30", "2"], Numbers(page)), Wait);
 
         var dates = page.FindAll(".mud-picker input");
         dates[0].Change(DateTime.Today.AddDays(-60).ToShortDateString());
         page.FindAll(".mud-picker input")[1].Change(DateTime.Today.AddDays(-40).ToShortDateString());
         page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
-        page.WaitForAssertion(() => Assert.Equal(["0", "0", "0 %", "00:00:00", "00:00:00", "00:00:00", "0"], Numbers(page)));
+        page.WaitForAssertion(() => Assert.Equal(["0", "0", "0 %", "00:00:00", "00:00:00", "00:00:00", "0"], Numbers(page)), Wait);
 
         page.FindAll(".mud-picker input")[0].Change(DateTime.Today.ToShortDateString());
         page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
         var snackbars = Services.GetRequiredService<ISnackbar>();
-        page.WaitForAssertion(() => Assert.Single(snackbars.ShownSnackbars));
+        page.WaitForAssertion(() => Assert.Single(snackbars.ShownSnackbars), Wait);
     }
 
     private static string Cells(AngleSharp.Dom.IElement row) => string.Join("|", row.QuerySelectorAll("td").Select(c => c.TextContent.Trim()));
@@ -75,31 +77,31 @@ public class StatisticsTests : ServerFixture
     public void ModelViewsByUsers_DrillsDownFromUsersToModelsToViews_AndBackByTheBreadcrumbs()
     {
         var page = RenderAdminPage<AdminUsageModelViewsByUsers>();
-        page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|1|1"], Rows(page)));
+        page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|1|1"], Rows(page)), Wait);
 
         ClickLinkOfRow(page, "3|bob");
-        page.WaitForAssertion(() => Assert.Equal(["#10|1"], Rows(page)));
-        ClickLinkOfRow(page, "#10");
-        page.WaitForAssertion(() => Assert.Single(Rows(page), r => r.Contains("|100|")));
+        page.WaitForAssertion(() => Assert.Equal(["Table|1"], Rows(page)), Wait);
+        ClickLinkOfRow(page, "Table");
+        page.WaitForAssertion(() => Assert.Single(Rows(page), r => r.Contains("|100|")), Wait);
         Assert.Contains("By user: bob", page.Markup);
-        Assert.Contains("By model: #10", page.Markup);
+        Assert.Contains("By model: Table", page.Markup);
 
         page.FindAll(".mud-breadcrumbs a").First().Click();
         page.FindAll("button").Single(b => b.TextContent == "Last 30 days").Click();
         page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
-        page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|2|2"], Rows(page)));
+        page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|2|2"], Rows(page)), Wait);
     }
 
     [Fact]
     public void ModelViewsByModels_DrillsDownFromModelsToUsersToViews()
     {
         var page = RenderAdminPage<AdminUsageModelViewsByModels>();
-        page.WaitForAssertion(() => Assert.Equal(["10|#10|2|3"], Rows(page)));
+        page.WaitForAssertion(() => Assert.Equal(["10|Table|2|3"], Rows(page)), Wait);
 
         ClickLinkOfRow(page, "10");
-        page.WaitForAssertion(() => Assert.Equal(["1|admin|2", "3|bob|1"], Rows(page)));
+        page.WaitForAssertion(() => Assert.Equal(["1|admin|2", "3|bob|1"], Rows(page)), Wait);
         ClickLinkOfRow(page, "1|admin");
-        page.WaitForAssertion(() => Assert.Equal(2, Rows(page).Count(r => r.Contains("|100|"))));
+        page.WaitForAssertion(() => Assert.Equal(2, Rows(page).Count(r => r.Contains("|100|"))), Wait);
         Assert.Contains("By user: admin", page.Markup);
     }
 }
