@@ -1,7 +1,8 @@
 // Stand-in server: the usage statistics, computed from the store's model-view log (Store.Stats.cs). Where the real
 // server asks Autodesk's cloud for the minutes used today and its daily limit, the stand-in reads them from
-// "UsageSettings" in seed.json; storage is the bytes the store holds (its data as JSON, images and downloads), against
-// the limit there, of which the configurations and downloads, which the real server computes, are the cache.
+// "UsageSettings" in seed.json; storage is the bytes the store holds (its data as JSON, images included, and the
+// downloads), against the limit there, of which the configurations and downloads, which the real server computes, are
+// the cache.
 using System.Text.Json;
 using IxvoRa.Configurator.Server.Api.Admin.Usage;
 
@@ -78,7 +79,7 @@ public class AdminUsageApi(Store store) : IAdminUsageApi<RequestContext>
             return Task.FromResult(new StorageUsageResponse
             {
                 Limit = store.UsageSettings.StorageLimitBytes,
-                TotalSize = JsonSerializer.SerializeToUtf8Bytes(store).Length + store.Images.Values.Sum(i => (long)i.Bytes.Length) + downloads,
+                TotalSize = JsonSerializer.SerializeToUtf8Bytes(store).Length + downloads,
                 CacheSize = JsonSerializer.SerializeToUtf8Bytes(store.Configurations).Length + downloads,
             });
         }

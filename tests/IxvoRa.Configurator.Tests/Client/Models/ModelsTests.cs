@@ -79,10 +79,11 @@ public class ModelsTests : ServerFixture
     public void CreateAndEditAModel_AnInvalidNameIsShownInTheDialog()
     {
         var page = Open<AdminModels>();
+        var seeded = Store.Models.Count;
         page.WaitForElement("[cy-id=models-add]", Wait).Click();
         Loaded("[cy-id=ModelDialog-save]").Click();
         dialogs.WaitForAssertion(() => Assert.Contains("Invalid name", dialogs.Markup), Wait);
-        Assert.Empty(Store.Models);
+        Assert.Equal(seeded, Store.Models.Count);
 
         dialogs.Find("input[cy-id=ModelDialog-name]").Input("Chair");
         dialogs.Find("[cy-id=ModelDialog-save]").Click();
@@ -93,18 +94,20 @@ public class ModelsTests : ServerFixture
         dialogs.Find("textarea[cy-id=ModelDialog-description]").Input("A chair");
         dialogs.Find("[cy-id=ModelDialog-save]").Click();
         page.WaitForAssertion(() => Assert.Contains("A chair", page.Markup), Wait);
-        Assert.Equal("A chair", Store.Models.Single().Description);
+        Assert.Equal("A chair", Store.Models.Single(m => m.Name == "Chair").Description);
     }
 
     [Fact]
     public async Task AddAVersionWithAZip_ItBecomesReadyAndOperating_ThenEditItAndDownloadTheZip()
     {
         var zip = Zip("Frame.iam", "Parts/Beam.ipt");
-        var page = AddVersion(NewModel("Chair"), "frame.zip", zip);
+        var modelId = NewModel("Chair");
+        var page = AddVersion(modelId, "frame.zip", zip);
         page.WaitForAssertion(() => Assert.Contains("Yes", page.FindAll("td").Select(td => td.TextContent)), Wait);
-        var version = Store.Versions.Single();
+        var version = Store.Versions.Single(v => v.ModelId == modelId);
         Assert.Equal((ProcessingStates.Ready, "Frame.iam"), (version.Processing, version.AssemblyFile));
-        Assert.Equal(version.Id, Store.Models.Single().OperatingVersionId);
+        Assert.NotNull(version.Form); // the seeded model's
+        Assert.Equal(version.Id, Store.Models.Single(m => m.Id == modelId).OperatingVersionId);
         Assert.Single(Store.WorkItems, w => w.VersionId == version.Id && w.Success);
 
         Click(page, "Version 1");
@@ -136,9 +139,9 @@ public class ModelsTests : ServerFixture
         zip[30 + "Frame.iam".Length] = 0xFF; // a reserved deflate block type: the entry no longer reads, the zip still lists it
         page = AddVersion(modelId, "frame.zip", zip);
         page.WaitForAssertion(() => Assert.Contains("Errors (1)", page.Markup), Wait);
-        var version = Store.Versions.Single();
+        var version = Store.Versions.Single(v => v.ModelId == modelId);
         Assert.Equal(ProcessingStates.ProcessingFailed, version.Processing);
-        Assert.Null(Store.Models.Single().OperatingVersionId);
+        Assert.Null(Store.Models.Single(m => m.Id == modelId).OperatingVersionId);
 
         var errors = Open<AdminModelVersionErrors>("VersionId", version.Id);
         errors.WaitForElement("td", Wait).Click();
@@ -169,20 +172,20 @@ public class ModelsTests : ServerFixture
         page.WaitForAssertion(() => Assert.Contains("Yes", page.FindAll("td").Select(td => td.TextContent)), Wait);
         Store.Versions.Add(new Store.Version { Id = 9, ModelId = modelId, VersionIndex = 2 });
         Store.Configurations.Add(new Store.Configuration { Id = 1, VersionId = 9 });
-        var operatingId = Store.Models.Single().OperatingVersionId!.Value;
+        var operatingId = Store.Models.Single(m => m.Id == modelId).OperatingVersionId!.Value;
 
         var info = Api.GetConfirmDeleteInfoForModelVersions([operatingId, 9]).Result;
         Assert.Equal([1, 0], info.Items.Select(i => i.Errors.Count));
         Api.Versions_Delete(modelId, [operatingId, 9]).Wait();
-        Assert.Equal([operatingId], Store.Versions.Select(v => v.Id));
-        Assert.Empty(Store.Configurations);
+        Assert.Equal([operatingId], Store.Versions.Where(v => v.ModelId == modelId).Select(v => v.Id));
+        Assert.DoesNotContain(Store.Configurations, c => c.VersionId == 9);
 
         var models = Open<AdminModels>();
-        models.WaitForAssertion(() => models.FindAll("tr input[type=checkbox]")[1].Change(true), Wait);
+        models.WaitForAssertion(() => models.FindAll("tr").First(tr => tr.QuerySelector("a")?.TextContent == "Chair").QuerySelector("input[type=checkbox]")!.Change(true), Wait);
         Click(models, "Delete");
         dialogs.WaitForAssertion(() => Assert.Contains("Version 1", dialogs.Markup), Wait);
         Click(dialogs, "Delete");
-        models.WaitForAssertion(() => Assert.Empty(Store.Models), Wait);
-        Assert.Empty(Store.Versions);
+        models.WaitForAssertion(() => Assert.DoesNotContain(Store.Models, m => m.Id == modelId), Wait);
+        Assert.DoesNotContain(Store.Versions, v => v.ModelId == modelId);
     }
 }
