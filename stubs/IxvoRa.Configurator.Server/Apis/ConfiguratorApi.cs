@@ -4,6 +4,7 @@
 // (a numeric's min and max, a select's options). Nor is Inventor on Autodesk's cloud: a configuration is the stored
 // form, OnGenerateSketch gives an empty sketch at each level of detail and GetInventorSceneInfo a plain scene (the
 // ground plane at the origin, the camera in front of it).
+// Each configuration loaded or made goes to the statistics' model-view log (Store.LogModelView, Step 11).
 using MELDERIA.Configurator.DataFormats.Forms;
 using IxvoRa.Configurator.Server.Api;
 using IxvoRa.Configurator.Server.Api.Common;
@@ -49,7 +50,8 @@ public class ConfiguratorApi(Store store) : IConfiguratorApi<RequestContext>
             var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
             if (VisibleVersion(context, configuration?.VersionId) is not { } version)
                 return Task.FromResult(StatusResponse<LoadModelResponse, string>.MakeError($"The configuration {configurationId} doesn't exist, or you may not see it."));
-            return Loaded(version, configuration!.Id, configuration.FormJson);
+            store.LogModelView(context.User!.Id, version.ModelId, version.Id, configuration!.Id, TimeSpan.Zero, cacheHit: true);
+            return Loaded(version, configuration.Id, configuration.FormJson);
         }
     }
     public Task<StatusResponse<LoadModelResponse, string>> LoadModel(RequestContext context, int modelId, int? versionId)
@@ -192,9 +194,11 @@ public class ConfiguratorApi(Store store) : IConfiguratorApi<RequestContext>
     /// null when the version isn't there for the user or the form can't be configured.</summary>
     private Store.Configuration? Configure(RequestContext context, int versionId, string formJson, bool isLoadingExisting)
     {
+        var started = System.Diagnostics.Stopwatch.GetTimestamp();
         var formState = FormState.Create(formJson);
         var configuration = store.Configurations.FirstOrDefault(c => c.VersionId == versionId && c.InputKey == formState.FormInputKey);
-        if (VisibleVersion(context, versionId) == null || !formState.CanConfigureModel || configuration == null && isLoadingExisting)
+        var cacheHit = configuration != null;
+        if (VisibleVersion(context, versionId) is not { } version || !formState.CanConfigureModel || configuration == null && isLoadingExisting)
             return null;
         if (configuration == null)
         {
@@ -209,6 +213,7 @@ public class ConfiguratorApi(Store store) : IConfiguratorApi<RequestContext>
             };
             store.Configurations.Add(configuration);
         }
+        store.LogModelView(context.User!.Id, version.ModelId, versionId, configuration.Id, System.Diagnostics.Stopwatch.GetElapsedTime(started), cacheHit);
         return configuration;
     }
 

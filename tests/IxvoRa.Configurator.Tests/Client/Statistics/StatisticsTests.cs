@@ -5,6 +5,7 @@ using IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByModels;
 using IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByUsers;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Server;
+using IxvoRa.Configurator.Server.Api.Configurator;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using MudBlazor;
@@ -19,7 +20,7 @@ public class StatisticsTests : ServerFixture
     public StatisticsTests()
     {
         Store.Users.Add(new Store.User { Id = 3, UserName = "bob", Password = "bob" });
-        Store.Models.AddRange([new Store.Model { Id = 10, Name = "Table" }, new Store.Model { Id = 20, Name = "Shelf" }]);
+        Store.Models.AddRange([new Store.Model { Id = 10, Name = "Desk" }, new Store.Model { Id = 20, Name = "Rack" }]);
         Store.LogModelView(1, 10, 100, 1000, TimeSpan.FromSeconds(30), cacheHit: false);
         Store.LogModelView(1, 10, 100, 1000, TimeSpan.Zero, cacheHit: true);
         Store.LogModelView(3, 10, 100, 1001, TimeSpan.FromSeconds(90), cacheHit: false);
@@ -80,11 +81,11 @@ public class StatisticsTests : ServerFixture
         page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|1|1"], Rows(page)), Wait);
 
         ClickLinkOfRow(page, "3|bob");
-        page.WaitForAssertion(() => Assert.Equal(["Table|1"], Rows(page)), Wait);
-        ClickLinkOfRow(page, "Table");
+        page.WaitForAssertion(() => Assert.Equal(["Desk|1"], Rows(page)), Wait);
+        ClickLinkOfRow(page, "Desk");
         page.WaitForAssertion(() => Assert.Single(Rows(page), r => r.Contains("|100|")), Wait);
         Assert.Contains("By user: bob", page.Markup);
-        Assert.Contains("By model: Table", page.Markup);
+        Assert.Contains("By model: Desk", page.Markup);
 
         page.FindAll(".mud-breadcrumbs a").First().Click();
         page.FindAll("button").Single(b => b.TextContent == "Last 30 days").Click();
@@ -96,12 +97,31 @@ public class StatisticsTests : ServerFixture
     public void ModelViewsByModels_DrillsDownFromModelsToUsersToViews()
     {
         var page = RenderAdminPage<AdminUsageModelViewsByModels>();
-        page.WaitForAssertion(() => Assert.Equal(["10|Table|2|3"], Rows(page)), Wait);
+        page.WaitForAssertion(() => Assert.Equal(["10|Desk|2|3"], Rows(page)), Wait);
 
         ClickLinkOfRow(page, "10");
         page.WaitForAssertion(() => Assert.Equal(["1|admin|2", "3|bob|1"], Rows(page)), Wait);
         ClickLinkOfRow(page, "1|admin");
         page.WaitForAssertion(() => Assert.Equal(2, Rows(page).Count(r => r.Contains("|100|"))), Wait);
         Assert.Contains("By user: admin", page.Markup);
+    }
+
+    [Fact]
+    public async Task ConfiguringTwoModelsAsTwoUsers_CountsTheirViews()
+    {
+        var auth = Services.GetRequiredService<IAuthenticationService>();
+        var configurator = Services.GetRequiredService<IConfiguratorApi>();
+        async Task<int> Configure(string user, int versionId)
+        {
+            await auth.LogOut();
+            await auth.TryCredentialsLogin(user, user, false);
+            return (await configurator.GetOrCreateConfiguration(versionId, Store.Versions.Single(v => v.Id == versionId).Form!.Serialize(), false)).Value.ConfigurationId;
+        }
+        var tableOfBob = await Configure("bob", 1);
+        await Configure("admin", 2);
+        await configurator.LoadConfiguration(tableOfBob);
+
+        var page = RenderAdminPage<AdminUsageModelViewsByModels>();
+        page.WaitForAssertion(() => Assert.Equal(["1|Table|2|2", "2|Shelf|1|1"], Rows(page).Where(r => !r.StartsWith("10|")).Order()), Wait);
     }
 }
