@@ -30,8 +30,20 @@ public static class ConfiguratorServer
         app.MapGet("/api/Files/Drawing/{configurationId:int}/{*path}", (int configurationId, string path, HttpContext http, Store store, ConfiguratorApi api) =>
             store.UserOfToken(http.Request.Cookies["access_token"]) is not { } user ? Results.Unauthorized()
             : api.DrawingPdf(user, configurationId, Uri.UnescapeDataString(path)) is { } pdf ? Results.File(pdf, "application/pdf") : Results.NotFound());
+        app.MapGet("/api/Download/{handle}", (string handle, HttpContext http, Store store) =>
+        {
+            lock (store)
+            {
+                if (store.UserOfToken(http.Request.Cookies["access_token"]) == null)
+                    return Results.Unauthorized();
+                return store.Downloads.Remove(handle, out var file) ? Results.File(file.Bytes, ContentType(file.FileName), file.FileName) : Results.NotFound();
+            }
+        });
         app.MapFallbackToFile("index.html");
     }
+
+    public static string ContentType(string fileName) =>
+        new Microsoft.AspNetCore.StaticFiles.FileExtensionContentTypeProvider().TryGetContentType(fileName, out var type) ? type : "application/octet-stream";
 }
 
 /// <summary>Who may call an API: anyone (log-in), a logged-in user, or an administrator.</summary>
@@ -68,7 +80,8 @@ public class RpcEndpoint
     private void Add<TApi>(string apiName, IBlazorRpcInvoker<TApi, RequestContext> invoker, TApi api, Access access) where TApi : class
     {
         var target = AccessGuard<TApi>.Create(api, store, access);
-        handlers[apiName] = (r, w, contextFactory) => invoker.Invoke(target, contextFactory, r, w, null);
+        var logger = new SystemErrorLogger(store, apiName);
+        handlers[apiName] = (r, w, contextFactory) => invoker.Invoke(target, contextFactory, r, w, logger);
     }
 
     public async Task Handle(string apiName, HttpContext http)

@@ -1,6 +1,7 @@
 // Stand-in server: the plain files that stand in for what Inventor on Autodesk's cloud makes of a configuration
-// (drawing PDFs, BOM tables), written from the configuration's values.
+// (drawing PDFs, BOM tables, downloads), written from the configuration's values and the model's files.
 using System.Globalization;
+using System.IO.Compression;
 using System.Text;
 using MELDERIA.Configurator.DataFormats.Forms;
 using static MELDERIA.Configurator.DataFormats.Forms.ConfiguratorForm_1_0_0;
@@ -9,6 +10,23 @@ namespace IxvoRa.Configurator.Server;
 
 public static class Outputs
 {
+    /// <summary>Whether the file is a drawing (.idw, .dwg).</summary>
+    public static bool IsDrawing(string path) => Path.GetExtension(path).ToLowerInvariant() is ".idw" or ".dwg";
+
+    /// <summary>Whether the file is an Inventor document: an assembly, part, presentation, drawing or project.</summary>
+    public static bool IsInventorDocument(string path) => Path.GetExtension(path).ToLowerInvariant() is ".iam" or ".ipt" or ".ipn" or ".ipj" || IsDrawing(path);
+
+    /// <summary>A zip of the files, each under its path.</summary>
+    public static byte[] Zip(IEnumerable<Store.StoredFile> files)
+    {
+        var bytes = new MemoryStream();
+        using (var zip = new ZipArchive(bytes, ZipArchiveMode.Create, leaveOpen: true))
+            foreach (var file in files)
+                using (var entry = zip.CreateEntry(file.FileName).Open())
+                    entry.Write(file.Bytes);
+        return bytes.ToArray();
+    }
+
     /// <summary>The control's value as invariant text (a date as yyyy-MM-dd).</summary>
     public static string ValueText(ValueControl control) => control.GetValueAsObject() switch
     {

@@ -4,6 +4,7 @@
 // (a numeric's min and max, a select's options). Nor is Inventor on Autodesk's cloud: a configuration is the stored
 // form, OnGenerateSketch gives an empty sketch at each level of detail and GetInventorSceneInfo a plain scene (the
 // ground plane at the origin, the camera in front of it).
+// Each configuration loaded or made goes to the statistics' model-view log (Store.LogModelView, Step 11).
 using MELDERIA.Configurator.DataFormats.Forms;
 using IxvoRa.Configurator.Server.Api;
 using IxvoRa.Configurator.Server.Api.Common;
@@ -16,6 +17,11 @@ namespace IxvoRa.Configurator.Server.Apis;
 
 public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfiguratorApi<RequestContext>
 {
+    /// <summary>The file types (Step 8's keys) that the stand-in writes: the model's files as uploaded, drawings as PDFs
+    /// and BOMs as CSV.</summary>
+    private const string ModelFileTypeKey = "Assembly/Inventor", DrawingFileTypeKey = "Drawings/PDF", BomFileTypeKey = "BOM/CSV";
+    private static readonly string[] WrittenFileTypeKeys = [ModelFileTypeKey, DrawingFileTypeKey, BomFileTypeKey];
+
     public Task<int?> TryGetSiteByName(RequestContext context, string site) => Task.FromResult(FindSite(site)?.Id);
     public Task<GetAvailableModelsResponse> GetAvailableModels(RequestContext context, int siteId)
     {
@@ -40,8 +46,29 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
             });
         }
     }
-    public Task<GetAvailableExportFileTypesResponse> GetAvailableExportFileTypes(RequestContext context, int configurationId) => throw new NotImplementedException(); // Step 13 (issue 14)
-    public Task<GetAvailableDownloadFileTypesResponse> GetAvailableDownloadFileTypes(RequestContext context, int configurationId) => throw new NotImplementedException(); // Step 13 (issue 14)
+    public Task<GetAvailableExportFileTypesResponse> GetAvailableExportFileTypes(RequestContext context, int configurationId) => throw new NotImplementedException(); // no caller
+    public Task<GetAvailableDownloadFileTypesResponse> GetAvailableDownloadFileTypes(RequestContext context, int configurationId)
+    {
+        lock (store)
+        {
+            var (_, version) = VisibleConfiguration(context, configurationId);
+            var types = store.FileTypes.Where(t => WrittenFileTypeKeys.Contains(t.FileTypeKey)).ToLookup(t => t.FileTypeKey, t => (t.Id, Title: t.Name));
+            return Task.FromResult(new GetAvailableDownloadFileTypesResponse
+            {
+                ModelFileTypes = types[ModelFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.ModelFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
+                DrawingFileTypes = types[DrawingFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.DrawingFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
+                BomFileTypes = types[BomFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.BomFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
+                Drawings = Drawings(version).Select(d => new GetAvailableDownloadFileTypesResponse.Drawing { Path = d, Title = Path.GetFileNameWithoutExtension(d) }).ToList(),
+                Boms = [], // Step 10's BOMs
+                AdditionalFiles = ModelFiles(version).Where(f => !Outputs.IsInventorDocument(f.FileName)).Select(f => new GetAvailableDownloadFileTypesResponse.AdditionalFile
+                {
+                    Title = Path.GetFileName(f.FileName),
+                    FilePath = f.FileName,
+                    OutputFileTypes = types[ModelFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.AdditionalFile.OutputFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
+                }).ToList(),
+            });
+        }
+    }
     public Task<StatusResponse<LoadModelResponse, string>> LoadConfiguration(RequestContext context, int configurationId)
     {
         lock (store)
@@ -49,7 +76,8 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
             var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
             if (VisibleVersion(context, configuration?.VersionId) is not { } version)
                 return Task.FromResult(StatusResponse<LoadModelResponse, string>.MakeError($"The configuration {configurationId} doesn't exist, or you may not see it."));
-            return Loaded(version, configuration!.Id, configuration.FormJson);
+            store.LogModelView(context.User!.Id, version.ModelId, version.Id, configuration!.Id, TimeSpan.Zero, cacheHit: true);
+            return Loaded(version, configuration.Id, configuration.FormJson);
         }
     }
     public Task<StatusResponse<LoadModelResponse, string>> LoadModel(RequestContext context, int modelId, int? versionId)
@@ -97,7 +125,30 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
                     .Select(d => new GetConfigurationDrawingsResponse.Drawing { Title = Path.GetFileNameWithoutExtension(d), PathInAssembly = d }).ToList()
             });
     }
-    public Task<StatusResponse<string>> Download(RequestContext context, CreateDownloadRequest request) => throw new NotImplementedException(); // Step 13 (issue 14)
+    /// <summary>The picked files, zipped unless it is one file and <see cref="CreateDownloadRequest.ZipSingleFiles"/> is
+    /// off, as a download handle; an error when nothing that the stand-in writes is picked.</summary>
+    public Task<StatusResponse<string>> Download(RequestContext context, CreateDownloadRequest request)
+    {
+        lock (store)
+        {
+            var (configuration, version) = VisibleConfiguration(context, request.ConfigurationId);
+            var modelFiles = ModelFiles(version);
+            var files = request.OutputFiles.SelectMany(o => (store.FileTypes.FirstOrDefault(t => t.Id == o.FileTypeId)?.FileTypeKey, o) switch
+            {
+                (ModelFileTypeKey, { SourceFile: null }) => modelFiles.Where(f => Outputs.IsInventorDocument(f.FileName) && !Outputs.IsDrawing(f.FileName)),
+                (ModelFileTypeKey, { SourceFile: { } path }) => modelFiles.Where(f => f.FileName == path && !Outputs.IsInventorDocument(path)),
+                (DrawingFileTypeKey, { SourceFile: { } path }) when Drawings(version).Contains(path) => [new Store.StoredFile(path + ".pdf", DrawingPdf(version, configuration, path))],
+                _ => [],
+            }).DistinctBy(f => f.FileName).ToList();
+            if (files.Count == 0)
+                return Task.FromResult<StatusResponse<string>>(StatusResponse.Error);
+            var model = store.Models.First(m => m.Id == version.ModelId);
+            var download = files.Count == 1 && !request.ZipSingleFiles
+                ? files[0] with { FileName = Path.GetFileName(files[0].FileName) }
+                : new Store.StoredFile($"{model.Name}_{configuration.Id}.zip", Outputs.Zip(files));
+            return Task.FromResult<StatusResponse<string>>(store.AddDownload(download));
+        }
+    }
     public Task<StatusResponse<int>> AttemptVersionUpgrade(RequestContext context, int configurationId)
     {
         lock (store)
@@ -279,9 +330,11 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
     /// null when the version isn't there for the user or the form can't be configured.</summary>
     private Store.Configuration? Configure(RequestContext context, int versionId, string formJson, bool isLoadingExisting)
     {
+        var started = System.Diagnostics.Stopwatch.GetTimestamp();
         var formState = FormState.Create(formJson);
         var configuration = store.Configurations.FirstOrDefault(c => c.VersionId == versionId && c.InputKey == formState.FormInputKey);
-        if (VisibleVersion(context, versionId) == null || !formState.CanConfigureModel || configuration == null && isLoadingExisting)
+        var cacheHit = configuration != null;
+        if (VisibleVersion(context, versionId) is not { } version || !formState.CanConfigureModel || configuration == null && isLoadingExisting)
             return null;
         if (configuration == null)
         {
@@ -296,6 +349,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
             };
             store.Configurations.Add(configuration);
         }
+        store.LogModelView(context.User!.Id, version.ModelId, versionId, configuration.Id, System.Diagnostics.Stopwatch.GetElapsedTime(started), cacheHit);
         return configuration;
     }
 
@@ -307,12 +361,10 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
     }
 
     /// <summary>The paths of the drawings in the version's model.</summary>
-    private IEnumerable<string> Drawings(Store.Version version) =>
-        store.Parts.Where(p => p.VersionId == version.Id && (p.Path.EndsWith(".idw", StringComparison.OrdinalIgnoreCase) || p.Path.EndsWith(".dwg", StringComparison.OrdinalIgnoreCase)))
-            .Select(p => p.Path);
+    private IEnumerable<string> Drawings(Store.Version version) => ModelFiles(version).Select(f => f.FileName).Where(Outputs.IsDrawing);
 
-    /// <summary>The PDF of the configuration's drawing (its path in the model with ".pdf" added): the drawing's and the
-    /// model's names and the configuration's values. Null when there is no such drawing for the user.</summary>
+    /// <summary>The configuration's drawing as a PDF (its path in the model with ".pdf" added), for the user; null when
+    /// there is no such drawing for them.</summary>
     public byte[]? DrawingPdf(Store.User user, int configurationId, string pdfPath)
     {
         lock (store)
@@ -320,11 +372,32 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
             var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
             var version = VisibleVersion(new RequestContext("en-US", 0, user), configuration?.VersionId);
             var drawing = version == null ? null : Drawings(version).FirstOrDefault(d => d + ".pdf" == pdfPath);
-            if (drawing == null)
-                return null;
-            var model = store.Models.First(m => m.Id == version!.ModelId);
-            return Outputs.Pdf([drawing, $"{model.DisplayName ?? model.Name}, version {version!.VersionIndex}, configuration {configurationId}", "", .. Outputs.ValueLines(configuration!.FormJson)]);
+            return drawing == null ? null : DrawingPdf(version!, configuration!, drawing);
         }
+    }
+
+    /// <summary>The drawing's PDF: the drawing's and the model's names and the configuration's values.</summary>
+    private byte[] DrawingPdf(Store.Version version, Store.Configuration configuration, string drawing)
+    {
+        var model = store.Models.First(m => m.Id == version.ModelId);
+        return Outputs.Pdf([drawing, $"{model.DisplayName ?? model.Name}, version {version.VersionIndex}, configuration {configuration.Id}", "", .. Outputs.ValueLines(configuration.FormJson)]);
+    }
+
+    /// <summary>The files of the version's model: the uploaded assembly's (a zip or one file), else seed.json's parts,
+    /// whose content the stand-in doesn't have, so it writes their path.</summary>
+    private List<Store.StoredFile> ModelFiles(Store.Version version)
+    {
+        if (version.Assembly is not { } assembly)
+            return store.Parts.Where(p => p.VersionId == version.Id).Select(p => new Store.StoredFile(p.Path, System.Text.Encoding.UTF8.GetBytes($"{p.Path} (seed.json's part)"))).ToList();
+        if (!assembly.FileName.EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
+            return [assembly];
+        using var zip = new System.IO.Compression.ZipArchive(new MemoryStream(assembly.Bytes));
+        return zip.Entries.Where(e => e.Name.Length > 0).Select(e =>
+        {
+            using var data = new MemoryStream();
+            e.Open().CopyTo(data);
+            return new Store.StoredFile(e.FullName, data.ToArray());
+        }).ToList();
     }
 
     /// <summary>The configurator page's address on this server, as the calling request reached it.</summary>

@@ -1,3 +1,4 @@
+using System.IO.Compression;
 using System.Text;
 using AngleSharp.Dom;
 using BlazorRpc.Core;
@@ -19,7 +20,7 @@ public class OutputsTests : ServerFixture
 {
     // The icons' paths, to find their buttons by.
     private const string AddBookmarkIcon = "M21,7h-2v2h-2V7", BookmarksIcon = "M19 18l2 1V3", NewFolderIcon = "M20 6h-8l-2-2H4",
-        MoveHereIcon = "M3,11c0,2.45", ShareIcon = "M18 16.08", EditIcon = "M3 17.25V21", DeleteIcon = "M6 19c0 1.1", CloseIcon = "M19 6.41L17.59";
+        MoveHereIcon = "M3,11c0,2.45", DownloadIcon = "M19 9h-4V3H9v6H5l7", ShareIcon = "M18 16.08", EditIcon = "M3 17.25V21", DeleteIcon = "M6 19c0 1.1", CloseIcon = "M19 6.41L17.59";
 
     private readonly IRenderedComponent<MudDialogProvider> dialogs;
 
@@ -57,19 +58,21 @@ public class OutputsTests : ServerFixture
     /// <summary>The tree row of the bookmark or folder of that name.</summary>
     private IElement Row(string name) => dialogs.FindAll(".mud-treeview-item-content").Last(r => r.TextContent.Contains(name));
 
-    /// <summary>Clicks the element once it is there.</summary>
-    private static void Click<T>(IRenderedComponent<T> within, Func<IElement> element) where T : IComponent
+    /// <summary>Clicks the element (or does <paramref name="act"/> on it) once it is there, on the renderer's thread, so
+    /// that no render comes between finding and acting.</summary>
+    private static async Task Act<T>(IRenderedComponent<T> within, Func<IElement> element, Action<IElement>? act = null) where T : IComponent
     {
+        act ??= e => e.Click();
         within.WaitForAssertion(() => element());
-        element().Click();
+        await within.InvokeAsync(() => act(element()));
     }
 
     /// <summary>Answers the prompt dialog on top.</summary>
-    private void Prompt(string text)
+    private async Task Prompt(string text)
     {
         dialogs.WaitForAssertion(() => Assert.Equal(2, dialogs.FindAll(".mud-dialog").Count));
-        dialogs.FindAll(".mud-dialog input").Last().Input(text);
-        Button("OK").Click();
+        await Act(dialogs, () => dialogs.FindAll(".mud-dialog input").Last(), e => e.Input(text));
+        await Act(dialogs, () => Button("OK"));
     }
 
     [Fact]
@@ -77,37 +80,36 @@ public class OutputsTests : ServerFixture
     {
         var (first, second) = (await Configure("1000"), await Configure("2000"));
         var page = await Open(first);
-        IconButton(page, AddBookmarkIcon).Click();
+        await Act(page, () => IconButton(page, AddBookmarkIcon));
         dialogs.WaitForAssertion(() => Assert.Equal($"Table, configuration {first}", dialogs.Find("input").GetAttribute("value")));
-        Click(dialogs, () => IconButton(Row("Bookmarks"), NewFolderIcon));
-        Prompt("Tables");
+        await Act(dialogs, () => IconButton(Row("Bookmarks"), NewFolderIcon));
+        await Prompt("Tables");
         dialogs.WaitForAssertion(() => Assert.Contains("mud-treeview-item-selected", Row("Tables").ClassName));
-        Button("Save").Click();
+        await Act(dialogs, () => Button("Save"));
         dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")));
 
         await page.InvokeAsync(() => page.Instance.LoadConfiguration(second));
-        IconButton(page, AddBookmarkIcon).Click();
-        Click(dialogs, () => Row("Tables"));
-        dialogs.Find("input").Input("Wide");
-        Button("Save").Click();
+        await Act(page, () => IconButton(page, AddBookmarkIcon));
+        await Act(dialogs, () => Row("Tables"));
+        await Act(dialogs, () => dialogs.Find("input"), e => e.Input("Wide"));
+        await Act(dialogs, () => Button("Save"));
         dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")));
 
-        IconButton(page, BookmarksIcon).Click();
-        Click(dialogs, () => Row("Tables").QuerySelector("button")!); // expands it
+        await Act(page, () => IconButton(page, BookmarksIcon));
+        await Act(dialogs, () => Row("Tables").QuerySelector("button")!); // expands it
         dialogs.WaitForAssertion(() => Row("Wide"));
-        Button("Manage").Click();
-        IconButton(Row("Tables"), EditIcon).Click();
-        Prompt("Desks");
-        dialogs.WaitForAssertion(() => Row("Desks").QuerySelector("input[type=checkbox]")); // renamed
-        Row($"Table, configuration {first}").QuerySelector("input[type=checkbox]")!.Change(true);
-        IconButton(dialogs, DeleteIcon).Click();
-        Click(dialogs, () => Button("Yes"));
+        await Act(dialogs, () => Button("Manage"));
+        await Act(dialogs, () => IconButton(Row("Tables"), EditIcon));
+        await Prompt("Desks");
+        await Act(dialogs, () => Row($"Table, configuration {first}").QuerySelector("input[type=checkbox]")!, e => e.Change(true));
+        await Act(dialogs, () => IconButton(dialogs, DeleteIcon));
+        await Act(dialogs, () => Button("Yes"));
         dialogs.WaitForAssertion(() => Assert.DoesNotContain($"configuration {first}", dialogs.Markup));
-        Row("Wide").QuerySelector("input[type=checkbox]")!.Change(true);
-        Click(dialogs, () => IconButton(Row("Bookmarks"), MoveHereIcon));
+        await Act(dialogs, () => Row("Wide").QuerySelector("input[type=checkbox]")!, e => e.Change(true));
+        await Act(dialogs, () => IconButton(Row("Bookmarks"), MoveHereIcon));
         dialogs.WaitForAssertion(() => Assert.DoesNotContain("Wide", Row("Desks").ParentElement!.TextContent));
-        IconButton(dialogs, CloseIcon).Click();
-        Click(dialogs, () => dialogs.FindAll(".mud-link").Single(a => a.TextContent.Trim() == "Wide"));
+        await Act(dialogs, () => IconButton(dialogs, CloseIcon));
+        await Act(dialogs, () => dialogs.FindAll(".mud-link").Single(a => a.TextContent.Trim() == "Wide"));
         page.WaitForAssertion(() => Assert.EndsWith($"/configurator/1/1/{second}", Navigation.Uri));
         Assert.Equal(["Bookmarks", "Desks", "Wide"], Store.Bookmarks.Select(b => b.Name == "" ? "Bookmarks" : b.Name).Order());
     }
@@ -130,7 +132,7 @@ public class OutputsTests : ServerFixture
     {
         var configurationId = await Configure("1000");
         var page = await Open(configurationId);
-        IconButton(page, ShareIcon).Click();
+        await Act(page, () => IconButton(page, ShareIcon));
         var link = $"http://localhost/configurator/1/1/{configurationId}";
         dialogs.WaitForAssertion(() => Assert.Contains(link, dialogs.Find(".mud-dialog").TextContent));
         Assert.Contains($"{link} copied to clipboard", Snackbars);
@@ -141,16 +143,37 @@ public class OutputsTests : ServerFixture
     {
         var configurationId = await Configure("1600");
         var page = await Open(configurationId);
-        Click(page, () => page.FindAll("button").Single(b => b.TextContent.Trim() == "Drawings"));
+        await Act(page, () => page.FindAll("button").Single(b => b.TextContent.Trim() == "Drawings"));
         page.WaitForAssertion(() => Assert.Equal(["Table", "Top"], page.FindAll(".drawings-list-item").Select(i => i.TextContent.Trim())));
         foreach (var (item, path) in new[] { (0, "Drawings%2FTable.idw.pdf"), (1, "Drawings%2FTop.idw.pdf") })
         {
-            page.FindAll(".drawings-list-item")[item].Click();
+            await Act(page, () => page.FindAll(".drawings-list-item")[item]);
             page.WaitForAssertion(() => Assert.Equal($"Files/Drawing/{configurationId}/{path}", page.Find("iframe").GetAttribute("src")));
             var pdf = Encoding.Latin1.GetString(await Get("http://localhost/api/" + page.Find("iframe").GetAttribute("src")));
             Assert.StartsWith("%PDF-1.4", pdf);
             Assert.Contains("(Width: 1600 mm) Tj", pdf);
         }
+    }
+
+    [Fact]
+    public async Task Download_AZipOfThePickedModelFilesDrawingsAndDocuments()
+    {
+        var configurationId = await Configure("1600");
+        var page = await Open(configurationId);
+        await Act(page, () => IconButton(page, DownloadIcon));
+        dialogs.WaitForAssertion(() => Assert.Equal(3, dialogs.FindAll(".mud-expand-panel").Count));
+        Assert.True(Button("Download").HasAttribute("disabled")); // nothing picked
+        foreach (var label in new[] { "Inventor", "PDF", "Table", "Top" })
+            await Act(dialogs, () => dialogs.FindAll("label").First(l => l.TextContent.Trim() == label && l.QuerySelector("input[type=checkbox]") != null).QuerySelector("input")!, e => e.Change(true));
+        await Act(dialogs, () => dialogs.FindAll(".mud-expand-panel").Last().QuerySelector("input[type=checkbox]")!, e => e.Change(true)); // the document as it is
+        await Act(dialogs, () => Button("Download"));
+        dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")));
+
+        using var zip = new ZipArchive(new MemoryStream(await Get($"http://localhost/api/Download/{Store.Downloads.Keys.Single()}")));
+        Assert.Equal(["Docs/Care instructions.txt", "Drawings/Table.idw.pdf", "Drawings/Top.idw.pdf", "Parts/Drawer.ipt", "Parts/Leg.ipt", "Parts/Top.ipt", "Table.iam"],
+            zip.Entries.Select(e => e.FullName).Order());
+        Assert.Contains("(Width: 1600 mm) Tj", new StreamReader(zip.GetEntry("Drawings/Top.idw.pdf")!.Open(), Encoding.Latin1).ReadToEnd());
+        Assert.False((await Api.Download(new() { ConfigurationId = configurationId, OutputFiles = [], ZipSingleFiles = true, RequesterDateTime = DateTime.Now })).Success);
     }
 
     /// <summary>The file at the URL, with the token cookie that the browser sends.</summary>
