@@ -1,6 +1,7 @@
 // Stand-in server: hosting of the client and the RPC endpoint `POST /api/rpc/{ApiName}`, which hands the body to the
 // first commit's `XxxApiInvoker<TContext>` with this server's in-memory implementation of `IXxxApi<TContext>`.
 using System.Reflection;
+using Microsoft.AspNetCore.StaticFiles;
 using BlazorRpc.Core;
 using IxvoRa.Configurator.Server.Api;
 using IxvoRa.Configurator.Server.Api.Authentication;
@@ -23,7 +24,22 @@ public static class ConfiguratorServer
         app.UseBlazorFrameworkFiles();
         app.UseStaticFiles();
         app.MapPost("/api/rpc/{apiName}", (string apiName, HttpContext http, RpcEndpoint rpc) => rpc.Handle(apiName, http));
+        app.MapGet("/api/WebImageResource/Image/{key}", (string key, HttpContext http, Store store) => ServeFile(http, store, store.Images.GetValueOrDefault(key)));
+        app.MapGet("/api/Files/EnvironmentMap/{id:int}", (int id, HttpContext http, Store store) => ServeFile(http, store, store.EnvironmentMaps.FirstOrDefault(m => m.Id == id)?.File));
+        app.MapGet("/api/Download/{handle}", (string handle, HttpContext http, Store store) => ServeFile(http, store, store.Downloads.GetValueOrDefault(handle), download: true));
         app.MapFallbackToFile("index.html");
+    }
+
+    /// <summary>A stored file for the user of the <c>access_token</c> cookie; a download under its file name.</summary>
+    private static IResult ServeFile(HttpContext http, Store store, Store.StoredFile? file, bool download = false)
+    {
+        if (store.UserOfToken(http.Request.Cookies["access_token"]) == null)
+            return Results.Unauthorized();
+        if (file == null)
+            return Results.NotFound();
+        if (!new FileExtensionContentTypeProvider().TryGetContentType(file.FileName, out var contentType))
+            contentType = "application/octet-stream";
+        return Results.File(file.Data, contentType, download ? file.FileName : null);
     }
 }
 

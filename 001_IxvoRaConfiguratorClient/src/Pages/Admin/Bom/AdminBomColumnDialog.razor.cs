@@ -1,7 +1,7 @@
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using IxvoRa.Configurator.Server.Api.Admin.Boms;
-using IxvoRa.Configurator.Server.Api.Admin.Boms.BomSettings;
+using static IxvoRa.Configurator.Server.Api.Admin.Boms.BomSettings;
 using BomColumn = IxvoRa.Configurator.Server.Api.Admin.Boms.BomSettings.Column;
 using LanguageTypes = IxvoRa.Configurator.Language.ILanguageTexts.IAdmin.IBoms.IDialog;
 using IxvoRa.Configurator.Client.Shared;
@@ -35,7 +35,7 @@ public partial class AdminBomColumnDialog : DialogBase
     private string name = "";
     private string? nameError;
     private string displayName = "";
-    private Column.SourceTypes sourceType = Column.SourceTypes.ModelName;
+    private Column.SourceTypes sourceType = Column.SourceTypes.FileName;
     private bool includeInViewer = true;
     private bool includeInDownload = true;
     private Guid propertySet = BomConstants.DesignTrackingPropertiesId;
@@ -142,7 +142,7 @@ public partial class AdminBomColumnDialog : DialogBase
             name = "";
             nameError = null;
             displayName = "";
-            sourceType = Column.SourceTypes.ModelName;
+            sourceType = Column.SourceTypes.FileName;
             includeInViewer = true;
             includeInDownload = true;
             propertySet = BomConstants.DesignTrackingPropertiesId;
@@ -183,7 +183,7 @@ public partial class AdminBomColumnDialog : DialogBase
 
         var result = await dialogRef.Result;
 
-        if (result.Cancelled)
+        if (result.Canceled)
         {
             return null;
         }
@@ -199,7 +199,7 @@ public partial class AdminBomColumnDialog : DialogBase
             Position = DialogPosition.Center,
             FullWidth = true,
             MaxWidth = MaxWidth.Small,
-            DisableBackdropClick = true
+            BackdropClick = false
         };
     }
 }

@@ -38,7 +38,7 @@ public partial class AdminBomDialog : DialogBase
         bomViewOptions =
         [
             new CfSelectOption<BomSettings.BomViews>(BomSettings.BomViews.PartsOnly, LangDialog.BomViews.Parts_only),
-            new CfSelectOption<BomSettings.BomViews>(BomSettings.BomViews.FirstLevel, LangDialog.BomViews.First_level_only),
+            new CfSelectOption<BomSettings.BomViews>(BomSettings.BomViews.FirstLevelOnly, LangDialog.BomViews.First_level_only),
             new CfSelectOption<BomSettings.BomViews>(BomSettings.BomViews.AllLevels, LangDialog.BomViews.All_levels)
         ];
     }
@@ -110,7 +110,7 @@ public partial class AdminBomDialog : DialogBase
         {
             name        = "";
             displayName = "";
-            bomView     = BomSettings.BomViews.FirstLevel;
+            bomView     = BomSettings.BomViews.FirstLevelOnly;
             bomColumns  = new List<BomSettings.Column>();
             locked      = false;
         }
@@ -173,8 +173,8 @@ public partial class AdminBomDialog : DialogBase
     {
         switch (error)
         {
-            case BomErrors.NameAlreadyExists: nameError = LanguageCommon.Dialog.Validators.Name_already_exists; break;
-            case BomErrors.InvalidName:       nameError = LanguageCommon.Dialog.Validators.InvalidName; break;
+            case BomErrors.Name_InUse: nameError = LanguageCommon.Dialog.Validators.Name_already_exists; break;
+            case BomErrors.Name_Invalid:      nameError = LanguageCommon.Dialog.Validators.InvalidName; break;
             default:                          throw new ArgumentOutOfRangeException(nameof(error), error, null);
         }
         
@@ -203,6 +203,6 @@ public partial class AdminBomDialog : DialogBase
             Position            = DialogPosition.Center,
             FullWidth           = true,
             MaxWidth            =  MaxWidth.ExtraExtraLarge,
-            DisableBackdropClick = true,
+            BackdropClick = false,
         };
 }

@@ -3,19 +3,13 @@ using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using MELDERIA.Configurator.Common.Blazor;
 using MELDERIA.Configurator.Common.Blazor.Flex;
-using MELDERIA.Configurator.Common.Blazor.Messaging;
 using IxvoRa.Configurator.Client.Pages.Admin.Shared;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Client.Shared;
-using IxvoRa.Configurator.Client.Shared.Dialogs;
 using IxvoRa.Configurator.Client.Shared.StandardDialogs;
-using IxvoRa.Configurator.FileTypeSettings;
 using IxvoRa.Configurator.Language;
 using IxvoRa.Configurator.Server.Api.Admin;
-using IxvoRa.Configurator.Server.Api.Admin.BlankDrawings;
 using IxvoRa.Configurator.Server.Api.Admin.Boms;
-using IxvoRa.Configurator.Server.Api.Admin.ProductFeatures;
-using IxvoRa.Configurator.Server.Api.Admin.ProductOptions;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.Bom;
 

@@ -18,17 +18,17 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Bom
         public static readonly List<CfSelectOption<BomSettings.Column.SourceTypes>> SourceTypeOptions = new()
         {
             (BomSettings.Column.SourceTypes.QuantityType, "Quantity Type"),
-            (BomSettings.Column.SourceTypes.FileNumber, "Item Number"),
-            (BomSettings.Column.SourceTypes.FileQuantity, "Item QTY"),
+            (BomSettings.Column.SourceTypes.ItemNumber, "Item Number"),
+            (BomSettings.Column.SourceTypes.ItemQuantity, "Item QTY"),
             (BomSettings.Column.SourceTypes.BaseQuantity, "Base QTY"),
             (BomSettings.Column.SourceTypes.BaseUnit, "Base Unit"),
             (BomSettings.Column.SourceTypes.UnitQuantity, "Unit QTY"),
-            (BomSettings.Column.SourceTypes.Quantity, "QTY"),
+            (BomSettings.Column.SourceTypes.TotalQuantity, "QTY"),
             (BomSettings.Column.SourceTypes.MassQuantity, "Mass QTY"),
             (BomSettings.Column.SourceTypes.MassUnit, "Mass Unit"),
             (BomSettings.Column.SourceTypes.Mass, "Mass"),
-            (BomSettings.Column.SourceTypes.Filename, "Filename"),
-            (BomSettings.Column.SourceTypes.IProperty, "iProperty"),
+            (BomSettings.Column.SourceTypes.FileName, "Filename"),
+            (BomSettings.Column.SourceTypes.Property, "iProperty"),
         };
 
 
@@ -128,7 +128,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Bom
 
         public static string FormatSource(BomSettings.Column c)
         {
-            if (c.SourceType != BomSettings.Column.SourceTypes.IProperty)
+            if (c.SourceType != BomSettings.Column.SourceTypes.Property)
                 return FormatSourceType(c.SourceType) ?? "";
             if (c.PropertySet is null || c.PropertyName is null)
                 return $"Invalid PropertySet or PropertyName";

@@ -294,7 +294,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.RFQ
 
         private async Task OnRequestForQuoteCustomFields()
         {
-            bool? dialogResult = await RequestForQuoteCustomFieldDialog.ShowAsAsync(DialogService, dialogTitle: LanguageAdminRFQ.Dialog.Custom_field.OverviewDialog.Title);
+            bool? dialogResult = await RequestForQuoteCustomFieldDialog.ShowAsAsync(DialogService, title: LanguageAdminRFQ.Dialog.Custom_field.OverviewDialog.Title);
 
             if (dialogResult == true)
             {

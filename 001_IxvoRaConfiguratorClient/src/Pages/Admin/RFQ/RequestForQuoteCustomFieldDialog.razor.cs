@@ -273,7 +273,7 @@ public class RequestForQuoteCustomFieldDialog : DialogBase
             Position = DialogPosition.Center,
             FullWidth = true,
             MaxWidth = MaxWidth.Large,
-            DisableBackdropClick = true,
+            BackdropClick = false,
         };
     }
 
@@ -308,7 +308,7 @@ public class RequestForQuoteCustomFieldDialog : DialogBase
         
         CustomField? responseValue = (response );
         
-        if (elements == null) return; // Sicherheitsüberprüfung, falls die Collection `null` ist
+        if (elements == null || responseValue == null) return; // Sicherheitsüberprüfung, falls die Collection `null` ist
 
         var element = elements.FirstOrDefault(x => x.Name == responseValue.Name);
         element.DisplayName = responseValue.DisplayName;

@@ -1,7 +1,7 @@
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using IxvoRa.Configurator.Client.Shared;
-using IxvoRa.Configurator.Language.ILanguageTexts.ICommon;
+using IxvoRa.Configurator.Language;
 using IxvoRa.Configurator.Server.Api.Admin.RequestForQuotes;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.RFQ;
@@ -29,7 +29,7 @@ public partial class RequestForQuoteCustomFieldEditDialog : DialogBase
         }
     }
 
-    private IButtons LanguageCommonButtons => Language.Texts.Common.Buttons;
+    private ILanguageTexts.ICommon.IButtons LanguageCommonButtons => Language.Texts.Common.Buttons;
 
     protected override async Task OnInitializeDialogAsync()
     {
@@ -106,6 +106,6 @@ public partial class RequestForQuoteCustomFieldEditDialog : DialogBase
         Position = DialogPosition.Center,
         FullWidth = true,
         MaxWidth = MaxWidth.Small,
-        DisableBackdropClick = true
+        BackdropClick = false
     };
 }

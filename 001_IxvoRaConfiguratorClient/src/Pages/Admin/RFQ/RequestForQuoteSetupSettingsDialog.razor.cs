@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using MELDERIA.Configurator.Common.Blazor;
 using IxvoRa.Configurator.Client.Shared;
-using IxvoRa.Configurator.Language.ILanguageTexts.IAdmin;
+using IxvoRa.Configurator.Language;
 using IxvoRa.Configurator.Server.Api.Admin.RequestForQuotes;
 using IxvoRa.Configurator.Server.Api.Admin.Validation;
 
@@ -10,7 +10,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.RFQ;
 
 public partial class RequestForQuoteSetupSettingsDialog : DialogBase
 {
-    private IRequest_For_Quote LanguageAdminRFQ => Language.Texts.Admin.Request_For_Quote;
+    private ILanguageTexts.IAdmin.IRequest_For_Quote LanguageAdminRFQ => Language.Texts.Admin.Request_For_Quote;
 
     [CascadingParameter] private MudDialogInstance MudDialog { get; set; } = null!;
 
@@ -32,7 +32,7 @@ public partial class RequestForQuoteSetupSettingsDialog : DialogBase
         TitleOptions.Add((ButtonAndTitleTexts.RequestForQuote, LanguageAdminRFQ.Dialog.Setup.TextForButtonAndTitle.RadioButton.Request_for_quote));
         TitleOptions.Add((ButtonAndTitleTexts.RequestMoreInfo, LanguageAdminRFQ.Dialog.Setup.TextForButtonAndTitle.RadioButton.Request_more_info));
         TitleOptions.Add((ButtonAndTitleTexts.ContactMe, LanguageAdminRFQ.Dialog.Setup.TextForButtonAndTitle.RadioButton.Contact_me));
-        TitleOptions.Add((ButtonAndTitleTexts.CustomText, LanguageAdminRFQ.Dialog.Setup.TextForButtonAndTitle.RadioButton.Custom_text));
+        TitleOptions.Add((ButtonAndTitleTexts.Custom, LanguageAdminRFQ.Dialog.Setup.TextForButtonAndTitle.RadioButton.Custom_text));
 
         ButtonTitleTextSelected = Settings.ButtonAndTitleTexts;
         CustomText = Settings.CustomButtonAndTitleText!;
@@ -64,7 +64,7 @@ public partial class RequestForQuoteSetupSettingsDialog : DialogBase
         Position = DialogPosition.Center,
         FullWidth = true,
         MaxWidth = MaxWidth.Small,
-        DisableBackdropClick = true
+        BackdropClick = false
     };
 
     public static async Task<bool> ShowAsAsync(IDialogService dialogService)

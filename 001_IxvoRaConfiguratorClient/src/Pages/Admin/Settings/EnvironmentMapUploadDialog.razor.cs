@@ -100,7 +100,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Settings
 
         public static async Task ShowDialog(IDialogService dialogService)
         {
-            var resp = await dialogService.ShowAsync<EnvironmentMapUploadDialog>("Upload Environment Map", new DialogOptions() { CloseButton = false, Position = DialogPosition.Center, FullWidth = true, MaxWidth = MaxWidth.Large, DisableBackdropClick = true });
+            var resp = await dialogService.ShowAsync<EnvironmentMapUploadDialog>("Upload Environment Map", new DialogOptions() { CloseButton = false, Position = DialogPosition.Center, FullWidth = true, MaxWidth = MaxWidth.Large, BackdropClick = false });
             var result = await resp.Result;
             return;
         }
@@ -129,10 +129,10 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Settings
                 else
                     switch (resp.Error)
                     {
-                        case UploadEnvironmentMapErrors.InvalidName:
+                        case UploadEnvironmentMapErrors.Name_Invalid:
                             nameError = "Invalid name";
                             break;
-                        case UploadEnvironmentMapErrors.NameAlreadyInList:
+                        case UploadEnvironmentMapErrors.Name_InUse:
                             nameError = "Name already in use";
                             break;
                     }

@@ -35,9 +35,9 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Settings
                         __builder4.OpenComponent<global::IxvoRa.Configurator.Client.Shared.CfFormField>(11);
                         __builder4.AddAttribute(12, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder5) => {
                             __builder5.OpenComponent<global::MudBlazor.MudTextField<string>>(13);
-                            __builder5.AddAttribute(14, "Label", (string)("\u200B"));
+                            __builder5.AddAttribute(14, "Label", this.Language.Texts.Common.Generic_words.DisplayName);
                             __builder5.AddAttribute(15, "Immediate", true);
-                            __builder5.AddAttribute(16, "For", this.Language.Texts.Common.Generic_words.DisplayName);
+                            __builder5.AddAttribute(16, "HelperText", (string)("\u200B"));
                             __builder5.AddAttribute(17, "Variant", global::MudBlazor.Variant.Text);
                             __builder5.AddAttribute(18, "Required", true);
                             __builder5.AddAttribute(19, "Validation", new global::System.Func<string, string?>(ValidateNameLength));
@@ -223,7 +223,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Settings
                        Position = DialogPosition.Center,
                        FullWidth = true,
                        MaxWidth = MaxWidth.Medium,
-                       DisableBackdropClick = true,
+                       BackdropClick = false,
                    };
         }
 

@@ -8,8 +8,6 @@ using MELDERIA.Configurator.Common.Blazor.Flex;
 using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Client.Shared;
 using IxvoRa.Configurator.Server.Api.Admin.FileUpload;
-using static IxvoRa.Configurator.Server.Api.Admin.FileUpload.Requests;
-using static IxvoRa.Configurator.Server.Api.Admin.FileUpload.Requests.Begin.V1;
 
 namespace IxvoRa.Configurator.Client.Pages.Admin.Shared
 {
