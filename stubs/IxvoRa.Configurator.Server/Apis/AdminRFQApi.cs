@@ -1,6 +1,7 @@
 // Stand-in server: the requests for quote that users sent, their settings and custom fields, in memory. Details and
 // Inventor parameters are prepared as downloads (api/Download/{handle}).
 using System.Text;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Xml.Linq;
 using IxvoRa.Configurator.Server.Api;
@@ -58,14 +59,14 @@ public class AdminRFQApi(Store store) : IAdminRFQApi<RequestContext>
     {
         Find(rfqId);
         var details = (await Requests(r => r.Id == rfqId)).RequestForQuotes[0];
-        var json = JsonSerializer.SerializeToUtf8Bytes(details, new JsonSerializerOptions { WriteIndented = true });
+        var json = JsonSerializer.SerializeToUtf8Bytes(details, new JsonSerializerOptions { WriteIndented = true, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
         return store.Keep(store.Downloads, new Store.StoredFile($"RequestForQuote_{rfqId}.json", json));
     }
 
     public Task<string> GetInventorParametersAsXml(RequestContext context, int rfqId)
     {
         var xml = new XElement("Parameters", Find(rfqId).InventorParameters.Select(p => new XElement("Parameter", new XAttribute("Name", p.Key), new XAttribute("Value", p.Value))));
-        var file = new Store.StoredFile($"InventorParameters_{rfqId}.xml", Encoding.UTF8.GetBytes(new XDocument(new XDeclaration("1.0", "utf-8", null), xml).ToString()));
+        var file = new Store.StoredFile($"InventorParameters_{rfqId}.xml", Encoding.UTF8.GetBytes(xml.ToString()));
         return Task.FromResult(store.Keep(store.Downloads, file));
     }
 

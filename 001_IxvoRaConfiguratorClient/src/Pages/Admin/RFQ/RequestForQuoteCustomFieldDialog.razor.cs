@@ -286,7 +286,7 @@ public class RequestForQuoteCustomFieldDialog : DialogBase
 
     private string? ValidateNameLengthUniqueName(string arg)
     {
-        if (!form.IsTouched) return null;
+        if (!form.IsTouched && string.IsNullOrEmpty(arg)) return null;
 
         int min = 3;
 

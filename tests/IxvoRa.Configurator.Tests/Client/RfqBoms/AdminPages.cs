@@ -1,0 +1,40 @@
+using Bunit;
+using IxvoRa.Configurator.Client.Pages.Admin.Shared;
+using IxvoRa.Configurator.Client.Services;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.TestHost;
+using Microsoft.Extensions.DependencyInjection;
+using MudBlazor;
+
+namespace IxvoRa.Configurator.Tests.Client.RfqBoms;
+
+internal static class AdminPages
+{
+    /// <summary>Logs the admin in and shows <typeparamref name="TPage"/> in the admin page frame, as its layout does.</summary>
+    public static async Task<(IRenderedComponent<MudDialogProvider>, IRenderedComponent<AdminPageBase>)> Show<TPage>(ServerFixture fixture) where TPage : IComponent
+    {
+        var dialogs = await LogIn(fixture);
+        return (dialogs, fixture.Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<TPage>(0); b.CloseComponent(); })));
+    }
+
+    /// <summary>Logs the admin in; the providers that dialogs and popovers need.</summary>
+    public static async Task<IRenderedComponent<MudDialogProvider>> LogIn(ServerFixture fixture)
+    {
+        BunitContext.DefaultWaitTimeout = TimeSpan.FromSeconds(10); // the first page's load on a busy machine
+        Assert.True(await fixture.Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false));
+        fixture.Render<MudPopoverProvider>();
+        return fixture.Render<MudDialogProvider>();
+    }
+
+    /// <summary>GETs a file URL of the stand-in with the browser's token cookie.</summary>
+    public static async Task<HttpResponseMessage> GetFile(ServerFixture fixture, string url)
+    {
+        var client = fixture.Services.GetRequiredService<WebApplication>().GetTestServer().CreateClient();
+        client.DefaultRequestHeaders.Add("Cookie", "access_token=" + fixture.Browser.TokenCookie);
+        return await client.GetAsync(url);
+    }
+
+    public static void Click(IRenderedComponent<IComponent> root, string text, string selector = "button") =>
+        root.FindAll(selector).First(b => b.TextContent.Contains(text, StringComparison.OrdinalIgnoreCase)).Click();
+}
