@@ -43,6 +43,8 @@ public partial class Store
         public bool EnableGroundReflection { get; set; }
         public bool EnableEnvironmentMap { get; set; } = true;
         public int LightPreset { get; set; }
+        public bool UseModelFilterTags { get; set; }
+        public List<string> ModelFilterTags { get; set; } = [];
     }
 
     public class SettingsData

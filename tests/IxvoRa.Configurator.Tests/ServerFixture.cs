@@ -5,6 +5,7 @@ using IxvoRa.Configurator.Server;
 using IxvoRa.Configurator.Server.Api.Authentication;
 using IxvoRa.Configurator.Client.Shared;
 using IxvoRa.Configurator.Server.Api;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Hosting;
@@ -41,6 +42,7 @@ public class ServerFixture : CommonBlazor.MudTestContext
         Services.AddSingleton<IClipboardService, ClipboardService>();
         Services.AddScoped<IExceptionHandlerService, ExceptionHandlerService>();
         Services.AddScoped<AuthenticationStateProvider, AuthenticationStateProviderImpl>();
+        Services.AddAuthorizationCore().AddSingleton<IAuthorizationService, DefaultAuthorizationService>(); // not bunit's placeholder
         Services.AddTransient<IWorkingTaskHandler, WorkingTaskHandler>();
         Services.AddSingleton<IDisplayFilesService, DisplayFilesService>();
         Services.AddSingleton<IDownloadService>(_ => new DownloadService("http://localhost/api/", Browser));

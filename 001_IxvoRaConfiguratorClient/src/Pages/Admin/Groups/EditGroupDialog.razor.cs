@@ -62,7 +62,7 @@ public partial class EditGroupDialog : DialogBase
 
         DialogResult result = await dialogService.Show<EditGroupDialog>(title, parameters, GetDialogOptions()).Result;
 
-        if (result.Cancelled)
+        if (result.Canceled)
         {
             return false;
         }
@@ -76,7 +76,7 @@ public partial class EditGroupDialog : DialogBase
 
         DialogResult result = await dialogService.Show<EditGroupDialog>(title, parameters, GetDialogOptions()).Result;
 
-        if (result.Cancelled)
+        if (result.Canceled)
         {
             return false;
         }
@@ -92,7 +92,7 @@ public partial class EditGroupDialog : DialogBase
             Position = DialogPosition.Center,
             FullWidth = true,
             MaxWidth = MaxWidth.Medium,
-            DisableBackdropClick = true,
+            BackdropClick = false,
         };
     }
 
@@ -146,8 +146,8 @@ public partial class EditGroupDialog : DialogBase
     {
         nameError = error switch
         {
-            UpdateGroupErrors.InvalidName => "Invalid name (Use only characters A-Z, a-z, 0-9 and _)",
-            UpdateGroupErrors.NameInUse => "The group already exists",
+            UpdateGroupErrors.InvalidGroupName => "Invalid name (Use only characters A-Z, a-z, 0-9 and _)",
+            UpdateGroupErrors.GroupAlreadyExists => "The group already exists",
             _ => throw new ArgumentOutOfRangeException(nameof(error)),
         };
     }
@@ -156,8 +156,8 @@ public partial class EditGroupDialog : DialogBase
     {
         nameError = error switch
         {
-            CreateGroupErrors.InvalidName => "Invalid name (Use only characters A-Z, a-z, 0-9 and _)",
-            CreateGroupErrors.NameInUse => "The group already exists",
+            CreateGroupErrors.InvalidGroupName => "Invalid name (Use only characters A-Z, a-z, 0-9 and _)",
+            CreateGroupErrors.GroupAlreadyExists => "The group already exists",
             _ => throw new ArgumentOutOfRangeException(nameof(error)),
         };
     }
@@ -209,7 +209,7 @@ public partial class EditGroupDialog : DialogBase
                 });
 
                 // Handle errors
-                if (!response.Success && response.Error == UpdateGroupErrors.CantRemoveCurrentUserFromAdmins)
+                if (!response.Success && response.Error == UpdateGroupErrors.ErrorRemoveSelfAsAdmin)
                 {
                     await StandardDialogHelpers.ShowMessage(
                         DialogService,

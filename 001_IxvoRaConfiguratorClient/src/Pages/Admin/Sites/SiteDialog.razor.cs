@@ -123,7 +123,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Sites
             };
             DialogResult result = await dialogService.Show<SiteDialog>(title, dialogParameters, GetDialogOptions()).Result;
 
-            if (result.Cancelled)
+            if (result.Canceled)
             {
                 return false;
             }
@@ -138,7 +138,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Sites
             };
             DialogResult result = await dialogService.Show<SiteDialog>(title, dialogParameters, GetDialogOptions()).Result;
 
-            if (result.Cancelled)
+            if (result.Canceled)
             {
                 return false;
             }
@@ -153,7 +153,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Sites
                 Position = DialogPosition.Center,
                 FullWidth = true,
                 MaxWidth = MaxWidth.Small,
-                DisableBackdropClick = true
+                BackdropClick = false
             };
         }
 
@@ -212,11 +212,11 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Sites
         {
             ClearValidation(false);
 
-            if (error == UpdateSiteErrors.BadName)
+            if (error == UpdateSiteErrors.NameAlreadyInUse)
             {
                 nameError = LanguageCommon.Dialog.Validators.Name_already_exists;
             }
-			else if (error == UpdateSiteErrors.InvalidName)
+			else if (error == UpdateSiteErrors.NameInvalid)
 			{
 				nameError = LanguageCommon.Dialog.Validators.InvalidName;
 			}

@@ -12,8 +12,6 @@ using IxvoRa.Configurator.Client.Services;
 using IxvoRa.Configurator.Client.Shared;
 using IxvoRa.Configurator.Client.Shared.StandardDialogs;
 using IxvoRa.Configurator.Language;
-using IxvoRa.Configurator.Language.ILanguageTexts;
-using IxvoRa.Configurator.Language.ILanguageTexts.IAdmin;
 using IxvoRa.Configurator.Server.Api;
 using IxvoRa.Configurator.Server.Api.Admin.Users;
 using MudBlazor;
@@ -46,8 +44,8 @@ public class AdminUsers : ComponentBase
     [Inject] private IAdminUsersApi AdminUsersApi { get; set; }
     [Inject] private NavigationManager NavigationManager { get; set; }
 
-    private IUsers LanguageUsers => Language.Texts.Admin.Users;
-    private ICommon LangCommon => Language.Texts.Common;
+    private ILanguageTexts.IAdmin.IUsers LanguageUsers => Language.Texts.Admin.Users;
+    private ILanguageTexts.ICommon LangCommon => Language.Texts.Common;
     [CascadingParameter] private AdminPageBase AdminPage { get; set; }
 
     private readonly List<UserViewModel> users = new(0);
@@ -102,8 +100,8 @@ public class AdminUsers : ComponentBase
         builder.AddComponentParameter(13, "UserAttributes", CypressUtils.AddId("users-show-inactive"));
         builder.AddComponentParameter(14, "Dense", true);
         builder.AddComponentParameter(15, "Label", LanguageUsers.ShowInactive);
-        builder.AddComponentParameter(16, "Checked", ShowInactive);
-        builder.AddComponentParameter(17, "CheckedChanged",
+        builder.AddComponentParameter(16, "Value", ShowInactive);
+        builder.AddComponentParameter(17, "ValueChanged",
             EventCallback.Factory.Create<bool>(this, value => ShowInactive = value));
         builder.CloseComponent();
     }
@@ -353,7 +351,7 @@ public class AdminUsers : ComponentBase
         {
             SetUsersActiveResponse response = await AdminUsersApi.SetUsersActive(selectedItems.Select(u => u.UserId).ToArray(), active);
 
-            if (response.Result == SetUsersActiveResponse.Results.OK)
+            if (response.Result == SetUsersActiveResponse.Results.Success)
             {
                 Snackbar.Add(Language.Texts.Common.Snackbar.Changes_has_been_saved, Severity.Success);
                 await RefreshUsersFromServer();

@@ -72,8 +72,8 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Users
               __builder6.OpenComponent<MudCheckBox<bool>>(30);
               __builder6.AddComponentParameter(31, "UserAttributes", CypressUtils.AddId("user-enable-user-name"));
               __builder6.AddComponentParameter(32, "Dense", true);
-              __builder6.AddComponentParameter(33, "Checked", this.UsernameEnabled);
-              __builder6.AddComponentParameter(34, "CheckedChanged", EventCallback.Factory.Create<bool>(this, __value => this.UsernameEnabled = __value));
+              __builder6.AddComponentParameter(33, "Value", this.UsernameEnabled);
+              __builder6.AddComponentParameter(34, "ValueChanged", EventCallback.Factory.Create<bool>(this, __value => this.UsernameEnabled = __value));
               __builder6.CloseComponent();
               __builder6.AddMarkupContent(35, "\r\n                        ");
               __builder6.OpenComponent<MudTextField<string>>(36);
@@ -105,8 +105,8 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Users
               __builder6.OpenComponent<MudCheckBox<bool>>(55);
               __builder6.AddComponentParameter(56, "UserAttributes", CypressUtils.AddId("user-enable-email"));
               __builder6.AddComponentParameter(57, "Dense", true);
-              __builder6.AddComponentParameter(58, "Checked", this.EMailEnabled);
-              __builder6.AddComponentParameter(59, "CheckedChanged", EventCallback.Factory.Create<bool>(this, __value => this.EMailEnabled = __value));
+              __builder6.AddComponentParameter(58, "Value", this.EMailEnabled);
+              __builder6.AddComponentParameter(59, "ValueChanged", EventCallback.Factory.Create<bool>(this, __value => this.EMailEnabled = __value));
               __builder6.CloseComponent();
               __builder6.AddMarkupContent(60, "\r\n                        ");
               __builder6.OpenComponent<MudTextField<string>>(61);
@@ -331,7 +331,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Users
         Position = DialogPosition.Center,
         FullWidth = true,
         MaxWidth = MaxWidth.Large,
-        DisableBackdropClick = true,
+        BackdropClick = false,
       };
     }
 
@@ -465,7 +465,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Users
         this.usernameError = usernameError switch
         {
           UsernameErrors.Invalid => "Invalid username",
-          UsernameErrors.AlreadyExists => "Username is already in use",
+          UsernameErrors.AlreadyInUse => "Username is already in use",
           _ => throw new ArgumentOutOfRangeException()
         };
       }
@@ -475,7 +475,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Users
         this.eMailError = eMailError switch
         {
           EMailErrors.Invalid => LanguageUsers.Dialog.AddEditUserCommon.Validators.Email_is_not_valid,
-          EMailErrors.AlreadyExists => LanguageUsers.Dialog.AddEditUserCommon.Snackbar.Email_already_exists,
+          EMailErrors.AlreadyInUse => LanguageUsers.Dialog.AddEditUserCommon.Snackbar.Email_already_exists,
           _ => throw new ArgumentOutOfRangeException()
         };
       }
