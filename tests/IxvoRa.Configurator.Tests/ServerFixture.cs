@@ -42,10 +42,7 @@ public class ServerFixture : CommonBlazor.MudTestContext
         Services.AddSingleton<IClipboardService, ClipboardService>();
         Services.AddScoped<IExceptionHandlerService, ExceptionHandlerService>();
         Services.AddScoped<AuthenticationStateProvider, AuthenticationStateProviderImpl>();
-        Services.AddAuthorizationCore();
-        // bunit's placeholders stand where AddAuthorizationCore only adds what is missing.
-        Services.AddSingleton<IAuthorizationService, DefaultAuthorizationService>();
-        Services.AddSingleton<IAuthorizationPolicyProvider, DefaultAuthorizationPolicyProvider>();
+        Services.AddAuthorizationCore().AddSingleton<IAuthorizationService, DefaultAuthorizationService>(); // not bunit's placeholder
         Services.AddCascadingAuthenticationState(); // App.razor's CascadingAuthenticationState
         Services.AddTransient<IWorkingTaskHandler, WorkingTaskHandler>();
         Services.AddSingleton<IDisplayFilesService, DisplayFilesService>();
