@@ -1,0 +1,50 @@
+using AngleSharp.Dom;
+using Bunit;
+using IxvoRa.Configurator.Client.Pages.Admin.Shared;
+using IxvoRa.Configurator.Client.Services;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using MudBlazor;
+
+namespace IxvoRa.Configurator.Tests.Client.Policies;
+
+/// <summary>An admin page as the router shows it (inside AdminPageBase), logged in as the seeded admin.</summary>
+public abstract class AdminPageFixture : ServerFixture
+{
+    protected IRenderedComponent<MudDialogProvider> Dialogs { get; private set; } = null!;
+
+    protected IEnumerable<string> Snackbars => Services.GetRequiredService<ISnackbar>().ShownSnackbars.Select(s => s.Message);
+
+    protected IRenderedComponent<AdminPageBase> Open<TPage>() where TPage : IComponent
+    {
+        Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).GetAwaiter().GetResult());
+        Render<MudPopoverProvider>();
+        Dialogs = Render<MudDialogProvider>();
+        return Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<TPage>(0); b.CloseComponent(); }));
+    }
+
+    protected static IElement Button(IRenderedComponent<IComponent> cut, string text) =>
+        cut.FindAll("button").First(b => b.TextContent.Trim() == text);
+
+    /// <summary>Clicks the row's name (ActionLink), which opens its edit dialog.</summary>
+    protected static void ClickName(IRenderedComponent<IComponent> cut, string name) =>
+        cut.FindAll("a").First(a => a.TextContent.Trim() == name).Click();
+
+    /// <summary>Types into the dialog's first field and waits until its form has validated the text.</summary>
+    protected void Type(string text)
+    {
+        Dialogs.WaitForElement("input");
+        Dialogs.Find("input").Input(text);
+        Dialogs.WaitForState(() => Dialogs.FindComponent<MudForm>().Instance.IsValid);
+    }
+
+    /// <summary>Ticks the rows of the names, then Delete, then Delete in the confirm dialog.</summary>
+    protected void Delete(IRenderedComponent<IComponent> page, params string[] names)
+    {
+        foreach (var name in names)
+            page.InvokeAsync(() => page.FindAll("tr").First(r => r.QuerySelectorAll("a").Any(a => a.TextContent.Trim() == name)).QuerySelector("input[type=checkbox]")!.Change(true));
+        Button(page, "Delete").Click();
+        Dialogs.WaitForAssertion(() => Assert.Contains("items will be deleted", Dialogs.Markup));
+        Button(Dialogs, "Delete").Click();
+    }
+}

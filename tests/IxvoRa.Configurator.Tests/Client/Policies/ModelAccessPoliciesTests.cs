@@ -1,0 +1,52 @@
+using Bunit;
+using IxvoRa.Configurator.Client.Pages.Admin.ModelAccessPolicies;
+
+namespace IxvoRa.Configurator.Tests.Client.Policies;
+
+public class ModelAccessPoliciesTests : AdminPageFixture
+{
+    /// <summary>Waits until the policy dialog has loaded its groups, file types and BOMs.</summary>
+    private void WaitLoaded() => Dialogs.WaitForAssertion(() =>
+    {
+        Assert.NotEmpty(Dialogs.FindAll(".mud-dialog"));
+        Assert.Empty(Dialogs.FindAll(".mud-progress-linear"));
+    });
+
+    private void Save(string name)
+    {
+        WaitLoaded();
+        Dialogs.Find("input").Input(name);
+        Button(Dialogs, "Save").Click();
+    }
+
+    [Fact]
+    public void Policies_AreCreatedEditedAndDeleted_EveryoneIsDroppedWithOtherGroups_ADuplicateNameIsRefused()
+    {
+        var page = Open<AdminModelAccessPolicies>();
+        Button(page, "Add").Click();
+        WaitLoaded();
+        Dialogs.Find("button.mud-icon-button").Click(); // the allowed groups' picker
+        Dialogs.WaitForAssertion(() => Assert.Equal(2, Dialogs.FindAll("input[type=checkbox]").Count));
+        foreach (var i in new[] { 0, 1 }) // Administrators, Everyone
+            Dialogs.FindAll("input[type=checkbox]")[i].Change(true);
+        Button(Dialogs, "OK").Click();
+        Save("Dealers");
+        page.WaitForAssertion(() => Assert.Contains("Dealers", page.Markup));
+        Assert.Equal([1], Store.ModelAccessPolicies.Single().AllowedGroupIds);
+
+        Button(page, "Add").Click();
+        Save("Public");
+        page.WaitForAssertion(() => Assert.Contains("Public", page.Markup));
+
+        ClickName(page, "Public");
+        Save("dealers");
+        Dialogs.WaitForAssertion(() => Assert.Contains("Name already exists", Dialogs.Markup));
+        Dialogs.Find("input").Input("Public 2");
+        Button(Dialogs, "Save").Click();
+        page.WaitForAssertion(() => Assert.Contains("Public 2", page.Markup));
+
+        Delete(page, "Dealers");
+        page.WaitForAssertion(() => Assert.DoesNotContain("Dealers", page.Markup));
+        Assert.Equal("Public 2", Assert.Single(Store.ModelAccessPolicies).Name);
+    }
+}

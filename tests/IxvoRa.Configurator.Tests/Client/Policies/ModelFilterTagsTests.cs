@@ -1,0 +1,35 @@
+using Bunit;
+using IxvoRa.Configurator.Client.Pages.Admin.ModelFilterTags;
+
+namespace IxvoRa.Configurator.Tests.Client.Policies;
+
+public class ModelFilterTagsTests : AdminPageFixture
+{
+    private void Save(string name)
+    {
+        Type(name);
+        Button(Dialogs, "Save").Click();
+    }
+
+    [Fact]
+    public void Tags_AreCreatedRenamedAndDeleted_ADuplicateNameIsRefused()
+    {
+        var page = Open<AdminModelFilterTags>();
+        foreach (var name in new[] { "Doors", "Windows", "Roofs" })
+        {
+            Button(page, "Add").Click();
+            Save(name);
+            page.WaitForAssertion(() => Assert.Contains(name, page.Markup));
+        }
+
+        ClickName(page, "Windows");
+        Save("doors");
+        Dialogs.WaitForAssertion(() => Assert.Contains("Tag already exists.", Snackbars));
+        Save("Gates");
+        page.WaitForAssertion(() => Assert.Equal(["Doors", "Gates", "Roofs"], Store.ModelFilterTags.Select(t => t.Name)));
+
+        Delete(page, "Doors", "Roofs");
+        page.WaitForAssertion(() => Assert.DoesNotContain("Roofs", page.Markup));
+        Assert.Equal("Gates", Assert.Single(Store.ModelFilterTags).Name);
+    }
+}
