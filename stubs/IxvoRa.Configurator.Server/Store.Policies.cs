@@ -45,9 +45,6 @@ public partial class Store
     /// <summary>The BOMs (id, name) a policy can name; the BOMs' part of the store adds them.</summary>
     partial void ListPolicyBoms(List<(int Id, string Name)> boms);
 
-    /// <summary>The names of the models that use the policy; the models' part of the store adds them.</summary>
-    partial void ListModelsOfPolicy(int policyId, List<string> modelNames);
-
     public List<(int Id, string Title)> PolicyFileTypes()
     {
         var list = new List<(int Id, string Title)>();
@@ -62,10 +59,6 @@ public partial class Store
         return list;
     }
 
-    public List<string> ModelsOfPolicy(int policyId)
-    {
-        var list = new List<string>();
-        ListModelsOfPolicy(policyId, list);
-        return list;
-    }
+    /// <summary>The names of the models that use the policy.</summary>
+    public List<string> ModelsOfPolicy(int policyId) => Models.Where(m => m.ModelAccessPolicyId == policyId).Select(m => m.Name).ToList();
 }

@@ -44,13 +44,26 @@ public class AdminModelFilterTagsApi(Store store) : IAdminModelFilterTagsApi<Req
     public Task<ConfirmDeleteInfoResponse> GetConfirmDeleteInfoForModelFilterTags(RequestContext context, int[] ids)
     {
         lock (store)
-            return Task.FromResult(new ConfirmDeleteInfoResponse { Items = ids.Select(id => new ConfirmDeleteInfoResponse.Item { Title = Find(id).Name }).ToList() });
+            return Task.FromResult(new ConfirmDeleteInfoResponse
+            {
+                Items = ids.Select(Find).Select(t => new ConfirmDeleteInfoResponse.Item
+                {
+                    Title = t.Name,
+                    LinkedTypes = store.Models.Where(m => m.FilterTagIds.Contains(t.Id)).Select(m => m.Name).ToList() is { Count: > 0 } models
+                        ? [new() { Text = "Models", Items = models }] : []
+                }).ToList()
+            });
     }
 
+    /// <summary>Deletes the tags and takes them off the models and sites that carry them.</summary>
     public Task DeleteModelFilterTags(RequestContext context, int[] ids)
     {
         lock (store)
+        {
             store.ModelFilterTags.RemoveAll(t => ids.Contains(t.Id));
+            store.Models.ForEach(m => m.FilterTagIds.RemoveAll(ids.Contains));
+            store.Sites.ForEach(s => s.ModelFilterTagIds.RemoveAll(ids.Contains));
+        }
         return Task.CompletedTask;
     }
 

@@ -11,6 +11,10 @@ namespace IxvoRa.Configurator.Tests.Client.Policies;
 /// <summary>An admin page as the router shows it (inside AdminPageBase), logged in as the seeded admin.</summary>
 public abstract class AdminPageFixture : ServerFixture
 {
+    // Each step of an admin page's job is a round trip to the in-process server: on a busy machine, more than bunit's
+    // default second.
+    static AdminPageFixture() => BunitContext.DefaultWaitTimeout = TimeSpan.FromSeconds(10);
+
     protected IRenderedComponent<MudDialogProvider> Dialogs { get; private set; } = null!;
 
     protected IEnumerable<string> Snackbars => Services.GetRequiredService<ISnackbar>().ShownSnackbars.Select(s => s.Message);
@@ -30,13 +34,24 @@ public abstract class AdminPageFixture : ServerFixture
     protected static void ClickName(IRenderedComponent<IComponent> cut, string name) =>
         cut.FindAll("a").First(a => a.TextContent.Trim() == name).Click();
 
-    /// <summary>Types into the dialog's first field and waits until its form has validated the text.</summary>
+    /// <summary>Waits until a dialog is shown and has loaded (shows no progress bar).</summary>
+    protected void WaitLoaded() => Dialogs.WaitForAssertion(() =>
+    {
+        Assert.NotEmpty(Dialogs.FindAll(".mud-dialog"));
+        Assert.Empty(Dialogs.FindAll(".mud-progress-linear"));
+    });
+
+    /// <summary>Types into the loaded dialog's first field and waits until its form has validated the text.</summary>
     protected void Type(string text)
     {
-        Dialogs.WaitForElement("input");
+        WaitLoaded();
         Dialogs.Find("input").Input(text);
         Dialogs.WaitForState(() => Dialogs.FindComponent<MudForm>().Instance.IsValid);
     }
+
+    /// <summary>The text of the table row that holds the name.</summary>
+    protected static string Row(IRenderedComponent<IComponent> page, string name) =>
+        page.FindAll("tr").FirstOrDefault(r => r.QuerySelectorAll("a").Any(a => a.TextContent.Trim() == name))?.TextContent ?? "";
 
     /// <summary>Ticks the rows of the names, then Delete, then Delete in the confirm dialog.</summary>
     protected void Delete(IRenderedComponent<IComponent> page, params string[] names)

@@ -7,12 +7,12 @@ namespace IxvoRa.Configurator.Tests.Client.Policies;
 public class ApiAppRegistrationsTests : AdminPageFixture
 {
     /// <summary>Waits until the dialog has loaded (the client id is shown).</summary>
-    private void WaitLoaded() => Dialogs.WaitForAssertion(() => Assert.NotEmpty(Dialogs.FindAll("input[type=text]")[1].GetAttribute("value")!));
+    private void WaitCredentials() => Dialogs.WaitForAssertion(() => Assert.NotEmpty(Dialogs.FindAll("input[type=text]")[1].GetAttribute("value")!));
 
     /// <summary>Sets the name (and ticks the first scope) in the open dialog, then saves.</summary>
     private void Save(string name, bool tickScope = false)
     {
-        WaitLoaded();
+        WaitCredentials();
         Dialogs.Find("input[type=text]").Input(name);
         if (tickScope)
             Dialogs.FindAll("input[type=checkbox]")[1].Change(true);
@@ -46,14 +46,14 @@ public class ApiAppRegistrationsTests : AdminPageFixture
 
         Tick(page, "CRM 2");
         Button(page, "Deactivate").Click();
-        page.WaitForAssertion(() => Assert.False(Store.ApiAppRegistrations[1].Active));
+        page.WaitForAssertion(() => Assert.EndsWith("No", Row(page, "CRM 2").Trim()));
         ShowInactive(page, false);
         page.WaitForAssertion(() => Assert.DoesNotContain("CRM 2", page.Markup));
         ShowInactive(page, true);
         page.WaitForAssertion(() => Assert.Contains("CRM 2", page.Markup));
         Tick(page, "CRM 2");
         Button(page, "Activate").Click();
-        page.WaitForAssertion(() => Assert.True(Store.ApiAppRegistrations[1].Active));
+        page.WaitForAssertion(() => Assert.EndsWith("Yes", Row(page, "CRM 2").Trim()));
 
         Delete(page); // CRM 2 stays ticked
         page.WaitForAssertion(() => Assert.DoesNotContain("CRM 2", page.Markup));
@@ -72,7 +72,7 @@ public class ApiAppRegistrationsTests : AdminPageFixture
         Assert.NotEmpty(secret);
 
         ClickName(page, "ERP");
-        WaitLoaded();
+        WaitCredentials();
         Dialogs.FindAll(".mud-input-adornment button")[1].Click(); // the secret's regenerate icon
         Dialogs.WaitForAssertion(() => Assert.Contains("Changes must be saved for the new Client Secret", Dialogs.Markup));
         Assert.Equal(secret, app.ClientSecret);

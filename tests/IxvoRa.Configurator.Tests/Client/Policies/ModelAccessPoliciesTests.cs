@@ -5,13 +5,6 @@ namespace IxvoRa.Configurator.Tests.Client.Policies;
 
 public class ModelAccessPoliciesTests : AdminPageFixture
 {
-    /// <summary>Waits until the policy dialog has loaded its groups, file types and BOMs.</summary>
-    private void WaitLoaded() => Dialogs.WaitForAssertion(() =>
-    {
-        Assert.NotEmpty(Dialogs.FindAll(".mud-dialog"));
-        Assert.Empty(Dialogs.FindAll(".mud-progress-linear"));
-    });
-
     private void Save(string name)
     {
         WaitLoaded();
@@ -48,5 +41,19 @@ public class ModelAccessPoliciesTests : AdminPageFixture
         Delete(page, "Dealers");
         page.WaitForAssertion(() => Assert.DoesNotContain("Dealers", page.Markup));
         Assert.Equal("Public 2", Assert.Single(Store.ModelAccessPolicies).Name);
+    }
+
+    [Fact]
+    public void APolicyInUseByAModel_SaysSoInItsDeleteInfo_AndStays()
+    {
+        Store.ModelAccessPolicies.Add(new() { Id = 1, Name = "Dealers" });
+        Store.Models[0].ModelAccessPolicyId = 1;
+        var page = Open<AdminModelAccessPolicies>();
+        page.WaitForAssertion(() => Assert.Contains("Dealers", page.Markup));
+        page.InvokeAsync(() => page.Find("tbody input[type=checkbox]").Change(true));
+        Button(page, "Delete").Click();
+        Dialogs.WaitForAssertion(() => Assert.Contains("In use by 1 model(s)", Dialogs.Markup));
+        Assert.Contains(Store.Models[0].Name, Dialogs.Markup);
+        Assert.True(Button(Dialogs, "Delete").HasAttribute("disabled"));
     }
 }
