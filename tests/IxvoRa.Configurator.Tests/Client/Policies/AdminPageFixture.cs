@@ -41,23 +41,37 @@ public abstract class AdminPageFixture : ServerFixture
         Assert.Empty(Dialogs.FindAll(".mud-progress-linear"));
     });
 
-    /// <summary>Types into the loaded dialog's first field and waits until its form has validated the text.</summary>
+    /// <summary>Types into the loaded dialog's first field and waits until its form (if any) has validated the text.</summary>
     protected void Type(string text)
     {
         WaitLoaded();
         Dialogs.Find("input").Input(text);
-        Dialogs.WaitForState(() => Dialogs.FindComponent<MudForm>().Instance.IsValid);
+        if (Dialogs.FindComponents<MudForm>().Count > 0)
+            Dialogs.WaitForState(() => Dialogs.FindComponent<MudForm>().Instance.IsValid);
     }
 
+    /// <summary>Types into the dialog's first field, then saves.</summary>
+    protected void Save(string text)
+    {
+        Type(text);
+        Button(Dialogs, "Save").Click();
+    }
+
+    private static IElement? RowOf(IRenderedComponent<IComponent> page, string name) =>
+        page.FindAll("tr").FirstOrDefault(r => r.QuerySelectorAll("a").Any(a => a.TextContent.Trim() == name));
+
     /// <summary>The text of the table row that holds the name.</summary>
-    protected static string Row(IRenderedComponent<IComponent> page, string name) =>
-        page.FindAll("tr").FirstOrDefault(r => r.QuerySelectorAll("a").Any(a => a.TextContent.Trim() == name))?.TextContent ?? "";
+    protected static string Row(IRenderedComponent<IComponent> page, string name) => RowOf(page, name)?.TextContent ?? "";
+
+    /// <summary>Ticks the row of the name.</summary>
+    protected static void Tick(IRenderedComponent<IComponent> page, string name) =>
+        page.InvokeAsync(() => RowOf(page, name)!.QuerySelector("input[type=checkbox]")!.Change(true));
 
     /// <summary>Ticks the rows of the names, then Delete, then Delete in the confirm dialog.</summary>
     protected void Delete(IRenderedComponent<IComponent> page, params string[] names)
     {
         foreach (var name in names)
-            page.InvokeAsync(() => page.FindAll("tr").First(r => r.QuerySelectorAll("a").Any(a => a.TextContent.Trim() == name)).QuerySelector("input[type=checkbox]")!.Change(true));
+            Tick(page, name);
         Button(page, "Delete").Click();
         Dialogs.WaitForAssertion(() => Assert.Contains("items will be deleted", Dialogs.Markup));
         Button(Dialogs, "Delete").Click();

@@ -22,9 +22,6 @@ public class ApiAppRegistrationsTests : AdminPageFixture
     private void ShowInactive(IRenderedComponent<Microsoft.AspNetCore.Components.IComponent> page, bool show) =>
         page.InvokeAsync(() => page.FindAll("label").First(l => l.TextContent.Contains("Show inactive")).QuerySelector("input")!.Change(show));
 
-    private void Tick(IRenderedComponent<Microsoft.AspNetCore.Components.IComponent> page, string name) =>
-        page.InvokeAsync(() => page.FindAll("tr").First(r => r.TextContent.Contains(name)).QuerySelector("input[type=checkbox]")!.Change(true));
-
     [Fact]
     public void Registrations_AreCreatedEditedDeactivatedActivatedAndDeleted_ADuplicateNameIsRefused()
     {

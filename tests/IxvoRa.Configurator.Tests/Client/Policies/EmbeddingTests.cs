@@ -9,12 +9,6 @@ namespace IxvoRa.Configurator.Tests.Client.Policies;
 
 public class EmbeddingTests : AdminPageFixture
 {
-    private void Save(string domain)
-    {
-        Type(domain);
-        Button(Dialogs, "Save").Click();
-    }
-
     [Fact]
     public async Task Domains_AreAddedEditedAndDeleted_AnAddedOneIsAllowedAfterAReload()
     {

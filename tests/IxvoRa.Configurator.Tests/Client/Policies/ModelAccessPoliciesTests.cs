@@ -5,13 +5,6 @@ namespace IxvoRa.Configurator.Tests.Client.Policies;
 
 public class ModelAccessPoliciesTests : AdminPageFixture
 {
-    private void Save(string name)
-    {
-        WaitLoaded();
-        Dialogs.Find("input").Input(name);
-        Button(Dialogs, "Save").Click();
-    }
-
     [Fact]
     public void Policies_AreCreatedEditedAndDeleted_EveryoneIsDroppedWithOtherGroups_ADuplicateNameIsRefused()
     {
@@ -34,8 +27,7 @@ public class ModelAccessPoliciesTests : AdminPageFixture
         ClickName(page, "Public");
         Save("dealers");
         Dialogs.WaitForAssertion(() => Assert.Contains("Name already exists", Dialogs.Markup));
-        Dialogs.Find("input").Input("Public 2");
-        Button(Dialogs, "Save").Click();
+        Save("Public 2");
         page.WaitForAssertion(() => Assert.Contains("Public 2", page.Markup));
 
         Delete(page, "Dealers");
@@ -50,7 +42,7 @@ public class ModelAccessPoliciesTests : AdminPageFixture
         Store.Models[0].ModelAccessPolicyId = 1;
         var page = Open<AdminModelAccessPolicies>();
         page.WaitForAssertion(() => Assert.Contains("Dealers", page.Markup));
-        page.InvokeAsync(() => page.Find("tbody input[type=checkbox]").Change(true));
+        Tick(page, "Dealers");
         Button(page, "Delete").Click();
         Dialogs.WaitForAssertion(() => Assert.Contains("In use by 1 model(s)", Dialogs.Markup));
         Assert.Contains(Store.Models[0].Name, Dialogs.Markup);

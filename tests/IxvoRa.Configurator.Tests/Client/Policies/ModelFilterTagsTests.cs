@@ -5,12 +5,6 @@ namespace IxvoRa.Configurator.Tests.Client.Policies;
 
 public class ModelFilterTagsTests : AdminPageFixture
 {
-    private void Save(string name)
-    {
-        Type(name);
-        Button(Dialogs, "Save").Click();
-    }
-
     [Fact]
     public void Tags_AreCreatedRenamedAndDeleted_ADuplicateNameIsRefused()
     {
