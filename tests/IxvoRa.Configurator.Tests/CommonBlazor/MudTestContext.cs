@@ -10,6 +10,7 @@ public abstract class MudTestContext : BunitContext, IAsyncLifetime
     {
         Services.AddMudServices();
         JSInterop.Mode = JSRuntimeMode.Loose;
+        DefaultWaitTimeout = TimeSpan.FromSeconds(10); // the default second is too short on a loaded machine
     }
 
     // MudBlazor registers services that can only be disposed asynchronously.

@@ -11,18 +11,15 @@ namespace IxvoRa.Configurator.Tests.Client.Policies;
 /// <summary>An admin page as the router shows it (inside AdminPageBase), logged in as the seeded admin.</summary>
 public abstract class AdminPageFixture : ServerFixture
 {
-    // Each step of an admin page's job is a round trip to the in-process server: on a busy machine, more than bunit's
-    // default second.
-    static AdminPageFixture() => BunitContext.DefaultWaitTimeout = TimeSpan.FromSeconds(10);
-
     protected IRenderedComponent<MudDialogProvider> Dialogs { get; private set; } = null!;
+    protected IRenderedComponent<MudPopoverProvider> Popovers { get; private set; } = null!;
 
     protected IEnumerable<string> Snackbars => Services.GetRequiredService<ISnackbar>().ShownSnackbars.Select(s => s.Message);
 
     protected IRenderedComponent<AdminPageBase> Open<TPage>() where TPage : IComponent
     {
         Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).GetAwaiter().GetResult());
-        Render<MudPopoverProvider>();
+        Popovers = Render<MudPopoverProvider>();
         Dialogs = Render<MudDialogProvider>();
         return Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<TPage>(0); b.CloseComponent(); }));
     }

@@ -1,5 +1,6 @@
 using Bunit;
 using IxvoRa.Configurator.Client.Pages.Admin.ModelAccessPolicies;
+using IxvoRa.Configurator.Client.Pages.Admin.Models;
 
 namespace IxvoRa.Configurator.Tests.Client.Policies;
 
@@ -47,5 +48,19 @@ public class ModelAccessPoliciesTests : AdminPageFixture
         Dialogs.WaitForAssertion(() => Assert.Contains("In use by 1 model(s)", Dialogs.Markup));
         Assert.Contains(Store.Models[0].Name, Dialogs.Markup);
         Assert.True(Button(Dialogs, "Delete").HasAttribute("disabled"));
+    }
+
+    [Fact]
+    public void AModelGivenAPolicy_ShowsItInTheModelsList()
+    {
+        Store.ModelAccessPolicies.Add(new() { Id = 1, Name = "Dealers" });
+        var page = Open<AdminModels>();
+        page.WaitForAssertion(() => ClickName(page, "Table"));
+        Dialogs.WaitForAssertion(() => Assert.Equal("Table", Dialogs.Find("input[cy-id=ModelDialog-name]").GetAttribute("value")));
+        Dialogs.FindAll(".mud-input-control").Single(c => c.QuerySelector("label")?.TextContent.Trim() == "Access policy").Click();
+        Popovers.WaitForElements(".mud-list-item").Single(i => i.TextContent.Trim() == "Dealers").Click();
+        Dialogs.Find("[cy-id=ModelDialog-save]").Click();
+        page.WaitForAssertion(() => Assert.Contains("Dealers", Row(page, "Table")));
+        Assert.Equal(1, Store.Models.Single(m => m.Name == "Table").ModelAccessPolicyId);
     }
 }
