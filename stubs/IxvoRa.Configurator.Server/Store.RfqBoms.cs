@@ -45,4 +45,6 @@ public partial class Store
     /// <summary>The BOMs in their order.</summary>
     public List<Bom> Boms { get; set; } = [];
     public List<EnvironmentMap> EnvironmentMaps { get; set; } = [];
+
+    partial void ListPolicyBoms(List<(int Id, string Name)> boms) => boms.AddRange(Boms.Select(b => (b.Id, b.Settings.Name)));
 }

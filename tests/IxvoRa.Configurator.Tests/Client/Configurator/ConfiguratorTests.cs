@@ -59,8 +59,7 @@ public class ConfiguratorTests : ServerFixture
 
         (Store.Sites[0].UseModelsFilter, Store.Sites[0].ModelFilterTagIds, Store.Models[1].FilterTagIds) = (true, [7], [7]);
         Assert.Equal(["Shelf"], (await Api.GetAvailableModels(1)).Models.Select(m => m.Title));
-        Store.ModelAccessPolicies.Add(new Store.ModelAccessPolicy { Id = 1, AllowedGroupIds = [1] }); // administrators only
-        Store.Models[1].ModelAccessPolicyId = 1;
+        Store.Models[1].ModelAccessPolicyId = null; // only administrators
         Assert.Empty((await Api.GetAvailableModels(1)).Models);
         Assert.False((await Api.LoadModel(2, null)).Success);
     }
