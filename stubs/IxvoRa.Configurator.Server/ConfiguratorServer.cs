@@ -1,6 +1,7 @@
 // Stand-in server: hosting of the client and the RPC endpoint `POST /api/rpc/{ApiName}`, which hands the body to the
 // first commit's `XxxApiInvoker<TContext>` with this server's in-memory implementation of `IXxxApi<TContext>`.
 using System.Reflection;
+using Microsoft.AspNetCore.StaticFiles;
 using BlazorRpc.Core;
 using IxvoRa.Configurator.Server.Api;
 using IxvoRa.Configurator.Server.Api.Authentication;
@@ -39,6 +40,9 @@ public static class ConfiguratorServer
                 return store.Downloads.Remove(handle, out var file) ? Results.File(file.Bytes, ContentType(file.FileName), file.FileName) : Results.NotFound();
             }
         });
+        app.MapGet("/api/Files/EnvironmentMap/{id:int}", (int id, HttpContext http, Store store) =>
+            store.UserOfToken(http.Request.Cookies["access_token"]) == null ? Results.Unauthorized()
+            : store.EnvironmentMaps.FirstOrDefault(m => m.Id == id)?.File is { } map ? Results.File(map.Bytes, ContentType(map.FileName)) : Results.NotFound());
         app.MapFallbackToFile("index.html");
     }
 

@@ -4,6 +4,8 @@ using System.Globalization;
 using System.IO.Compression;
 using System.Text;
 using MELDERIA.Configurator.DataFormats.Forms;
+using IxvoRa.Configurator.Server.Api.Admin.Boms;
+using IxvoRa.Configurator.Server.Api.Configurator;
 using static MELDERIA.Configurator.DataFormats.Forms.ConfiguratorForm_1_0_0;
 
 namespace IxvoRa.Configurator.Server;
@@ -15,6 +17,42 @@ public static class Outputs
 
     /// <summary>Whether the file is an Inventor document: an assembly, part, presentation, drawing or project.</summary>
     public static bool IsInventorDocument(string path) => Path.GetExtension(path).ToLowerInvariant() is ".iam" or ".ipt" or ".ipn" or ".ipj" || IsDrawing(path);
+
+    /// <summary>Whether the file is an Inventor part (.ipt), a row of a BOM.</summary>
+    public static bool IsPart(string path) => Path.GetExtension(path).Equals(".ipt", StringComparison.OrdinalIgnoreCase);
+
+    /// <summary>A BOM table with the columns, a row for each part (its path in the model, how often the assembly holds
+    /// it). Item numbers count the rows, quantities are the part's, a property is the value of the form's control of
+    /// that id or title, else (Part Number) the file's name as Inventor gives it; mass is unknown here.</summary>
+    public static GetBomTableResponse BomTable(IReadOnlyList<BomSettings.Column> columns, IEnumerable<(string Path, int Quantity)> parts, string formJson)
+    {
+        var values = ConfiguratorForm_1_0_0.Deserialize(formJson)!.AllControls().OfType<ValueControl>().ToList();
+        string Cell(BomSettings.Column column, int item, string path, int quantity) => column.SourceType switch
+        {
+            BomSettings.Column.SourceTypes.QuantityType or BomSettings.Column.SourceTypes.BaseUnit => "Each",
+            BomSettings.Column.SourceTypes.ItemNumber => item.ToString(CultureInfo.InvariantCulture),
+            BomSettings.Column.SourceTypes.ItemQuantity or BomSettings.Column.SourceTypes.BaseQuantity or BomSettings.Column.SourceTypes.UnitQuantity
+                or BomSettings.Column.SourceTypes.TotalQuantity => quantity.ToString(CultureInfo.InvariantCulture),
+            BomSettings.Column.SourceTypes.FileName => Path.GetFileName(path),
+            BomSettings.Column.SourceTypes.Property => values.FirstOrDefault(c => string.Equals(c.ControlId, column.PropertyName, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(c.Title, column.PropertyName, StringComparison.OrdinalIgnoreCase)) is { } control ? ValueText(control)
+                : column.PropertyName == "Part Number" ? Path.GetFileNameWithoutExtension(path) : "",
+            _ => "",
+        };
+        return new GetBomTableResponse
+        {
+            Headers = columns.Select(c => c.DisplayName).ToList(),
+            Rows = parts.Select((p, i) => columns.Select(c => Cell(c, i + 1, p.Path, p.Quantity)).ToArray()).ToList(),
+        };
+    }
+
+    /// <summary>The table as CSV (RFC 4180, UTF-8).</summary>
+    public static byte[] Csv(GetBomTableResponse table)
+    {
+        static string Field(string value) => value.IndexOfAny([',', '"', '\r', '\n']) < 0 ? value : $"\"{value.Replace("\"", "\"\"")}\"";
+        var lines = new[] { table.Headers.ToArray() }.Concat(table.Rows).Select(row => string.Join(",", row.Select(Field)) + "\r\n");
+        return Encoding.UTF8.GetBytes(string.Concat(lines));
+    }
 
     /// <summary>A zip of the files, each under its path.</summary>
     public static byte[] Zip(IEnumerable<Store.StoredFile> files)

@@ -125,9 +125,9 @@ public partial class Store
         WorkItems.RemoveAll(w => versionIds.Contains(w.VersionId));
     }
 
-    /// <summary>Whether the user may see the model: a model without an access policy is for everyone, one with a
-    /// policy for the policy's allowed groups.</summary>
+    /// <summary>Administrators see every model; others a model whose access policy allows one of their groups (the admin's
+    /// models list calls a model without a policy "None (Only Administrators)").</summary>
     public bool MaySee(User user, Model model) =>
-        model.ModelAccessPolicyId is not { } policyId
-        || ModelAccessPolicies.FirstOrDefault(p => p.Id == policyId) is { } policy && GroupsOf(user).Any(g => policy.AllowedGroupIds.Contains(g.Id));
+        IsAdmin(user)
+        || ModelAccessPolicies.FirstOrDefault(p => p.Id == model.ModelAccessPolicyId) is { } policy && GroupsOf(user).Any(g => policy.AllowedGroupIds.Contains(g.Id));
 }

@@ -39,21 +39,11 @@ public partial class Store
     /// <summary>The scopes an API app registration may be allowed.</summary>
     public List<string> ApiScopes { get; set; } = [];
 
-    /// <summary>The file types (id, title) a policy can name; the file types' part of the store adds them.</summary>
-    partial void ListPolicyFileTypes(List<(int Id, string Title)> fileTypes);
-
     /// <summary>The BOMs (id, name) a policy can name; the BOMs' part of the store adds them.</summary>
     partial void ListPolicyBoms(List<(int Id, string Name)> boms);
 
-    /// <summary>The names of the models that use the policy; the models' part of the store adds them.</summary>
-    partial void ListModelsOfPolicy(int policyId, List<string> modelNames);
-
-    public List<(int Id, string Title)> PolicyFileTypes()
-    {
-        var list = new List<(int Id, string Title)>();
-        ListPolicyFileTypes(list);
-        return list;
-    }
+    /// <summary>The file types (id, title) a policy can name: each file type instance, with its type's key.</summary>
+    public List<(int Id, string Title)> PolicyFileTypes() => FileTypes.Select(f => (f.Id, $"{f.Name} ({f.FileTypeKey})")).ToList();
 
     public List<(int Id, string Name)> PolicyBoms()
     {
@@ -61,6 +51,9 @@ public partial class Store
         ListPolicyBoms(list);
         return list;
     }
+
+    /// <summary>The names of the models that use the policy; the models' part of the store adds them.</summary>
+    partial void ListModelsOfPolicy(int policyId, List<string> modelNames);
 
     public List<string> ModelsOfPolicy(int policyId)
     {

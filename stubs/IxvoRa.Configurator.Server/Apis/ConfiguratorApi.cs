@@ -3,10 +3,12 @@
 // OnControlChanged only sets the value through ConfiguratorForm_1_0_0 and checks it against the control's own limits
 // (a numeric's min and max, a select's options). Nor is Inventor on Autodesk's cloud: a configuration is the stored
 // form, OnGenerateSketch gives an empty sketch at each level of detail and GetInventorSceneInfo a plain scene (the
-// ground plane at the origin, the camera in front of it).
+// ground plane at the origin, the camera in front of it), and drawings, BOMs and downloads are plain files that the
+// stand-in writes itself (Outputs.cs) from the configuration's values and the model's files.
 // Each configuration loaded or made goes to the statistics' model-view log (Store.LogModelView, Step 11).
 using MELDERIA.Configurator.DataFormats.Forms;
 using IxvoRa.Configurator.Server.Api;
+using IxvoRa.Configurator.Server.Api.Admin.Boms;
 using IxvoRa.Configurator.Server.Api.Common;
 using IxvoRa.Configurator.Server.Api.Configurator;
 using IxvoRa.Configurator.Server.Api.Configurator.Form;
@@ -59,7 +61,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
                 DrawingFileTypes = types[DrawingFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.DrawingFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 BomFileTypes = types[BomFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.BomFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 Drawings = Drawings(version).Select(d => new GetAvailableDownloadFileTypesResponse.Drawing { Path = d, Title = Path.GetFileNameWithoutExtension(d) }).ToList(),
-                Boms = [], // Step 10's BOMs
+                Boms = store.Boms.Select(b => new GetAvailableDownloadFileTypesResponse.Bom { BomId = b.Id, Title = b.Settings.DisplayName }).ToList(),
                 AdditionalFiles = ModelFiles(version).Where(f => !Outputs.IsInventorDocument(f.FileName)).Select(f => new GetAvailableDownloadFileTypesResponse.AdditionalFile
                 {
                     Title = Path.GetFileName(f.FileName),
@@ -138,6 +140,8 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
                 (ModelFileTypeKey, { SourceFile: null }) => modelFiles.Where(f => Outputs.IsInventorDocument(f.FileName) && !Outputs.IsDrawing(f.FileName)),
                 (ModelFileTypeKey, { SourceFile: { } path }) => modelFiles.Where(f => f.FileName == path && !Outputs.IsInventorDocument(path)),
                 (DrawingFileTypeKey, { SourceFile: { } path }) when Drawings(version).Contains(path) => [new Store.StoredFile(path + ".pdf", DrawingPdf(version, configuration, path))],
+                (BomFileTypeKey, { BomId: { } bomId }) when store.Boms.FirstOrDefault(b => b.Id == bomId) is { } bom =>
+                    [new Store.StoredFile($"{bom.Settings.Name}.csv", Outputs.Csv(BomTable(version, configuration, bom, c => c.IncludeInDownload)))],
                 _ => [],
             }).DistinctBy(f => f.FileName).ToList();
             if (files.Count == 0)
@@ -173,8 +177,23 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
             return Task.FromResult(upgraded == null ? StatusResponse<int>.MakeError() : StatusResponse<int>.MakeSuccess(upgraded.Id));
         }
     }
-    public Task<GetAvailableBomsResponse> GetAvailableBoms(RequestContext context, int modelId) => Task.FromResult(new GetAvailableBomsResponse { Boms = [] }); // Step 13 (issue 14) lists the BOMs
-    public Task<GetBomTableResponse> GetBomTable(RequestContext context, int configurationId, int bomId) => throw new NotImplementedException(); // Step 13 (issue 14)
+    public Task<GetAvailableBomsResponse> GetAvailableBoms(RequestContext context, int modelId)
+    {
+        lock (store)
+        {
+            if (!store.Models.Any(m => m.Id == modelId && store.MaySee(context.User!, m)))
+                throw new RpcObjectNotFoundException();
+            return Task.FromResult(new GetAvailableBomsResponse { Boms = store.Boms.Select(b => new GetAvailableBomsResponse.Bom { BomId = b.Id, Title = b.Settings.DisplayName }).ToList() });
+        }
+    }
+    public Task<GetBomTableResponse> GetBomTable(RequestContext context, int configurationId, int bomId)
+    {
+        lock (store)
+        {
+            var (configuration, version) = VisibleConfiguration(context, configurationId);
+            return Task.FromResult(BomTable(version, configuration, store.Boms.FirstOrDefault(b => b.Id == bomId) ?? throw new RpcObjectNotFoundException(), c => c.IncludeInViewer));
+        }
+    }
     public Task<string> GetConfigurationLink(RequestContext context, int configurationId)
     {
         lock (store)
@@ -382,6 +401,13 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         var model = store.Models.First(m => m.Id == version.ModelId);
         return Outputs.Pdf([drawing, $"{model.DisplayName ?? model.Name}, version {version.VersionIndex}, configuration {configuration.Id}", "", .. Outputs.ValueLines(configuration.FormJson)]);
     }
+
+    /// <summary>The BOM's table of the configuration: the columns that <paramref name="include"/> takes, a row for each
+    /// part file of the version's model.</summary>
+    private GetBomTableResponse BomTable(Store.Version version, Store.Configuration configuration, Store.Bom bom, Func<BomSettings.Column, bool> include) =>
+        Outputs.BomTable(bom.Settings.Columns.Where(include).ToList(),
+            ModelFiles(version).Select(f => f.FileName).Where(Outputs.IsPart).Select(p => (p, store.Parts.FirstOrDefault(s => s.VersionId == version.Id && s.Path == p)?.Quantity ?? 1)),
+            configuration.FormJson);
 
     /// <summary>The files of the version's model: the uploaded assembly's (a zip or one file), else seed.json's parts,
     /// whose content the stand-in doesn't have, so it writes their path.</summary>

@@ -3,8 +3,12 @@ using System.Text;
 using AngleSharp.Dom;
 using BlazorRpc.Core;
 using Bunit;
+using MELDERIA.Configurator.Common.Blazor;
 using IxvoRa.Configurator.Client.Pages.Configurator;
 using IxvoRa.Configurator.Client.Services;
+using IxvoRa.Configurator.Server;
+using IxvoRa.Configurator.Server.Api.Admin.Boms;
+using IxvoRa.Configurator.Server.Api.Admin.RequestForQuotes;
 using IxvoRa.Configurator.Server.Api.Configurator;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
@@ -20,7 +24,7 @@ public class OutputsTests : ServerFixture
 {
     // The icons' paths, to find their buttons by.
     private const string AddBookmarkIcon = "M21,7h-2v2h-2V7", BookmarksIcon = "M19 18l2 1V3", NewFolderIcon = "M20 6h-8l-2-2H4",
-        MoveHereIcon = "M3,11c0,2.45", DownloadIcon = "M19 9h-4V3H9v6H5l7", ShareIcon = "M18 16.08", EditIcon = "M3 17.25V21", DeleteIcon = "M6 19c0 1.1", CloseIcon = "M19 6.41L17.59";
+        MoveHereIcon = "M3,11c0,2.45", DownloadIcon = "M19 9h-4V3H9v6H5l7", RfqIcon = "M14,2H6C4.9,2,4.01,2.9", ShareIcon = "M18 16.08", EditIcon = "M3 17.25V21", DeleteIcon = "M6 19c0 1.1", CloseIcon = "M19 6.41L17.59";
 
     private readonly IRenderedComponent<MudDialogProvider> dialogs;
 
@@ -156,24 +160,79 @@ public class OutputsTests : ServerFixture
     }
 
     [Fact]
-    public async Task Download_AZipOfThePickedModelFilesDrawingsAndDocuments()
+    public async Task Download_AZipOfThePickedModelFilesDrawingsBomsAndDocuments()
     {
         var configurationId = await Configure("1600");
         var page = await Open(configurationId);
         await Act(page, () => IconButton(page, DownloadIcon));
-        dialogs.WaitForAssertion(() => Assert.Equal(3, dialogs.FindAll(".mud-expand-panel").Count));
+        dialogs.WaitForAssertion(() => Assert.Equal(4, dialogs.FindAll(".mud-expand-panel").Count));
         Assert.True(Button("Download").HasAttribute("disabled")); // nothing picked
-        foreach (var label in new[] { "Inventor", "PDF", "Table", "Top" })
+        foreach (var label in new[] { "Inventor", "PDF", "Table", "Top", "CSV", "BOM" })
             await Act(dialogs, () => dialogs.FindAll("label").First(l => l.TextContent.Trim() == label && l.QuerySelector("input[type=checkbox]") != null).QuerySelector("input")!, e => e.Change(true));
         await Act(dialogs, () => dialogs.FindAll(".mud-expand-panel").Last().QuerySelector("input[type=checkbox]")!, e => e.Change(true)); // the document as it is
         await Act(dialogs, () => Button("Download"));
         dialogs.WaitForAssertion(() => Assert.Empty(dialogs.FindAll(".mud-dialog")));
 
         using var zip = new ZipArchive(new MemoryStream(await Get($"http://localhost/api/Download/{Store.Downloads.Keys.Single()}")));
-        Assert.Equal(["Docs/Care instructions.txt", "Drawings/Table.idw.pdf", "Drawings/Top.idw.pdf", "Parts/Drawer.ipt", "Parts/Leg.ipt", "Parts/Top.ipt", "Table.iam"],
+        Assert.Equal(["Default.csv", "Docs/Care instructions.txt", "Drawings/Table.idw.pdf", "Drawings/Top.idw.pdf", "Parts/Drawer.ipt", "Parts/Leg.ipt", "Parts/Top.ipt", "Table.iam"],
             zip.Entries.Select(e => e.FullName).Order());
         Assert.Contains("(Width: 1600 mm) Tj", new StreamReader(zip.GetEntry("Drawings/Top.idw.pdf")!.Open(), Encoding.Latin1).ReadToEnd());
+        Assert.Equal("Item,Part Number,QTY\r\n1,Top,1\r\n2,Leg,4\r\n3,Drawer,1\r\n", new StreamReader(zip.GetEntry("Default.csv")!.Open()).ReadToEnd());
         Assert.False((await Api.Download(new() { ConfigurationId = configurationId, OutputFiles = [], ZipSingleFiles = true, RequesterDateTime = DateTime.Now })).Success);
+    }
+
+    [Fact]
+    public async Task Bom_SwitchingBomsShowsEachOnesColumnsAndParts()
+    {
+        Store.Boms.Add(new Store.Bom { Id = 2, Settings = new()
+        {
+            Name = "Cutting", DisplayName = "Cutting list", BomView = BomSettings.BomViews.PartsOnly,
+            Columns = [Column("File", BomSettings.Column.SourceTypes.FileName, null), Column("Width", BomSettings.Column.SourceTypes.Property, "width")],
+        } });
+        var page = await Open(await Configure("1600"));
+        await Act(page, () => page.FindAll("button").Single(b => b.TextContent.Trim() == "BOM"));
+        string[][] Rows() => [[.. page.FindAll("th").Select(h => h.TextContent.Trim())], .. page.FindComponent<MudTable<string[]>>().Instance.Items!];
+        page.WaitForAssertion(() => Assert.Equal([["Item", "Part Number", "QTY"], ["1", "Top", "1"], ["2", "Leg", "4"], ["3", "Drawer", "1"]], Rows()));
+        await page.InvokeAsync(() => page.FindComponent<CfSingleSelect<int?>>().Instance.ValueChanged.InvokeAsync(2));
+        page.WaitForAssertion(() => Assert.Equal([["File", "Width"], ["Top.ipt", "1600"], ["Leg.ipt", "1600"], ["Drawer.ipt", "1600"]], Rows()));
+    }
+
+    private static BomSettings.Column Column(string name, BomSettings.Column.SourceTypes source, string? property) => new()
+    {
+        Name = name, DisplayName = name, SourceType = source, PropertySet = null, PropertyName = property!, MaxDecimalCount = null, IncludeInViewer = true, IncludeInDownload = true,
+    };
+
+    [Fact]
+    public async Task RequestForQuote_SentWithACustomField_IsInTheAdminsList()
+    {
+        Store.RfqCustomFields.Add(new() { UniqueName = "phone", DisplayName = "Phone" });
+        var configurationId = await Configure("1600");
+        var page = await Open(configurationId);
+        await Act(page, () => IconButton(page, RfqIcon));
+        dialogs.WaitForAssertion(() => Assert.Equal(4, dialogs.FindAll(".mud-dialog input, .mud-dialog textarea").Count));
+        var inputs = dialogs.FindAll(".mud-dialog input");
+        Assert.Equal([("Admin IxvoRa", true), ("admin@example.com", true)], inputs.Take(2).Select(i => (i.GetAttribute("value"), i.HasAttribute("readonly"))));
+        await Act(dialogs, () => dialogs.FindAll(".mud-dialog input")[2], e => e.Change("+45 1234"));
+        await Act(dialogs, () => Button("Send"));
+        dialogs.WaitForAssertion(() => Assert.Contains("Your request has been sent", Snackbars));
+
+        var sent = Assert.Single((await Services.GetRequiredService<IAdminRFQApi>().GetRequestForQuotesAsync()).RequestForQuotes);
+        Assert.Equal(("Admin IxvoRa", "Table", $"http://localhost/configurator/1/1/{configurationId}"), (sent.Name, sent.ModelName, sent.ConfigurationUrl));
+        Assert.Equal(("phone", "+45 1234"), (sent.CustomFields[0].Name, sent.CustomFields[0].Value));
+    }
+
+    [Fact]
+    public async Task RequestForQuote_WithoutEMail_IsNotSent()
+    {
+        Assert.True(await Services.GetRequiredService<IAuthenticationService>().TryAnonymousLogin("Default"));
+        var page = await Open(await Configure("1600"));
+        await Act(page, () => IconButton(page, RfqIcon));
+        dialogs.WaitForAssertion(() => Assert.Equal(3, dialogs.FindAll(".mud-dialog input, .mud-dialog textarea").Count));
+        Assert.All(dialogs.FindAll(".mud-dialog input"), i => Assert.False(i.HasAttribute("readonly"))); // the anonymous user has neither
+        await Act(dialogs, () => dialogs.FindAll(".mud-dialog input")[0], e => e.Change("Jane"));
+        await Act(dialogs, () => Button("Send"));
+        dialogs.WaitForAssertion(() => Assert.Contains("Your request has not been sent", Snackbars));
+        Assert.Empty(Store.RequestsForQuote);
     }
 
     /// <summary>The file at the URL, with the token cookie that the browser sends.</summary>

@@ -20,6 +20,7 @@ public class StatisticsTests : ServerFixture
     public StatisticsTests()
     {
         Store.Users.Add(new Store.User { Id = 3, UserName = "bob", Password = "bob" });
+        Store.Groups.Single(g => g.Name == "Everyone").MemberUserIds.Add(3);
         Store.Models.AddRange([new Store.Model { Id = 10, Name = "Desk" }, new Store.Model { Id = 20, Name = "Rack" }]);
         Store.LogModelView(1, 10, 100, 1000, TimeSpan.FromSeconds(30), cacheHit: false);
         Store.LogModelView(1, 10, 100, 1000, TimeSpan.Zero, cacheHit: true);
