@@ -41,10 +41,13 @@ public static class Outputs
         };
         return new GetBomTableResponse
         {
-            Headers = columns.Select(c => c.DisplayName).ToList(),
+            Headers = columns.Select(c => Title(c.Name, c.DisplayName)).ToList(),
             Rows = parts.Select((p, i) => columns.Select(c => Cell(c, i + 1, p.Path, p.Quantity)).ToArray()).ToList(),
         };
     }
+
+    /// <summary>The display name; the name when the display name is left empty.</summary>
+    public static string Title(string name, string? displayName) => string.IsNullOrWhiteSpace(displayName) ? name : displayName;
 
     /// <summary>The table as CSV (RFC 4180, UTF-8).</summary>
     public static byte[] Csv(GetBomTableResponse table)

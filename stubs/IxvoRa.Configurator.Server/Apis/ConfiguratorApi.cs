@@ -61,7 +61,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
                 DrawingFileTypes = types[DrawingFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.DrawingFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 BomFileTypes = types[BomFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.BomFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 Drawings = Drawings(version).Select(d => new GetAvailableDownloadFileTypesResponse.Drawing { Path = d, Title = Path.GetFileNameWithoutExtension(d) }).ToList(),
-                Boms = store.Boms.Select(b => new GetAvailableDownloadFileTypesResponse.Bom { BomId = b.Id, Title = b.Settings.DisplayName }).ToList(),
+                Boms = store.Boms.Select(b => new GetAvailableDownloadFileTypesResponse.Bom { BomId = b.Id, Title = Outputs.Title(b.Settings.Name, b.Settings.DisplayName) }).ToList(),
                 AdditionalFiles = ModelFiles(version).Where(f => !Outputs.IsInventorDocument(f.FileName)).Select(f => new GetAvailableDownloadFileTypesResponse.AdditionalFile
                 {
                     Title = Path.GetFileName(f.FileName),
@@ -183,7 +183,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         {
             if (!store.Models.Any(m => m.Id == modelId && store.MaySee(context.User!, m)))
                 throw new RpcObjectNotFoundException();
-            return Task.FromResult(new GetAvailableBomsResponse { Boms = store.Boms.Select(b => new GetAvailableBomsResponse.Bom { BomId = b.Id, Title = b.Settings.DisplayName }).ToList() });
+            return Task.FromResult(new GetAvailableBomsResponse { Boms = store.Boms.Select(b => new GetAvailableBomsResponse.Bom { BomId = b.Id, Title = Outputs.Title(b.Settings.Name, b.Settings.DisplayName) }).ToList() });
         }
     }
     public Task<GetBomTableResponse> GetBomTable(RequestContext context, int configurationId, int bomId)
