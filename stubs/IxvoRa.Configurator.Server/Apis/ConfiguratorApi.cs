@@ -198,9 +198,8 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
     {
         lock (store)
         {
-            var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
-            var version = VisibleVersion(context, configuration?.VersionId) ?? throw new RpcObjectNotFoundException();
-            return Task.FromResult($"{LinkBase()}{version.ModelId}/{version.Id}/{configuration!.Id}");
+            var (_, version) = VisibleConfiguration(context, configurationId);
+            return Task.FromResult($"{LinkBase()}{version.ModelId}/{version.Id}/{configurationId}");
         }
     }
     public Task<string> GetVersionLink(RequestContext context, int versionId)
