@@ -12,6 +12,9 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
+using Microsoft.AspNetCore.Components;
+using IxvoRa.Configurator.Client.Pages.Admin.Shared;
+using MudBlazor;
 
 namespace IxvoRa.Configurator.Tests;
 
@@ -58,6 +61,24 @@ public class ServerFixture : CommonBlazor.MudTestContext
         }
         Services.GetRequiredService<ILanguageService>().Initialize().GetAwaiter().GetResult();
     }
+
+    /// <summary>Logs the seeded admin in and renders the providers that popovers and dialogs need.</summary>
+    public (IRenderedComponent<MudPopoverProvider> Popovers, IRenderedComponent<MudDialogProvider> Dialogs) LogInAdmin()
+    {
+        Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).GetAwaiter().GetResult());
+        return (Render<MudPopoverProvider>(), Render<MudDialogProvider>());
+    }
+
+    /// <summary>An admin page inside AdminPageBase, as the router shows it; <paramref name="parameter"/> names one of
+    /// its parameters, set to <paramref name="value"/>.</summary>
+    public IRenderedComponent<AdminPageBase> RenderAdminPage<TPage>(string? parameter = null, object? value = null) where TPage : IComponent =>
+        Render<AdminPageBase>(p => p.Add(x => x.Body, b =>
+        {
+            b.OpenComponent<TPage>(0);
+            if (parameter != null)
+                b.AddComponentParameter(1, parameter, value);
+            b.CloseComponent();
+        }));
 
     public static readonly Action<BinaryWriter> Header = w => { w.Write("en-US"); w.Write(1.0); };
 

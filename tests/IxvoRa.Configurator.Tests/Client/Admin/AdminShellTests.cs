@@ -25,14 +25,12 @@ public abstract class AdminPageTests : ServerFixture
 
     protected AdminPageTests()
     {
-        Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).Result);
-        Render<MudPopoverProvider>();
-        Dialogs = Render<MudDialogProvider>();
+        Dialogs = LogInAdmin().Dialogs;
     }
 
     protected IRenderedComponent<AdminPageBase> RenderPage<TPage>() where TPage : IComponent
     {
-        var page = Render<AdminPageBase>(p => p.Add<TPage>(x => x.Body));
+        var page = RenderAdminPage<TPage>();
         WaitForIdle(page, "div[style='padding: 30px']:not([hidden])");
         return page;
     }

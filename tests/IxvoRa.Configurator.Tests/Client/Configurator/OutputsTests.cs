@@ -34,9 +34,7 @@ public class OutputsTests : ServerFixture
 
     public OutputsTests()
     {
-        Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).Result);
-        Render<MudPopoverProvider>();
-        dialogs = Render<MudDialogProvider>();
+        dialogs = LogInAdmin().Dialogs;
     }
 
     /// <summary>A configuration of the Table with that width.</summary>

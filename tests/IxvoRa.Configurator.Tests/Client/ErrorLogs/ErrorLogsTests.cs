@@ -26,10 +26,9 @@ public class ErrorLogsTests : ServerFixture
         var admin = Store.Users.Single(u => u.UserName == "admin");
         new SystemErrorLogger(Store, "Configurator").BeginCall("LoadModel", new RequestContext("en-US", 1, admin), 7, null)
             .OnException(new InvalidOperationException("no such version"));
-        await Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false);
+        var popovers = LogInAdmin().Popovers;
         JSInterop.Setup<IEnumerable<MudBlazor.Interop.BoundingClientRect>>("mudResizeObserver.connect", _ => true).SetResult([new() { Height = 500 }]);
-        var popovers = Render<MudPopoverProvider>();
-        var page = Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<ErrorPage>(0); b.CloseComponent(); }));
+        var page = RenderAdminPage<ErrorPage>();
 
         page.WaitForAssertion(() => Assert.Equal("Table|2|Process model|", Cells(page, 3)), Wait);
         page.Find("tbody tr").Click();

@@ -21,10 +21,8 @@ public class FileTypesTests : ServerFixture
 
     public FileTypesTests()
     {
-        Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).Result);
-        popovers = Render<MudPopoverProvider>();
-        dialogs = Render<MudDialogProvider>();
-        page = Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<AdminFileTypes>(0); b.CloseComponent(); }));
+        (popovers, dialogs) = LogInAdmin();
+        page = RenderAdminPage<AdminFileTypes>();
         page.WaitForAssertion(() => Assert.Contains("Revit family (RFA)", page.Markup), Slow);
     }
 

@@ -25,20 +25,8 @@ public class ModelsTests : ServerFixture
     public ModelsTests()
     {
         Store.ProcessingMilliseconds = 0;
-        Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).Result);
-        Render<MudPopoverProvider>();
-        dialogs = Render<MudDialogProvider>();
+        dialogs = LogInAdmin().Dialogs;
     }
-
-    /// <summary>The page inside AdminPageBase, as the router shows it.</summary>
-    private IRenderedComponent<AdminPageBase> Open<TPage>(string? parameter = null, int value = 0) where TPage : IComponent =>
-        Render<AdminPageBase>(p => p.Add(x => x.Body, b =>
-        {
-            b.OpenComponent<TPage>(0);
-            if (parameter != null)
-                b.AddComponentParameter(1, parameter, value);
-            b.CloseComponent();
-        }));
 
     private static void Click(IRenderedComponent<IComponent> cut, string text) =>
         cut.FindAll("a, button").First(e => e.TextContent.Trim() == text).Click();
@@ -64,7 +52,7 @@ public class ModelsTests : ServerFixture
     /// <summary>Adds a version through the versions page's dialog with the uploaded file, operating when ready.</summary>
     private IRenderedComponent<AdminPageBase> AddVersion(int modelId, string fileName, byte[] file)
     {
-        var page = Open<AdminModelVersions>("ModelId", modelId);
+        var page = RenderAdminPage<AdminModelVersions>("ModelId", modelId);
         page.WaitForElement("[cy-id=versions-add]", Wait).Click();
         Loaded("[cy-id=VersionDialog-setoperating] input, input[cy-id=VersionDialog-setoperating]").Change(true);
         dialogs.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromBinary(file, fileName));
@@ -78,7 +66,7 @@ public class ModelsTests : ServerFixture
     [Fact]
     public void CreateAndEditAModel_AnInvalidNameIsShownInTheDialog()
     {
-        var page = Open<AdminModels>();
+        var page = RenderAdminPage<AdminModels>();
         var seeded = Store.Models.Count;
         page.WaitForElement("[cy-id=models-add]", Wait).Click();
         Loaded("[cy-id=ModelDialog-save]").Click();
@@ -127,7 +115,7 @@ public class ModelsTests : ServerFixture
     public void BadUploads_ANonZipIsRefusedInTheDialog_AnUnreadableZipFailsTheVersionWithAnErrorAndAWorkItem()
     {
         var modelId = NewModel("Chair");
-        var page = Open<AdminModelVersions>("ModelId", modelId);
+        var page = RenderAdminPage<AdminModelVersions>("ModelId", modelId);
         page.WaitForElement("[cy-id=versions-add]", Wait).Click();
         Loaded("[cy-id=VersionDialog-save]");
         dialogs.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("not a zip", "frame.zip"));
@@ -143,10 +131,10 @@ public class ModelsTests : ServerFixture
         Assert.Equal(ProcessingStates.ProcessingFailed, version.Processing);
         Assert.Null(Store.Models.Single(m => m.Id == modelId).OperatingVersionId);
 
-        var errors = Open<AdminModelVersionErrors>("VersionId", version.Id);
+        var errors = RenderAdminPage<AdminModelVersionErrors>("VersionId", version.Id);
         errors.WaitForElement("td", Wait).Click();
         errors.WaitForAssertion(() => Assert.Contains("The zip file frame.zip could not be read", errors.Find("textarea").GetAttribute("value") ?? errors.Find("textarea").TextContent), Wait);
-        var workItems = Open<AdminModelVersionWorkItems>("VersionId", version.Id);
+        var workItems = RenderAdminPage<AdminModelVersionWorkItems>("VersionId", version.Id);
         workItems.WaitForAssertion(() => Assert.Contains("Main document: Frame.iam", workItems.Find("textarea").GetAttribute("value") ?? workItems.Find("textarea").TextContent), Wait);
     }
 
@@ -158,7 +146,7 @@ public class ModelsTests : ServerFixture
         Store.Configurations.Add(new Store.Configuration { Id = 1, VersionId = 7 });
         Store.Configurations.Add(new Store.Configuration { Id = 2, VersionId = 7, IsSuccess = false, ErrorMessage = "Parameter Width out of range" });
 
-        var page = Open<AdminModelVersionConfigurations>("VersionId", 7);
+        var page = RenderAdminPage<AdminModelVersionConfigurations>("VersionId", 7);
         page.WaitForAssertion(() => Assert.Equal(["1", "2"], page.FindAll("tr td:first-child").Select(td => td.TextContent)), Wait);
         Click(page, "Error");
         dialogs.WaitForAssertion(() => Assert.Contains("Parameter Width out of range", dialogs.Markup), Wait);
@@ -180,7 +168,7 @@ public class ModelsTests : ServerFixture
         Assert.Equal([operatingId], Store.Versions.Where(v => v.ModelId == modelId).Select(v => v.Id));
         Assert.DoesNotContain(Store.Configurations, c => c.VersionId == 9);
 
-        var models = Open<AdminModels>();
+        var models = RenderAdminPage<AdminModels>();
         models.WaitForAssertion(() => models.FindAll("tr").First(tr => tr.QuerySelector("a")?.TextContent == "Chair").QuerySelector("input[type=checkbox]")!.Change(true), Wait);
         Click(models, "Delete");
         dialogs.WaitForAssertion(() => Assert.Contains("Version 1", dialogs.Markup), Wait);

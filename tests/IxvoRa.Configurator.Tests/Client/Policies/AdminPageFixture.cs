@@ -18,10 +18,8 @@ public abstract class AdminPageFixture : ServerFixture
 
     protected IRenderedComponent<AdminPageBase> Open<TPage>() where TPage : IComponent
     {
-        Assert.True(Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).GetAwaiter().GetResult());
-        Popovers = Render<MudPopoverProvider>();
-        Dialogs = Render<MudDialogProvider>();
-        return Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<TPage>(0); b.CloseComponent(); }));
+        (Popovers, Dialogs) = LogInAdmin();
+        return RenderAdminPage<TPage>();
     }
 
     protected static IElement Button(IRenderedComponent<IComponent> cut, string text) =>

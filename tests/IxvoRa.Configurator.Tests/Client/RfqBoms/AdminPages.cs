@@ -15,17 +15,11 @@ internal static class AdminPages
     public static async Task<(IRenderedComponent<MudDialogProvider>, IRenderedComponent<AdminPageBase>)> Show<TPage>(ServerFixture fixture) where TPage : IComponent
     {
         var dialogs = await LogIn(fixture);
-        return (dialogs, fixture.Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<TPage>(0); b.CloseComponent(); })));
+        return (dialogs, fixture.RenderAdminPage<TPage>());
     }
 
     /// <summary>Logs the admin in; the providers that dialogs and popovers need.</summary>
-    public static async Task<IRenderedComponent<MudDialogProvider>> LogIn(ServerFixture fixture)
-    {
-        BunitContext.DefaultWaitTimeout = TimeSpan.FromSeconds(10); // the first page's load on a busy machine
-        Assert.True(await fixture.Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false));
-        fixture.Render<MudPopoverProvider>();
-        return fixture.Render<MudDialogProvider>();
-    }
+    public static Task<IRenderedComponent<MudDialogProvider>> LogIn(ServerFixture fixture) => Task.FromResult(fixture.LogInAdmin().Dialogs);
 
     /// <summary>GETs a file URL of the stand-in with the browser's token cookie.</summary>
     public static async Task<HttpResponseMessage> GetFile(ServerFixture fixture, string url)

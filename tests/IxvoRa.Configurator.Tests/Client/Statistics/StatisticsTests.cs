@@ -27,12 +27,8 @@ public class StatisticsTests : ServerFixture
         Store.LogModelView(3, 10, 100, 1001, TimeSpan.FromSeconds(90), cacheHit: false);
         Store.LogModelView(3, 20, 200, 2000, TimeSpan.FromSeconds(60), cacheHit: false);
         Store.ModelViews[^1].Time = DateTimeOffset.Now.AddDays(-20); // only in the last 30 days
-        Services.GetRequiredService<IAuthenticationService>().TryCredentialsLogin("admin", "admin", false).GetAwaiter().GetResult();
-        Render<MudPopoverProvider>();
+        LogInAdmin();
     }
-
-    private IRenderedComponent<AdminPageBase> RenderAdminPage<TPage>() where TPage : IComponent =>
-        Render<AdminPageBase>(p => p.Add(x => x.Body, b => { b.OpenComponent<TPage>(0); b.CloseComponent(); }));
 
     private static string[] Numbers(IRenderedComponent<AdminPageBase> page) =>
         page.FindAll(".mud-card-content .mud-typography-h1, .mud-card-content .mud-typography-h4").Select(e => e.TextContent).ToArray();
