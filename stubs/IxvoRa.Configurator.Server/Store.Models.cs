@@ -94,10 +94,10 @@ public partial class Store
     public static int NextId<T>(IEnumerable<T> items, Func<T, int> id) => items.Select(id).DefaultIfEmpty().Max() + 1;
 
     public void AddModelVersionError(int versionId, int? configurationId, string operation, string report) =>
-        ModelVersionErrors.Add(new(NextId(ModelVersionErrors, e => e.Id), versionId, configurationId, operation, DateTimeOffset.UtcNow, report));
+        ModelVersionErrors.Add(new(NextId(ModelVersionErrors), versionId, configurationId, operation, DateTimeOffset.UtcNow, report));
 
     public void AddWorkItem(int versionId, int? configurationId, string title, bool success, TimeSpan duration, string report) =>
-        WorkItems.Add(new(NextId(WorkItems, w => w.Id), versionId, configurationId, title, success, DateTimeOffset.UtcNow, duration, report));
+        WorkItems.Add(new(NextId(WorkItems), versionId, configurationId, title, success, DateTimeOffset.UtcNow, duration, report));
 
     public string AddDownload(StoredFile file)
     {

@@ -57,7 +57,8 @@ public partial class Store
             SystemErrors.Add(new SystemError { Id = SystemErrors.Count + 1, UserId = user?.Id, Time = DateTimeOffset.Now, Message = message });
     }
 
-    public string? UserNameOf(int? userId) => Users.FirstOrDefault(u => u.Id == userId)?.UserName;
+    /// <summary>The user's name, or the e-mail of a user who has none (as the users list shows him).</summary>
+    public string? UserNameOf(int? userId) => Users.FirstOrDefault(u => u.Id == userId) is { } user ? user.UserName ?? user.EMail : null;
 
     /// <summary>The model's name, or its id once it is deleted.</summary>
     public string ModelNameOf(int modelId) => Models.FirstOrDefault(m => m.Id == modelId)?.Name ?? $"#{modelId}";

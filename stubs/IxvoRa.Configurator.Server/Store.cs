@@ -57,7 +57,7 @@ public partial class Store
         public bool UseFitToView { get; set; } = true;
     }
 
-    public record ResetToken(int UserId, DateTimeOffset Expires);
+    public record ResetToken(int UserId, DateTimeOffset Created, DateTimeOffset Expires);
 
     public List<User> Users { get; set; } = [];
     public List<Group> Groups { get; set; } = [];
@@ -69,7 +69,20 @@ public partial class Store
     /// <summary>Reset-password token → user and expiry.</summary>
     public Dictionary<string, ResetToken> ResetTokens { get; } = [];
 
-    public static Store Load(string path) => JsonSerializer.Deserialize<Store>(File.ReadAllText(path))!;
+    /// <summary>The last id handed out of each of the store's lists, started past seed.json's ids: each id is handed out
+    /// once, so that what pointed at a deleted item doesn't point at a new one.</summary>
+    private readonly Dictionary<System.Collections.IList, int> lastIds = [];
+
+    public static Store Load(string path)
+    {
+        var store = JsonSerializer.Deserialize<Store>(File.ReadAllText(path))!;
+        foreach (var list in typeof(Store).GetProperties().Select(p => p.GetValue(store)).OfType<System.Collections.IList>())
+            store.lastIds[list] = list.Cast<object>().Select(item => item.GetType().GetProperty("Id")?.GetValue(item) as int? ?? 0).DefaultIfEmpty().Max();
+        return store;
+    }
+
+    /// <summary>A new id for an item of the list (one of the store's), under the store's lock.</summary>
+    public int NextId(System.Collections.IList items) => lastIds[items] = lastIds.GetValueOrDefault(items) + 1;
 
     public static string NewToken() => Convert.ToHexString(RandomNumberGenerator.GetBytes(24)).ToLowerInvariant();
 

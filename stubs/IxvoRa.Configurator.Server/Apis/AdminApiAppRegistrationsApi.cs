@@ -61,7 +61,7 @@ public class AdminApiAppRegistrationsApi(Store store) : IAdminApiAppRegistration
             if (app.Id == 0)
             {
                 app.ClientId = request.ClientId ?? Guid.NewGuid().ToString();
-                app.Id = store.ApiAppRegistrations.Select(a => a.Id).DefaultIfEmpty().Max() + 1;
+                app.Id = store.NextId(store.ApiAppRegistrations);
                 store.ApiAppRegistrations.Add(app);
             }
         }

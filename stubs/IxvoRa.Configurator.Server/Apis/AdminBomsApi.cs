@@ -37,7 +37,7 @@ public class AdminBomsApi(Store store) : IAdminBomsApi<RequestContext>
         {
             if (NameError(bom.Name, 0) is { } error)
                 return Task.FromResult<StatusResponse<int, BomErrors>>(error);
-            var id = store.Boms.Select(b => b.Id).DefaultIfEmpty().Max() + 1;
+            var id = store.NextId(store.Boms);
             store.Boms.Add(new Store.Bom { Id = id, Settings = bom });
             return Task.FromResult<StatusResponse<int, BomErrors>>(id);
         }

@@ -40,7 +40,7 @@ public class AdminFileTypesApi(Store store) : IAdminFileTypesApi<RequestContext>
             ?? throw new ArgumentException($"No file type '{fileTypeKey}' takes custom instances.");
         lock (store)
         {
-            var instance = new Store.FileTypeInstance { Id = store.FileTypes.Select(f => f.Id).DefaultIfEmpty().Max() + 1, FileTypeKey = type.Key };
+            var instance = new Store.FileTypeInstance { Id = store.NextId(store.FileTypes), FileTypeKey = type.Key };
             Set(instance, title, settingsData);
             store.FileTypes.Add(instance);
             return Task.FromResult(instance.Id);

@@ -43,7 +43,7 @@ public class AdminGroupsApi(Store store) : IAdminGroupsApi<RequestContext>
                 return Task.FromResult(StatusResponse<int, CreateGroupErrors>.MakeError(CreateGroupErrors.InvalidGroupName));
             if (store.GroupByName(request.Name) != null)
                 return Task.FromResult(StatusResponse<int, CreateGroupErrors>.MakeError(CreateGroupErrors.GroupAlreadyExists));
-            var group = new Store.Group { Id = store.Groups.Max(g => g.Id) + 1, Name = request.Name };
+            var group = new Store.Group { Id = store.NextId(store.Groups), Name = request.Name };
             store.Groups.Add(group);
             SetMembers(group, request.MemberUsers, request.MemberGroups, request.MemberOfGroups);
             return Task.FromResult(StatusResponse<int, CreateGroupErrors>.MakeSuccess(group.Id));

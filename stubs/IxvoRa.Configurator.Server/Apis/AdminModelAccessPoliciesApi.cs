@@ -51,7 +51,7 @@ public class AdminModelAccessPoliciesApi(Store store) : IAdminModelAccessPolicie
         {
             if (Check(0, data) is { } error)
                 return Task.FromResult<StatusResponse<int, ModelAccessPolicyErrors>>(error);
-            var policy = new Store.ModelAccessPolicy { Id = store.ModelAccessPolicies.Select(p => p.Id).DefaultIfEmpty().Max() + 1 };
+            var policy = new Store.ModelAccessPolicy { Id = store.NextId(store.ModelAccessPolicies) };
             Apply(policy, data);
             store.ModelAccessPolicies.Add(policy);
             return Task.FromResult<StatusResponse<int, ModelAccessPolicyErrors>>(policy.Id);

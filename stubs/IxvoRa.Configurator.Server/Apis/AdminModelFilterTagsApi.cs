@@ -28,7 +28,7 @@ public class AdminModelFilterTagsApi(Store store) : IAdminModelFilterTagsApi<Req
             tag.Name = name;
             if (tag.Id == 0)
             {
-                tag.Id = store.ModelFilterTags.Select(t => t.Id).DefaultIfEmpty().Max() + 1;
+                tag.Id = store.NextId(store.ModelFilterTags);
                 store.ModelFilterTags.Add(tag);
             }
         }

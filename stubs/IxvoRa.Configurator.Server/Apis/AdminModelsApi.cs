@@ -17,12 +17,16 @@ namespace IxvoRa.Configurator.Server.Apis;
 
 public class AdminModelsApi(Store store, AdminFileUploadApi uploads, ILogger<AdminModelsApi> logger) : IAdminModelsApi<RequestContext>
 {
-    public Task<CreateVersionBeginResponse> CreateVersionBegin(RequestContext context) => Task.FromResult(new CreateVersionBeginResponse
+    public Task<CreateVersionBeginResponse> CreateVersionBegin(RequestContext context)
     {
-        DefaultInventorEngine = "2024",
-        AvailableInventorEngines = ["2022", "2023", "2024"],
-        CustomEnvironmentMaps = [], // the settings' custom environment maps come with Step 10
-    });
+        lock (store)
+            return Task.FromResult(new CreateVersionBeginResponse
+            {
+                DefaultInventorEngine = "2024",
+                AvailableInventorEngines = ["2022", "2023", "2024"],
+                CustomEnvironmentMaps = store.EnvironmentMaps.Select(m => new CreateVersionBeginResponse.CustomEnvironmentMap { Id = m.Id, Name = m.Name }).ToList(),
+            });
+    }
 
     public Task<CreateModelResponse> CreateModel(RequestContext context, ModelDialogData dialogData)
     {
@@ -30,7 +34,7 @@ public class AdminModelsApi(Store store, AdminFileUploadApi uploads, ILogger<Adm
             return Task.FromResult(new CreateModelResponse { Validation = invalid });
         lock (store)
         {
-            var model = new Store.Model { Id = Store.NextId(store.Models, m => m.Id) };
+            var model = new Store.Model { Id = store.NextId(store.Models) };
             Apply(model, dialogData);
             store.Models.Add(model);
             return Task.FromResult(new CreateModelResponse { NewModelId = model.Id, Validation = new ModelDialogValidation { Valid = true } });
@@ -81,7 +85,7 @@ public class AdminModelsApi(Store store, AdminFileUploadApi uploads, ILogger<Adm
             FindModel(request.ModelId);
             version = new Store.Version
             {
-                Id = Store.NextId(store.Versions, v => v.Id),
+                Id = store.NextId(store.Versions),
                 ModelId = request.ModelId,
                 VersionIndex = Store.NextId(store.Versions.Where(v => v.ModelId == request.ModelId), v => v.VersionIndex),
                 ViewerSettings = request.ViewerSettings,

@@ -38,7 +38,7 @@ public class AdminSettingsApi(Store store, AdminFileUploadApi uploads, AdminMode
                 return Task.FromResult<StatusResponseVoid<UploadEnvironmentMapErrors>>(error);
             store.EnvironmentMaps.Add(new Store.EnvironmentMap
             {
-                Id = store.EnvironmentMaps.Select(m => m.Id).DefaultIfEmpty().Max() + 1,
+                Id = store.NextId(store.EnvironmentMaps),
                 Name = request.Name!.Trim(),
                 File = uploads.Take(request.UploadFileId ?? ""),
             });

@@ -44,7 +44,7 @@ public class AdminSitesApi(Store store) : IAdminSitesApi<RequestContext>
         {
             if (Validate(null, request) is { } error)
                 return Task.FromResult(StatusResponseVoid<UpdateSiteErrors>.MakeError(error));
-            var site = new Store.Site { Id = store.Sites.Select(s => s.Id).DefaultIfEmpty().Max() + 1 };
+            var site = new Store.Site { Id = store.NextId(store.Sites) };
             store.Sites.Add(site);
             Apply(site, request);
             return Task.FromResult(StatusResponseVoid<UpdateSiteErrors>.MakeSuccess());

@@ -43,10 +43,11 @@ public class AuthenticationApi(Store store, ILogger<AuthenticationApi> logger) :
             return Task.FromResult(ForgotPasswordResult.CouldNotFindUser);
         lock (store)
         {
-            if (store.ResetTokens.Values.Any(t => t.UserId == user.Id && t.Expires > DateTimeOffset.UtcNow))
+            // the log-in dialog asks to wait 5 minutes for the mail; an older token stays valid until it expires or is used
+            if (store.ResetTokens.Values.Any(t => t.UserId == user.Id && t.Created > DateTimeOffset.UtcNow.AddMinutes(-5)))
                 return Task.FromResult(ForgotPasswordResult.TokenAlreadyExists);
             var token = Store.NewToken();
-            store.ResetTokens[token] = new Store.ResetToken(user.Id, DateTimeOffset.UtcNow.AddMinutes(store.Settings.ResetTokenLifetimeMinutes));
+            store.ResetTokens[token] = new Store.ResetToken(user.Id, DateTimeOffset.UtcNow, DateTimeOffset.UtcNow.AddMinutes(store.Settings.ResetTokenLifetimeMinutes));
             logger.LogWarning("Password reset for {User}: reset/{Token}", user.EMail, token);
         }
         return Task.FromResult(ForgotPasswordResult.TokenCreated);

@@ -54,14 +54,14 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         lock (store)
         {
             var (_, version) = VisibleConfiguration(context, configurationId);
-            var types = store.FileTypes.Where(t => WrittenFileTypeKeys.Contains(t.FileTypeKey)).ToLookup(t => t.FileTypeKey, t => (t.Id, Title: t.Name));
+            var types = store.FileTypes.Where(t => WrittenFileTypeKeys.Contains(t.FileTypeKey) && Offered(context, version.ModelId, p => p.FileTypeGroupIds, t.Id)).ToLookup(t => t.FileTypeKey, t => (t.Id, Title: t.Name));
             return Task.FromResult(new GetAvailableDownloadFileTypesResponse
             {
                 ModelFileTypes = types[ModelFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.ModelFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 DrawingFileTypes = types[DrawingFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.DrawingFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 BomFileTypes = types[BomFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.BomFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 Drawings = Drawings(version).Select(d => new GetAvailableDownloadFileTypesResponse.Drawing { Path = d, Title = Path.GetFileNameWithoutExtension(d) }).ToList(),
-                Boms = store.Boms.Select(b => new GetAvailableDownloadFileTypesResponse.Bom { BomId = b.Id, Title = Outputs.Title(b.Settings.Name, b.Settings.DisplayName) }).ToList(),
+                Boms = store.Boms.Where(b => Offered(context, version.ModelId, p => p.BomGroupIds, b.Id)).Select(b => new GetAvailableDownloadFileTypesResponse.Bom { BomId = b.Id, Title = Outputs.Title(b.Settings.Name, b.Settings.DisplayName) }).ToList(),
                 AdditionalFiles = ModelFiles(version).Where(f => !Outputs.IsInventorDocument(f.FileName)).Select(f => new GetAvailableDownloadFileTypesResponse.AdditionalFile
                 {
                     Title = Path.GetFileName(f.FileName),
@@ -89,7 +89,8 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
             var version = VisibleVersion(context, versionId ?? store.Models.FirstOrDefault(m => m.Id == modelId)?.OperatingVersionId);
             if (version?.ModelId != modelId || version.Form == null)
                 return Task.FromResult(StatusResponse<LoadModelResponse, string>.MakeError($"The model {modelId} has no such version, doesn't exist, or you may not see it."));
-            return Loaded(version, null, version.Form.Serialize());
+            var formJson = version.Form.Serialize();
+            return Loaded(version, Configure(context, version.Id, formJson, false)?.Id, formJson); // the form's defaults, configured as any values are
         }
     }
     public Task<StatusResponse<FormState>> OnControlChanged(RequestContext context, int versionId, string configuratorFormState, string triggerControlId, string valueAsString)
@@ -134,6 +135,8 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         lock (store)
         {
             var (configuration, version) = VisibleConfiguration(context, request.ConfigurationId);
+            if (request.OutputFiles.Any(o => !Offered(context, version.ModelId, p => p.FileTypeGroupIds, o.FileTypeId) || o.BomId is { } bomId && !Offered(context, version.ModelId, p => p.BomGroupIds, bomId)))
+                return Task.FromResult<StatusResponse<string>>(StatusResponse.Error);
             var modelFiles = ModelFiles(version);
             var files = request.OutputFiles.SelectMany(o => (store.FileTypes.FirstOrDefault(t => t.Id == o.FileTypeId)?.FileTypeKey, o) switch
             {
@@ -183,7 +186,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         {
             if (!store.Models.Any(m => m.Id == modelId && store.MaySee(context.User!, m)))
                 throw new RpcObjectNotFoundException();
-            return Task.FromResult(new GetAvailableBomsResponse { Boms = store.Boms.Select(b => new GetAvailableBomsResponse.Bom { BomId = b.Id, Title = Outputs.Title(b.Settings.Name, b.Settings.DisplayName) }).ToList() });
+            return Task.FromResult(new GetAvailableBomsResponse { Boms = store.Boms.Where(b => Offered(context, modelId, p => p.BomGroupIds, b.Id)).Select(b => new GetAvailableBomsResponse.Bom { BomId = b.Id, Title = Outputs.Title(b.Settings.Name, b.Settings.DisplayName) }).ToList() });
         }
     }
     public Task<GetBomTableResponse> GetBomTable(RequestContext context, int configurationId, int bomId)
@@ -191,7 +194,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         lock (store)
         {
             var (configuration, version) = VisibleConfiguration(context, configurationId);
-            return Task.FromResult(BomTable(version, configuration, store.Boms.FirstOrDefault(b => b.Id == bomId) ?? throw new RpcObjectNotFoundException(), c => c.IncludeInViewer));
+            return Task.FromResult(BomTable(version, configuration, store.Boms.FirstOrDefault(b => b.Id == bomId && Offered(context, version.ModelId, p => p.BomGroupIds, b.Id)) ?? throw new RpcObjectNotFoundException(), c => c.IncludeInViewer));
         }
     }
     public Task<string> GetConfigurationLink(RequestContext context, int configurationId)
@@ -241,9 +244,11 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
     {
         lock (store)
         {
-            var version = store.Versions.FirstOrDefault(v => v.Id == (store.Configurations.FirstOrDefault(c => c.Id == configurationId)?.VersionId
-                ?? versionId ?? store.Models.FirstOrDefault(m => m.Id == modelId)?.OperatingVersionId)) ?? throw new RpcObjectNotFoundException();
-            return Task.FromResult(new ModelViewInfo { ModelId = version.ModelId, VersionId = version.Id, ViewerSettings = version.ViewerSettings, HasInventorModel = version.HasInventorModel });
+            var version = VisibleVersion(context, store.Configurations.FirstOrDefault(c => c.Id == configurationId)?.VersionId
+                ?? versionId ?? store.Models.FirstOrDefault(m => m.Id == modelId)?.OperatingVersionId);
+            // none for the user: a plain view info, so that the page opens and LoadModel's or LoadConfiguration's error shows
+            return Task.FromResult(version == null ? new ModelViewInfo { ModelId = modelId, ViewerSettings = new(), HasInventorModel = false }
+                : new ModelViewInfo { ModelId = version.ModelId, VersionId = version.Id, ViewerSettings = version.ViewerSettings, HasInventorModel = version.HasInventorModel });
         }
     }
     public Task<TopbarLayout> GetTopbarLayout(RequestContext context) => Task.FromResult(TopbarLayout());
@@ -333,6 +338,12 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
     private Store.Version? VisibleVersion(RequestContext context, int? versionId) =>
         store.Versions.FirstOrDefault(v => v.Id == versionId && store.Models.Any(m => m.Id == v.ModelId && store.MaySee(context.User!, m)));
 
+    /// <summary>Whether the model's access policy lists the file type or BOM of that id (in <paramref name="groupIds"/>)
+    /// with a group of the user; a model without a policy, seen by administrators only, offers all.</summary>
+    private bool Offered(RequestContext context, int modelId, Func<Store.ModelAccessPolicy, Dictionary<int, List<int>>> groupIds, int id) =>
+        store.ModelAccessPolicies.FirstOrDefault(p => p.Id == store.Models.FirstOrDefault(m => m.Id == modelId)?.ModelAccessPolicyId) is not { } policy
+        || groupIds(policy).TryGetValue(id, out var groups) && store.GroupsOf(context.User!).Any(g => groups.Contains(g.Id));
+
     private Task<StatusResponse<LoadModelResponse, string>> Loaded(Store.Version version, int? configurationId, string formJson) =>
         Task.FromResult<StatusResponse<LoadModelResponse, string>>(new LoadModelResponse
         {
@@ -358,7 +369,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         {
             configuration = new Store.Configuration
             {
-                Id = store.Configurations.Select(c => c.Id).DefaultIfEmpty().Max() + 1,
+                Id = store.NextId(store.Configurations),
                 VersionId = versionId,
                 FormJson = formJson,
                 InputKey = formState.FormInputKey,
@@ -437,7 +448,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
     {
         var root = store.Bookmarks.FirstOrDefault(n => n.UserId == context.User!.Id && n.ParentId == null);
         if (root == null)
-            store.Bookmarks.Add(root = new Store.BookmarkNode { Id = store.Bookmarks.Select(n => n.Id).DefaultIfEmpty().Max() + 1, UserId = context.User!.Id, IsFolder = true });
+            store.Bookmarks.Add(root = new Store.BookmarkNode { Id = store.NextId(store.Bookmarks), UserId = context.User!.Id, IsFolder = true });
         return root;
     }
 
@@ -470,7 +481,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         var parent = OwnBookmarkNode(context, parentFolderId, n => n.IsFolder);
         var node = new Store.BookmarkNode
         {
-            Id = store.Bookmarks.Select(n => n.Id).DefaultIfEmpty().Max() + 1,
+            Id = store.NextId(store.Bookmarks),
             UserId = context.User!.Id,
             ParentId = parent.Id,
             IsFolder = isFolder,

@@ -23,7 +23,7 @@ public class RequestForQuoteApi(Store store, ConfiguratorApi configurator, ILogg
             var model = store.Models.First(m => m.Id == store.Versions.First(v => v.Id == configuration.VersionId).ModelId);
             rfq = new Store.RequestForQuote
             {
-                Id = store.RequestsForQuote.Select(r => r.Id).DefaultIfEmpty().Max() + 1,
+                Id = store.NextId(store.RequestsForQuote),
                 ConfigurationId = configuration.Id,
                 ConfigurationUrl = link,
                 Created = DateTimeOffset.UtcNow,

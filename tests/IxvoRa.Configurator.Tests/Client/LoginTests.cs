@@ -70,6 +70,11 @@ public class LoginTests : ServerFixture
         dialogs.Find("[cy-id=login-reset-pwd]").Click();
         dialogs.WaitForAssertion(() => Assert.Contains("A message has been sent to reset your password", Snackbars));
         var token = Store.ResetTokens.Keys.Single();
+        dialogs.Find("[cy-id=login-reset-pwd]").Click(); // within 5 minutes of the first
+        dialogs.WaitForAssertion(() => Assert.Contains("A token has already been sent, to get a new one please wait 5 min", Snackbars));
+        Store.ResetTokens[token] = Store.ResetTokens[token] with { Created = DateTimeOffset.UtcNow.AddMinutes(-6) };
+        dialogs.Find("[cy-id=login-reset-pwd]").Click();
+        dialogs.WaitForAssertion(() => Assert.Equal(2, Store.ResetTokens.Count)); // the older one stays valid
 
         void Reset(string resetToken, string password, string says)
         {
@@ -85,7 +90,7 @@ public class LoginTests : ServerFixture
         Store.ResetTokens[token] = Store.ResetTokens[token] with { Expires = DateTimeOffset.UtcNow.AddMinutes(-1) };
         Reset(token, "x", "Failed to change password. Reset token has expired");
 
-        Store.ResetTokens[token = "fresh"] = new(1, DateTimeOffset.UtcNow.AddMinutes(5));
+        Store.ResetTokens[token = "fresh"] = new(1, DateTimeOffset.UtcNow, DateTimeOffset.UtcNow.AddMinutes(5));
         Reset(token, "new-password", "Successfully changed password");
         Assert.EndsWith("/login", Navigation.Uri);
         Assert.True(Auth.TryCredentialsLogin("admin", "new-password", false).Result);

@@ -65,6 +65,31 @@ public class ConfiguratorTests : ServerFixture
     }
 
     [Fact]
+    public async Task Viewer_AnOpenedModelIsConfiguredWithItsDefaults_OnceForTheSameValues()
+    {
+        var page = await Open(p => p.LoadModel(1, null));
+        page.WaitForAssertion(() => Assert.EndsWith("/configurator/1/1/1", Navigation.Uri));
+        page.WaitForAssertion(() => Assert.Contains("Inventor model: Files/Model/1/1/", page.Markup));
+        Assert.Equal(1, (await Api.LoadModel(1, null)).Value!.ConfigurationId);
+        Assert.Single(Store.Configurations);
+    }
+
+    [Fact]
+    public async Task Viewer_AnUnknownOrHiddenModelOpensThePage_AndSaysSo()
+    {
+        var page = Render<ConfiguratorViewerPage>(p => p.Add(x => x.UrlModelId, 999));
+        page.WaitForAssertion(() => Assert.Contains("\"busy\":false", page.Find("[cy-id=status]").GetAttribute("cy-data")));
+        Assert.False(Renderer.UnhandledException.IsCompleted); // its start-up went through
+        await page.InvokeAsync(() => page.Instance.LoadModel(999, null));
+        page.WaitForAssertion(() => Assert.Contains("The model 999 has no such version, doesn't exist, or you may not see it.", Snackbars));
+
+        Store.Models[0].ModelAccessPolicyId = null; // only administrators
+        var info = await Api.GetModelViewInfo(1, null, null);
+        Assert.Equal((1, 0, false), (info.ModelId, info.VersionId, info.HasInventorModel));
+        Assert.Null(info.ViewerSettings.ConfiguratorViewer); // not the version's
+    }
+
+    [Fact]
     public async Task Viewer_EachControlChangesTheForm_AnOutOfRangeNumberShowsItsError_ConfigureGivesTheUrl_WhichLoadsTheSameValues()
     {
         var page = await Open(p => p.LoadModel(1, null));
@@ -86,17 +111,18 @@ public class ConfiguratorTests : ServerFixture
         page.WaitForAssertion(() => Assert.Contains("Sketch: Files/Sketch/1/lod2.sketch", page.Markup));
 
         page.Find("[cy-id=refresh-button]").Click();
-        page.WaitForAssertion(() => Assert.EndsWith("/configurator/1/1/1", Navigation.Uri));
+        page.WaitForAssertion(() => Assert.EndsWith("/configurator/1/1/2", Navigation.Uri));
         page.WaitForAssertion(() => Assert.Contains("Inventor model: Files/Model/1/1/; camera at 0, -5, 1", page.Markup));
         Assert.Contains("configurator-status-frame ok", page.Markup);
-        Assert.Equal(1, (await Api.GetOrCreateConfiguration(1, Store.Configurations[0].FormJson, false)).Value!.ConfigurationId);
+        Assert.Equal(2, (await Api.GetOrCreateConfiguration(1, Store.Configurations[1].FormJson, false)).Value!.ConfigurationId);
 
-        var reloaded = await Open(p => p.LoadConfiguration(1));
+        var reloaded = await Open(p => p.LoadConfiguration(2));
         reloaded.WaitForAssertion(() => Assert.Equal(1800m, Control<NumericControl>(reloaded, "width").Value));
         Assert.True(Control<ToggleControl>(reloaded, "drawer").Value);
         Assert.Equal("steel", Control<SingleSelectControl<string>>(reloaded, "material").Value);
         Assert.Equal(new DateTime(2026, 7, 1), Control<DateControl>(reloaded, "delivery").GetValueAsObject());
-        Assert.Equal(1, Store.Configurations.Count);
+        Assert.Equal(2, Store.Configurations.Count); // the defaults' and these values'
+
     }
 
     [Fact]

@@ -180,6 +180,26 @@ public class OutputsTests : ServerFixture
     }
 
     [Fact]
+    public async Task Outputs_AreOfferedAsTheModelsPolicyGivesThemToTheUsersGroups_OthersAreRefused()
+    {
+        var configurationId = await Configure("1600");
+        Store.Groups.Add(new Store.Group { Id = 3, Name = "Sales" });
+        var policy = Store.ModelAccessPolicies[0];
+        (policy.FileTypeGroupIds[6], policy.BomGroupIds[1]) = ([3], [3]); // PDF and the BOM for Sales only
+        policy.FileTypeGroupIds.Remove(1); // Inventor for nobody
+
+        var available = await Api.GetAvailableDownloadFileTypes(configurationId);
+        Assert.Equal(["CSV"], available.ModelFileTypes.Select(t => t.Title).Concat(available.DrawingFileTypes.Select(t => t.Title)).Concat(available.BomFileTypes.Select(t => t.Title)));
+        Assert.Empty(available.Boms);
+        Assert.Empty((await Api.GetAvailableBoms(1)).Boms);
+        await Assert.ThrowsAsync<IxvoRa.Configurator.Server.Api.RpcObjectNotFoundException>(() => Api.GetBomTable(configurationId, 1));
+        Assert.False((await Api.Download(new() { ConfigurationId = configurationId, OutputFiles = [new() { FileTypeId = 6, SourceFile = "Drawings/Table.idw", BomId = null }], ZipSingleFiles = false, RequesterDateTime = DateTime.Now })).Success);
+
+        Store.Models[0].ModelAccessPolicyId = null; // for administrators only: all
+        Assert.Single((await Api.GetAvailableBoms(1)).Boms);
+    }
+
+    [Fact]
     public async Task Bom_SwitchingBomsShowsEachOnesColumnsAndParts()
     {
         Store.Boms.Add(new Store.Bom { Id = 2, Settings = new()
@@ -187,6 +207,7 @@ public class OutputsTests : ServerFixture
             Name = "Cutting", DisplayName = "Cutting list", BomView = BomSettings.BomViews.PartsOnly,
             Columns = [Column("File", BomSettings.Column.SourceTypes.FileName, null), Column("Width", BomSettings.Column.SourceTypes.Property, "width")],
         } });
+        Store.ModelAccessPolicies[0].BomGroupIds[2] = [2]; // for Everyone
         var page = await Open(await Configure("1600"));
         await Act(page, () => page.FindAll("button").Single(b => b.TextContent.Trim() == "BOM"));
         string[][] Rows() => [[.. page.FindAll("th").Select(h => h.TextContent.Trim())], .. page.FindComponent<MudTable<string[]>>().Instance.Items!];

@@ -82,12 +82,12 @@ public class EmbedTests : ServerFixture
         Assert.Equal((true, "null"), await Call("Configurator.SetControlValue", "width", "1800"));
         Assert.Equal((true, "null"), await Call("Configurator.SetControlValue", "table.material", "steel"));
         Assert.Equal((true, "null"), await Call("Configurator.ConfigureModel"));
-        var configured = Deserialize(Store.Configurations.Single().FormJson)!;
+        var configured = Deserialize(Store.Configurations[1].FormJson)!; // after the defaults' configuration
         Assert.Equal(1800m, ((NumericControl)configured.TryGetControl("Parameter:width")!).Value);
         Assert.Equal("steel", ((SingleSelectControl<string>)configured.TryGetControl("Property:{TABLE}.material")!).Value);
 
         var state = JsonSerializer.Deserialize<ApiConfiguratorState>((await Call("Configurator.GetConfiguratorState")).Text!)!;
-        Assert.Equal((1, 1, 1, false, Store.Configurations[0].FormJson), (state.ModelId, state.VersionId, state.ConfigurationId, state.HasFormChanges, state.FormState));
+        Assert.Equal((1, 1, 2, false, Store.Configurations[1].FormJson), (state.ModelId, state.VersionId, state.ConfigurationId, state.HasFormChanges, state.FormState));
         Assert.Equal((true, JsonSerializer.Serialize(Services.GetRequiredService<IAuthenticationService>().AccessToken)), await Call("Configurator.GetWebApiToken"));
 
         Assert.Equal((true, "null"), await Call("Configurator.LockUi", "Saving the order"));
@@ -102,7 +102,7 @@ public class EmbedTests : ServerFixture
         Assert.Equal(["onStartupSuccess", .. working, "onConfigurationChanged", "onFormStateChanged", .. controlSet, .. controlSet,
             "onWorkingBegin", "onConfigurationBegin", "onWorkingEnd", "onConfigurationChanged", "onFormStateChanged", "onClose"],
             Events.Select(e => e["Configurator.".Length..]));
-        Assert.Equal(JsonSerializer.Serialize(new object[] { 1, Store.Configurations[0].FormJson }), JsApiCalls().Last(c => c.Args[0] is "Configurator.onConfigurationChanged").Args[1]);
+        Assert.Equal(JsonSerializer.Serialize(new object[] { 2, Store.Configurations[1].FormJson }), JsApiCalls().Last(c => c.Args[0] is "Configurator.onConfigurationChanged").Args[1]);
     }
 
     [Fact]
@@ -115,7 +115,8 @@ public class EmbedTests : ServerFixture
         Assert.Empty(Events);
 
         embed.OnConnect();
-        Render<ConfiguratorViewerPage>(p => p.Add(x => x.UrlModelId, 99));
+        Services.GetRequiredService<NavigationManager>().NavigateTo("configurator?embedded=true&site=Nowhere");
+        Render<ConfiguratorViewerPage>();
         await Until(() => Events.Contains("Configurator.onStartupError"));
         Assert.Equal("[\"The requested object was not found.\"]", (string)JsApiCalls().Single(c => c.Args[0] is "Configurator.onStartupError").Args[1]!);
     }

@@ -153,6 +153,15 @@ public class ModelsTests : ServerFixture
     }
 
     [Fact]
+    public async Task ANewVersionIsOfferedTheSettingsEnvironmentMaps_AndTheSeededVersionsHaveTheDefaultEngine()
+    {
+        Store.EnvironmentMaps.Add(new Store.EnvironmentMap { Id = 4, Name = "Studio", File = new("studio.hdr", []) });
+        var begin = await Api.CreateVersionBegin();
+        Assert.Equal([(4, "Studio")], begin.CustomEnvironmentMaps.Select(m => (m.Id, m.Name)));
+        Assert.All(Store.Versions, v => Assert.Equal(begin.DefaultInventorEngine, v.InventorEngine));
+    }
+
+    [Fact]
     public void DeleteVersionsAndAModel_TheOperatingVersionIsRefused()
     {
         var modelId = NewModel("Chair");
@@ -175,5 +184,6 @@ public class ModelsTests : ServerFixture
         Click(dialogs, "Delete");
         models.WaitForAssertion(() => Assert.DoesNotContain(Store.Models, m => m.Id == modelId), Wait);
         Assert.DoesNotContain(Store.Versions, v => v.ModelId == modelId);
+        Assert.Equal(modelId + 1, NewModel("Chair")); // the deleted model's id is not handed out again
     }
 }

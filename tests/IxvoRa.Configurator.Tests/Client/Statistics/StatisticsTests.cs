@@ -91,6 +91,17 @@ public class StatisticsTests : ServerFixture
     }
 
     [Fact]
+    public void ModelViewsByUsers_AUserWithOnlyAnEMail_IsShownAndFoundByIt()
+    {
+        Store.Users.Add(new Store.User { Id = 4, EMail = "eve@example.com" });
+        Store.LogModelView(4, 10, 100, 1002, TimeSpan.Zero, cacheHit: true);
+        var page = RenderAdminPage<AdminUsageModelViewsByUsers>();
+        page.WaitForAssertion(() => Assert.Contains("4|eve@example.com|1|1", Rows(page)), Wait);
+        page.Find("input[cy-id=element-search]").Input("EVE"); // threw NullReferenceException on a user without a name
+        page.WaitForAssertion(() => Assert.Equal(["4|eve@example.com|1|1"], Rows(page)), Wait);
+    }
+
+    [Fact]
     public void ModelViewsByModels_DrillsDownFromModelsToUsersToViews()
     {
         var page = RenderAdminPage<AdminUsageModelViewsByModels>();
