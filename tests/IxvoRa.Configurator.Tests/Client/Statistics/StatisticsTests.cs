@@ -85,6 +85,7 @@ public class StatisticsTests : ServerFixture
         Assert.Contains("By model: Desk", page.Markup);
 
         page.FindAll(".mud-breadcrumbs a").First().Click();
+        page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|1|1"], Rows(page)), Wait);
         page.FindAll("button").Single(b => b.TextContent == "Last 30 days").Click();
         page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
         page.WaitForAssertion(() => Assert.Equal(["1|admin|1|2", "3|bob|2|2"], Rows(page)), Wait);

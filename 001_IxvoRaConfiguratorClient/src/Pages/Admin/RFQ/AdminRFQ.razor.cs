@@ -323,7 +323,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.RFQ
 
         private async Task OnOpenConfiguration(string contextConfigurationUrl)
         {
-           await JSRuntime.InvokeAsync<object>("open", contextConfigurationUrl, "_blank");
+           await JSRuntime.InvokeVoidAsync("open", contextConfigurationUrl, "_blank");
         }
 
         private ILanguageTexts.IAdmin.IRequest_For_Quote LanguageAdminRFQ { get => Language.Texts.Admin.Request_For_Quote; }
