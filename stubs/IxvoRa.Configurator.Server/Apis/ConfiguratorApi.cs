@@ -54,15 +54,16 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         lock (store)
         {
             var (_, version) = VisibleConfiguration(context, configurationId);
+            var modelFiles = ModelFiles(version);
             var types = store.FileTypes.Where(t => WrittenFileTypeKeys.Contains(t.FileTypeKey) && Offered(context, version.ModelId, p => p.FileTypeGroupIds, t.Id)).ToLookup(t => t.FileTypeKey, t => (t.Id, Title: t.Name));
             return Task.FromResult(new GetAvailableDownloadFileTypesResponse
             {
                 ModelFileTypes = types[ModelFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.ModelFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 DrawingFileTypes = types[DrawingFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.DrawingFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
                 BomFileTypes = types[BomFileTypeKey].Select(t => new GetAvailableDownloadFileTypesResponse.BomFileType { FileTypeId = t.Id, Title = t.Title }).ToList(),
-                Drawings = Drawings(version).Select(d => new GetAvailableDownloadFileTypesResponse.Drawing { Path = d, Title = Path.GetFileNameWithoutExtension(d) }).ToList(),
+                Drawings = Drawings(modelFiles).Select(d => new GetAvailableDownloadFileTypesResponse.Drawing { Path = d, Title = Path.GetFileNameWithoutExtension(d) }).ToList(),
                 Boms = store.Boms.Where(b => Offered(context, version.ModelId, p => p.BomGroupIds, b.Id)).Select(b => new GetAvailableDownloadFileTypesResponse.Bom { BomId = b.Id, Title = Outputs.Title(b.Settings.Name, b.Settings.DisplayName) }).ToList(),
-                AdditionalFiles = ModelFiles(version).Where(f => !Outputs.IsInventorDocument(f.FileName)).Select(f => new GetAvailableDownloadFileTypesResponse.AdditionalFile
+                AdditionalFiles = modelFiles.Where(f => !Outputs.IsInventorDocument(f.FileName)).Select(f => new GetAvailableDownloadFileTypesResponse.AdditionalFile
                 {
                     Title = Path.GetFileName(f.FileName),
                     FilePath = f.FileName,
@@ -124,7 +125,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         lock (store)
             return Task.FromResult(new GetConfigurationDrawingsResponse
             {
-                Drawings = Drawings(VisibleConfiguration(context, configurationId).Version)
+                Drawings = Drawings(ModelFiles(VisibleConfiguration(context, configurationId).Version))
                     .Select(d => new GetConfigurationDrawingsResponse.Drawing { Title = Path.GetFileNameWithoutExtension(d), PathInAssembly = d }).ToList()
             });
     }
@@ -142,7 +143,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
             {
                 (ModelFileTypeKey, { SourceFile: null }) => modelFiles.Where(f => Outputs.IsInventorDocument(f.FileName) && !Outputs.IsDrawing(f.FileName)),
                 (ModelFileTypeKey, { SourceFile: { } path }) => modelFiles.Where(f => f.FileName == path && !Outputs.IsInventorDocument(path)),
-                (DrawingFileTypeKey, { SourceFile: { } path }) when Drawings(version).Contains(path) => [new Store.StoredFile(path + ".pdf", DrawingPdf(version, configuration, path))],
+                (DrawingFileTypeKey, { SourceFile: { } path }) when Drawings(modelFiles).Contains(path) => [new Store.StoredFile(path + ".pdf", DrawingPdf(version, configuration, path))],
                 (BomFileTypeKey, { BomId: { } bomId }) when store.Boms.FirstOrDefault(b => b.Id == bomId) is { } bom =>
                     [new Store.StoredFile($"{bom.Settings.Name}.csv", Outputs.Csv(BomTable(version, configuration, bom, c => c.IncludeInDownload)))],
                 _ => [],
@@ -389,8 +390,8 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         return (configuration!, VisibleVersion(context, configuration?.VersionId) ?? throw new RpcObjectNotFoundException());
     }
 
-    /// <summary>The paths of the drawings in the version's model.</summary>
-    private IEnumerable<string> Drawings(Store.Version version) => ModelFiles(version).Select(f => f.FileName).Where(Outputs.IsDrawing);
+    /// <summary>The paths of the drawings among a version's model files (<see cref="ModelFiles"/>).</summary>
+    private static IEnumerable<string> Drawings(List<Store.StoredFile> modelFiles) => modelFiles.Select(f => f.FileName).Where(Outputs.IsDrawing);
 
     /// <summary>The configuration's drawing as a PDF (its path in the model with ".pdf" added), for the user; null when
     /// there is no such drawing for them.</summary>
@@ -400,7 +401,7 @@ public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfigur
         {
             var configuration = store.Configurations.FirstOrDefault(c => c.Id == configurationId);
             var version = VisibleVersion(new RequestContext("en-US", 0, user), configuration?.VersionId);
-            var drawing = version == null ? null : Drawings(version).FirstOrDefault(d => d + ".pdf" == pdfPath);
+            var drawing = version == null ? null : Drawings(ModelFiles(version)).FirstOrDefault(d => d + ".pdf" == pdfPath);
             return drawing == null ? null : DrawingPdf(version!, configuration!, drawing);
         }
     }
