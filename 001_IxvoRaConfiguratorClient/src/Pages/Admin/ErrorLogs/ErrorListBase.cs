@@ -22,6 +22,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.ErrorLogs;
         [Inject] protected ILanguageService Language { get; set; }
 
         protected Timer RefreshTimer;
+        private bool IsDisposed;
         [Parameter] public string Height { get; set; }
 
     protected override async Task OnInitializedAsync()
@@ -30,6 +31,10 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.ErrorLogs;
         {
             await RefreshElementsFromServer(false);
         });
+        if (IsDisposed)
+        {
+            return;
+        }
         RefreshTimer = new Timer(async state =>
         {
             await RefreshElementsFromServer(true);
@@ -37,6 +42,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.ErrorLogs;
     }
     public void Dispose()
     {
+        IsDisposed = true;
         if(RefreshTimer != null)
         {
             RefreshTimer.Dispose();
