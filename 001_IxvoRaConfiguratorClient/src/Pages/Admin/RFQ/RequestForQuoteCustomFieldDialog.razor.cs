@@ -263,8 +263,11 @@ public class RequestForQuoteCustomFieldDialog : DialogBase
                 UniqueName = customField.Name
             });
         }
-        await AdminRFQApi.UpdateRequestForQuoteCustomFieldAsync(request);
-        MudDialog.Close(DialogResult.Ok(true));
+        await LoadingOrSavingTask(async () =>
+        {
+            await AdminRFQApi.UpdateRequestForQuoteCustomFieldAsync(request);
+            MudDialog.Close(DialogResult.Ok(true));
+        });
     }
 
     private static DialogOptions GetDialogOptions() {
