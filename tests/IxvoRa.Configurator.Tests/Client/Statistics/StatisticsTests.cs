@@ -62,6 +62,11 @@ public class StatisticsTests : ServerFixture
         page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
         var snackbars = Services.GetRequiredService<ISnackbar>();
         page.WaitForAssertion(() => Assert.Single(snackbars.ShownSnackbars), Wait);
+
+        snackbars.Clear();
+        page.FindAll(".mud-picker input")[1].Change("");
+        page.FindAll("button").Single(b => b.TextContent == "Refresh").Click();
+        page.WaitForAssertion(() => Assert.Single(snackbars.ShownSnackbars), Wait);
     }
 
     private static string Cells(AngleSharp.Dom.IElement row) => string.Join("|", row.QuerySelectorAll("td").Select(c => c.TextContent.Trim()));

@@ -270,7 +270,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics
         private async Task GetData()
         {
             ClearModelViewData();
-            if (FromDate > ToDate)
+            if (FromDate == null || ToDate == null || FromDate > ToDate)
             {
                 Snackbar.Add(Language.Texts.Admin.Statistics.ModelViews.Validation.Snackbar.FromToDate, Severity.Error);
             }
