@@ -278,6 +278,7 @@ public class BomTab : ComponentBase
                     }
                     else
                     {
+                        bomTable =                                  null;
                         bomTableKey =                               null;
                     }
                 }
