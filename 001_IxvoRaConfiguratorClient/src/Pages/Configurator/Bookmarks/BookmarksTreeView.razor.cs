@@ -322,12 +322,14 @@ public partial class BookmarksTreeView
    async Task OnEnableManageMode()
    {
       manageMode = true;
+      await ManageModeChanged.InvokeAsync(manageMode);
       StateHasChanged();
    }
 
    async Task OnDisableManageMode()
    {
       manageMode = false;
+      await ManageModeChanged.InvokeAsync(manageMode);
       StateHasChanged();
    }
 
