@@ -32,7 +32,7 @@ public static class StandardDialogHelpers
 
 		var dialog = await dialogService.ShowAsync<TwoButtonsDialog>(title ?? "", parameters);
 		var result = await dialog.Result;
-		return (TwoButtonsDialog.Button)result!.Data! == TwoButtonsDialog.Button.Left;
+		return result?.Data is TwoButtonsDialog.Button.Left;
 	}
 
 	public static async Task<bool> ShowOkCancel(this IDialogService dialogService, ILanguageService languageService, string message, string? title = null)
@@ -46,7 +46,7 @@ public static class StandardDialogHelpers
 
 		var dialog = await dialogService.ShowAsync<TwoButtonsDialog>(title ?? "", parameters);
 		var result = await dialog.Result;
-		return (TwoButtonsDialog.Button)result!.Data! == TwoButtonsDialog.Button.Left;
+		return result?.Data is TwoButtonsDialog.Button.Left;
 	}
 	/// <summary>
 	/// Shows confirm delete dialog
