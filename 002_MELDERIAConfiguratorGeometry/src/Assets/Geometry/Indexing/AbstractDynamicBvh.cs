@@ -718,6 +718,8 @@ public static class BvhConstruction
         IReadOnlyList<(TValue, Span2<TScalar>)> items, int maxChildCount = 4)
         where TScalar : struct, IFloatingPointIeee754<TScalar>
     {
+        if (items.Count == 0)
+            return null;
         if (items.Count == 1)
             return new BvhLeafNode<Span2<TScalar>, TValue>(items[0].Item2, items[0].Item1);
         var volume = Span2<TScalar>.Union(items.Select(i => i.Item2));
@@ -763,6 +765,8 @@ public static class BvhConstruction
         IReadOnlyList<(TValue, Span3<TScalar>)> items, int maxChildCount = 4)
         where TScalar : struct, IFloatingPointIeee754<TScalar>
     {
+        if (items.Count == 0)
+            return null;
         if (items.Count == 1)
             return new BvhLeafNode<Span3<TScalar>, TValue>(items[0].Item2, items[0].Item1);
         var volume = Span3<TScalar>.Union(items.Select(i => i.Item2));
