@@ -95,10 +95,10 @@ namespace MELDERIA.Configurator.Geometry
 			var bottomRight = new IntVec2<TScalar>(this.SpanX.MinInclusive, p.Y);
 			var topLeft = new IntVec2<TScalar>(this.SpanX.MaxExclusive, p.Y);
 
-			return (new IntSpan2<TScalar>(this.MinInclusive, p),
-					  new IntSpan2<TScalar>(bottomLeft, topLeft),
-					  new IntSpan2<TScalar>(bottomRight, topRight),
-					  new IntSpan2<TScalar>(p, this.MaxExclusive)
+			return (new IntSpan2<TScalar>(this.MinInclusive, topRight),
+					  new IntSpan2<TScalar>(bottomLeft, this.MaxExclusive),
+					  new IntSpan2<TScalar>(this.MinInclusive, topLeft),
+					  new IntSpan2<TScalar>(bottomRight, this.MaxExclusive)
 					 );
 		}
 
