@@ -45,7 +45,8 @@ public sealed partial class Polygon3<TVertex, TScalar>  where TVertex : struct, 
 
     public Polygon3<Vec3<double>, double> AsDoubleScalar()
     {
-        return Cache.Get(this, Key_AsDoubleScalar, owner => owner.Cast<Vec3<double>, double>());
+        var cached = Cache.Get(this, Key_AsDoubleScalar, owner => owner.Cast<Vec3<double>, double>());
+        return Equals(cached.Tag, Tag) ? cached : cached.WithTag(Tag);
     }
 
     public Polygon3<TOtherVertex, TOtherScalar> Cast<TOtherVertex, TOtherScalar>() where TOtherVertex : struct, IVertex3<TOtherVertex, TOtherScalar>
