@@ -49,7 +49,8 @@ public readonly partial struct PlaneN<TScalar>
     public static explicit operator PlaneN<TScalar>(in Plane<TScalar> p)
     {
         var n = p.Normal.NormalizeOrThrow();
-        return new(n, p.D);
+        var length = TScalar.Sqrt(p.Normal.Dot(p.Normal));
+        return new(n, p.D / length);
     }
 
     public static implicit operator Plane<TScalar>(in PlaneN<TScalar> p)
