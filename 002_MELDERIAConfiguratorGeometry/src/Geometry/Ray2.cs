@@ -65,7 +65,7 @@ public readonly partial struct Ray2<TScalar>
             return this;
             
         var origin = Origin.Transform(transform);
-        var direction = Direction.Transform(transform);
+        var direction = (Origin + Direction).Transform(transform) - origin;
         return new Ray2<TScalar>(origin, direction);
     }
 
