@@ -5,7 +5,7 @@ namespace MELDERIA.Configurator.Geometry
 	public partial class AngleUtils<TScalar> where TScalar : struct, IFloatingPointIeee754<TScalar>
 	{
 		public static AngleUtils<TScalar> Degrees = new AngleUtils<TScalar>(toRad: Angle<TScalar>.DegToRad);
-		public static AngleUtils<TScalar> Radians = new AngleUtils<TScalar>(fromRad: Angle<TScalar>.DegToRad);
+		public static AngleUtils<TScalar> Radians = new AngleUtils<TScalar>(fromRad: TScalar.One);
 
 		private readonly TScalar fullCircle;
 		private readonly TScalar halfCircle;
