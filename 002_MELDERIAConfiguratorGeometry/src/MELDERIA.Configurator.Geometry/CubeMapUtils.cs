@@ -19,8 +19,8 @@ namespace MELDERIA.Configurator.Geometry
 			new Vec3<TScalar>(TScalar.NegativeOne, TScalar.NegativeOne, TScalar.One),
 			new Vec3<TScalar>(TScalar.NegativeOne, TScalar.One, TScalar.NegativeOne),
 			new Vec3<TScalar>(TScalar.NegativeOne, TScalar.NegativeOne, TScalar.One),
-			new Vec3<TScalar>(TScalar.NegativeOne, TScalar.NegativeOne, TScalar.NegativeOne),
-			new Vec3<TScalar>(TScalar.One, TScalar.NegativeOne, TScalar.One)
+			new Vec3<TScalar>(TScalar.NegativeOne, TScalar.NegativeOne, TScalar.One),
+			new Vec3<TScalar>(TScalar.One, TScalar.NegativeOne, TScalar.NegativeOne)
 		};
 
 		public static readonly Vec3<TScalar>[] FaceCenters = new Vec3<TScalar>[]
