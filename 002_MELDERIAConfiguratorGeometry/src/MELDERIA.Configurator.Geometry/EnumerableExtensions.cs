@@ -176,11 +176,11 @@ namespace MELDERIA.Configurator.Geometry
 			if (a is IReadOnlyCollection<T> aList && b is IReadOnlyCollection<T> bList)
 			{
 				var count = aList.Count;
-				if (count != bList.Count)
+				if (count != bList.Count && (count == 0 || bList.Count == 0))
 					return false;
 				if (count == 0)
 					return true;
-				if (count == 1)
+				if (count == 1 && bList.Count == 1)
 					if (a is IReadOnlyList<T> readOnlyList && b is IReadOnlyList<T> list)
 						return comparer.Equals(readOnlyList[0], list[0]);
 			}
@@ -193,20 +193,20 @@ namespace MELDERIA.Configurator.Geometry
 			if (e is IReadOnlyList<T> collection)
 			{
 				if (collection.Count == 0)
-					return 0;
+					return 19;
 
 				if (collection.Count == 1)
 				{
 					var first = collection[0];
 
 					if (first is null)
-						return 0;
+						return 19 * 31;
 
-					return first.GetHashCode();
+					return (19 * 31) + first.GetHashCode();
 				}
 			}
 
-			return e.Select(i => i?.GetHashCode() ?? 0).Order().SequenceHashCode();
+			return e.Select(i => i?.GetHashCode() ?? 0).Distinct().Order().SequenceHashCode();
 		}
 
 		public static IEnumerable<T> ConcatOne<T>(this IEnumerable<T> e, T one)
