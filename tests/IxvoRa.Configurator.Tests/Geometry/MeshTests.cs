@@ -75,6 +75,14 @@ public class MeshTests
         Assert.True(union.ContainsPoint(new Vec3<double>(1, 1, 1)) && union.ContainsPoint(new Vec3<double>(3, 1, 1)));
         Assert.False(union.ContainsPoint(new Vec3<double>(5, 1, 1)));
 
+        // a box between two others that it doesn't touch stays whole; a box inside a is swallowed
+        var sides = new PolygonalMesh3<Vec3<double>, double>(Box(Vec3<double>.Zero, Vec3<double>.One).Faces
+            .AddRange(Box(new Vec3<double>(3, 0, 0), new Vec3<double>(4, 1, 1)).Faces));
+        var three = Box(new Vec3<double>(1.5, 0, 0), new Vec3<double>(2.5, 1, 1)).Union(sides);
+        Assert.True(three.IsClosed);
+        Assert.Equal(3 * 6, three.Faces.Sum(f => f.Area), 9);
+        Assert.Equal(6 * 4, a.Union(Box(new Vec3<double>(0.5, 0.5, 0.5), new Vec3<double>(1.5, 1.5, 1.5))).Faces.Sum(f => f.Area), 9);
+
         var (below, above) = a.Slice(Plane<double>.FromOriginNormal(new Vec3<double>(0, 0, 0.5), Vec3<double>.UnitZ), true, true);
         Assert.Equal(5, below.Faces.Length);
         Assert.Equal(5, above.Faces.Length);

@@ -199,6 +199,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
                 var remainingTemp = locals.remainingTemp;
                 remaining.Clear();
                 remainingTemp.Clear();
+                var sliced = false;
 
                 foreach (var poly3 in clipperMesh.QueryFaces(faceToSlice.BoundsDblEpsilon))
                 {
@@ -207,6 +208,7 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
                         continue; // not sliced
                     }
 
+                    sliced = true;
                     var sliceReportA = CsgPolygonBoolean3<TVertex, TScalar>.SlicePolygon(faceToSlice, poly3);
                     foreach (var poly in sliceReportA.PolygonsRemaining)
                     {
@@ -230,6 +232,11 @@ namespace MELDERIA.Configurator.Geometry.Meshes;
                             }
                         }
                     }
+                }
+
+                if (!sliced && keepOutside && !clipperMesh.ContainsPoint(faceToSlice.AnyDeepContainedPoint))
+                {
+                    keepFaces.Add(faceToSlice);
                 }
 
                 foreach (var poly in remainingTemp)
