@@ -64,6 +64,9 @@ public static class PolygonalMeshNormalsCalculator
 
         LinearRing3<TVertex, TScalar> ApplyNormalsToRing(LinearRing3<TVertex, TScalar> ring)
         {
+            var ringNormal = ring.ComputeNormal().Cast<double>();
+            var cosTolerance = Math.Cos(angleTolerance.Radians);
+
             return ring.RVertices.SelectToImmutableArray(vertex =>
             {
                 var accumulation = Vec3<double>.Zero;
@@ -71,6 +74,11 @@ public static class PolygonalMeshNormalsCalculator
 
                 foreach (var adjacentFace in adjacentFacesByVertexPosition[vertex.Position])
                 {
+                    if (ringNormal.Dot(adjacentFace.Normal) < cosTolerance)
+                    {
+                        continue;
+                    }
+
                     accumulation += adjacentFace.Normal * adjacentFace.Weight;
 
                     if ((sum += MathF.Abs((float)adjacentFace.Weight)) >= 1.7319f)
