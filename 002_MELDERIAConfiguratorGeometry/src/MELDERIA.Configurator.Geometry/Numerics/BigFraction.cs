@@ -179,9 +179,10 @@ internal readonly struct BigFraction {
 		}
 
 		if (thisDenominator == otherDenominator) {
-			return Numerator.CompareTo(other.Numerator);
+			return Numerator.CompareTo(other.Numerator) * (thisDenominator.Sign < 0 ? -1 : 1);
 		}
 
-		return (Numerator * otherDenominator).CompareTo(other.Numerator * thisDenominator);
+		int denominatorSign = (thisDenominator.Sign < 0) == (otherDenominator.Sign < 0) ? 1 : -1;
+		return (Numerator * otherDenominator).CompareTo(other.Numerator * thisDenominator) * denominatorSign;
 	}
 }
