@@ -846,8 +846,8 @@ public readonly struct ExactRational : IFloatingPointIeee754<ExactRational>
             return new ExactRational(BigInteger.Pow(value._num, (int)(double)pow), BigInteger.Pow(value.Denominator, (int)(double)pow));
         }
 
-        if (pow == Half)
-            return Sqrt(value);
+        if (pow == Half && value._num.Sign >= 0)
+            return TryExactSqrt(value, out var root) ? root : ApproximateSqrt(value, 2048);
 
         if (pow.Numerator.IsOne)
         {
