@@ -25,9 +25,9 @@ namespace MELDERIA.Configurator.DataFormats.Common
 
         protected bool Equals(Transform2d_1_0_0 other)
         {
-            return this.XAxis!.Equals(other.XAxis)
-                   && this.YAxis!.Equals(other.YAxis)
-                   && this.Translation!.Equals(other.Translation);
+            return Equals(this.XAxis, other.XAxis)
+                   && Equals(this.YAxis, other.YAxis)
+                   && Equals(this.Translation, other.Translation);
         }
 
         public override bool Equals(object? obj)
@@ -44,9 +44,9 @@ namespace MELDERIA.Configurator.DataFormats.Common
         public override int GetHashCode()
         {
             unchecked {
-                var hashCode = XAxis.GetHashCode();
-                hashCode = (hashCode * 397) ^ YAxis.GetHashCode();
-                hashCode = (hashCode * 397) ^ Translation.GetHashCode();
+                var hashCode = XAxis?.GetHashCode() ?? 0;
+                hashCode = (hashCode * 397) ^ (YAxis?.GetHashCode() ?? 0);
+                hashCode = (hashCode * 397) ^ (Translation?.GetHashCode() ?? 0);
                 return hashCode;
             }
         }
