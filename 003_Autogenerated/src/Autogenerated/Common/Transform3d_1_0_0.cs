@@ -28,10 +28,10 @@ namespace MELDERIA.Configurator.DataFormats.Common
 
         protected bool Equals(Transform3d_1_0_0 other)
         {
-            return this.XAxis!.Equals(other.XAxis)
-                   && this.YAxis!.Equals(other.YAxis)
-                   && this.ZAxis!.Equals(other.ZAxis)
-                   && this.Translation!.Equals(other.Translation);
+            return Equals(this.XAxis, other.XAxis)
+                   && Equals(this.YAxis, other.YAxis)
+                   && Equals(this.ZAxis, other.ZAxis)
+                   && Equals(this.Translation, other.Translation);
         }
 
         public override bool Equals(object? obj)
@@ -48,10 +48,10 @@ namespace MELDERIA.Configurator.DataFormats.Common
         public override int GetHashCode()
         {
             unchecked {
-                var hashCode = XAxis.GetHashCode();
-                hashCode = (hashCode * 397) ^ YAxis.GetHashCode();
-                hashCode = (hashCode * 397) ^ ZAxis.GetHashCode();
-                hashCode = (hashCode * 397) ^ Translation.GetHashCode();
+                var hashCode = XAxis?.GetHashCode() ?? 0;
+                hashCode = (hashCode * 397) ^ (YAxis?.GetHashCode() ?? 0);
+                hashCode = (hashCode * 397) ^ (ZAxis?.GetHashCode() ?? 0);
+                hashCode = (hashCode * 397) ^ (Translation?.GetHashCode() ?? 0);
                 return hashCode;
             }
         }
