@@ -338,10 +338,10 @@ public sealed class ConfiguratorForm_1_0_0 {
       throw new Exception($"Control '{controlId}' not found");
     }
     Type valueType = control.GetValueType();
-    if (value != null && valueType != value.GetType()) {
+    if (value != null && (Nullable.GetUnderlyingType(valueType) ?? valueType) != value.GetType()) {
       throw new Exception($"Value type mismatch: {valueType.FullName} != {value.GetType().FullName}");
     }
-    if (value == null && valueType.IsValueType) {
+    if (value == null && valueType.IsValueType && Nullable.GetUnderlyingType(valueType) == null && control is not DateControl) {
       throw new Exception("Value type does not allow null.");
     }
     control.SetValueAsObject(value);
