@@ -25,8 +25,20 @@ namespace MELDERIA.Configurator.Common.Blazor
         }
     }
 
-    public abstract class ViewModelControlBase<TViewModel> : ComponentBase where TViewModel : class, INotifyPropertyChanged, new()
+    public abstract class ViewModelControlBase<TViewModel> : ComponentBase, IDisposable where TViewModel : class, INotifyPropertyChanged, new()
     {
+        protected ViewModelControlBase()
+        {
+            viewModel.PropertyChanged += OnViewModelPropertyChangedHandler;
+        }
+
+        public virtual void Dispose()
+        {
+            if (viewModel is not null)
+            {
+                viewModel.PropertyChanged -= OnViewModelPropertyChangedHandler;
+            }
+        }
         [Parameter]
         public TViewModel ViewModel
         {
