@@ -13,7 +13,7 @@ public static class LocalizationUtils {
             _ => throw new ArgumentException("Language \"" + languageCode + "\" not supported")
         };
 
-        return localDateTime.ToString(format);
+        return localDateTime.ToString(format, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string FormatTimeSpan(string languageCode, TimeSpan ts) {

@@ -1,3 +1,4 @@
+using System.Globalization;
 using IxvoRa.Configurator.Language;
 
 namespace IxvoRa.Configurator.Tests.Language;
@@ -43,5 +44,20 @@ public class LanguageTextsTests
     public void GetByName_UnknownLanguage_Throws()
     {
         Assert.Throws<ArgumentException>(() => LanguageTextsLookup.GetByName("xx-XX"));
+    }
+
+    [Fact]
+    public void FormatDateTime_WritesTheLanguagesPattern_WhateverTheCultureOfTheThread()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal("12/24/2026 08:05:09 PM", LocalizationUtils.FormatDateTime("en-US", new DateTime(2026, 12, 24, 20, 5, 9)));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 }
