@@ -69,9 +69,9 @@ namespace MELDERIA.Configurator.DataFormats.Forms.Sketch
 
             protected bool Equals(Vertex other)
             {
-                return Position!.Equals(other.Position) &&
-                       Normal!.Equals(other.Normal) &&
-                       TexCoord0!.Equals(other.TexCoord0);
+                return Equals(Position, other.Position) &&
+                       Equals(Normal, other.Normal) &&
+                       Equals(TexCoord0, other.TexCoord0);
             }
 
             public override bool Equals(object? obj)
@@ -89,8 +89,8 @@ namespace MELDERIA.Configurator.DataFormats.Forms.Sketch
             {
                 unchecked {
                     var hashCode =
-                        (Position.GetHashCode() * 397) ^ Normal.GetHashCode();
-                    hashCode = (hashCode * 397) ^ TexCoord0.GetHashCode();
+                        ((Position?.GetHashCode() ?? 0) * 397) ^ (Normal?.GetHashCode() ?? 0);
+                    hashCode = (hashCode * 397) ^ (TexCoord0?.GetHashCode() ?? 0);
                     return hashCode;
                 }
             }
