@@ -19,6 +19,8 @@ public class AdminUsageModelViewsByModels : ComponentBase
 {
     [Inject]
     private ILanguageService Language { get; set; }
+    [Inject]
+    private ISnackbar Snackbar { get; set; }
     protected IRefreshView CurrentRefreshView { get; set; }
     [CascadingParameter]
     private AdminPageBase AdminPage { get; set; }
@@ -189,6 +191,11 @@ public class AdminUsageModelViewsByModels : ComponentBase
     }
     private async Task Update()
     {
+        if (FromDate == null || ToDate == null)
+        {
+            Snackbar.Add(Language.Texts.Admin.Statistics.ModelViews.Validation.Snackbar.FromToDate, Severity.Error);
+            return;
+        }
         await CurrentRefreshView.Refresh();
         ReRenderBreadCrumbs();
         StateHasChanged();

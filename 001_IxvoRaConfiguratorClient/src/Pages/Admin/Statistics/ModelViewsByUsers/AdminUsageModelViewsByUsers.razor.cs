@@ -11,6 +11,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics.ModelViewsByUsers;
 public partial class AdminUsageModelViewsByUsers : ComponentBase
 {
     [Inject] private ILanguageService Language { get; set; }
+    [Inject] private ISnackbar Snackbar { get; set; }
     
     private ILanguageTexts.IAdmin.IStatistics.IModelViewsByUsers LanguageModelViewsByUsers => Language.Texts.Admin.Statistics.ModelViewsByUsers;
     
@@ -36,6 +37,11 @@ public partial class AdminUsageModelViewsByUsers : ComponentBase
 
     private async Task Update()
     {
+        if (FromDate == null || ToDate == null)
+        {
+            Snackbar.Add(Language.Texts.Admin.Statistics.ModelViews.Validation.Snackbar.FromToDate, Severity.Error);
+            return;
+        }
         await CurrentRefreshView.Refresh();
         ReRenderBreadCrumbs();
         StateHasChanged();
