@@ -1,4 +1,4 @@
-// Stand-in server: the logs behind the statistics and error-log pages (Step 11), in memory: a model-view entry for each
+// Stand-in server: the logs behind the statistics and error-log pages, in memory: a model-view entry for each
 // configuration loaded or made, and the exceptions that RPC calls threw. Autodesk's cloud reports no minutes here: the
 // minutes used today and the daily limit, and the storage limit, come from "UsageSettings" in seed.json.
 using BlazorRpc.Core;

@@ -5,7 +5,7 @@
 // form, OnGenerateSketch gives an empty sketch at each level of detail and GetInventorSceneInfo a plain scene (the
 // ground plane at the origin, the camera in front of it), and drawings, BOMs and downloads are plain files that the
 // stand-in writes itself (Outputs.cs) from the configuration's values and the model's files.
-// Each configuration loaded or made goes to the statistics' model-view log (Store.LogModelView, Step 11).
+// Each configuration loaded or made goes to the statistics' model-view log (Store.LogModelView).
 using MELDERIA.Configurator.DataFormats.Forms;
 using IxvoRa.Configurator.Server.Api;
 using IxvoRa.Configurator.Server.Api.Admin.Boms;
@@ -19,7 +19,7 @@ namespace IxvoRa.Configurator.Server.Apis;
 
 public class ConfiguratorApi(Store store, IHttpContextAccessor http) : IConfiguratorApi<RequestContext>
 {
-    /// <summary>The file types (Step 8's keys) that the stand-in writes: the model's files as uploaded, drawings as PDFs
+    /// <summary>The file types (their keys) that the stand-in writes: the model's files as uploaded, drawings as PDFs
     /// and BOMs as CSV.</summary>
     private const string ModelFileTypeKey = "Assembly/Inventor", DrawingFileTypeKey = "Drawings/PDF", BomFileTypeKey = "BOM/CSV";
     private static readonly string[] WrittenFileTypeKeys = [ModelFileTypeKey, DrawingFileTypeKey, BomFileTypeKey];
