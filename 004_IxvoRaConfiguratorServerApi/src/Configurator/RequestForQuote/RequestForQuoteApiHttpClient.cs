@@ -24,9 +24,9 @@ public class RequestForQuoteApiHttpClient : IRequestForQuoteApi
 	{
 		var exceptionMessage = r.ReadString();
 		if (!String.IsNullOrEmpty(exceptionMessage)) Console.WriteLine("Remote Exception: " + exceptionMessage);
-		var remoteExceptionTicket = r.ReadString();
-		if (remoteExceptionTicket == "IxvoRa.Configurator.Server.Api.RpcObjectNotFoundException") { throw new RpcObjectNotFoundException(); }
-		if (remoteExceptionTicket == "IxvoRa.Configurator.Server.Api.RpcUnauthorizedException") { throw new RpcUnauthorizedException(); }
+		var remoteExceptionTypeName = r.ReadString();
+		if (remoteExceptionTypeName == "IxvoRa.Configurator.Server.Api.RpcObjectNotFoundException") { throw new RpcObjectNotFoundException(); }
+		if (remoteExceptionTypeName == "IxvoRa.Configurator.Server.Api.RpcUnauthorizedException") { throw new RpcUnauthorizedException(); }
 		throw new BlazorRpcRemoteException();
 	}
 

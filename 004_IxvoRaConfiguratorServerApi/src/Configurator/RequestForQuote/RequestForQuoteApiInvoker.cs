@@ -10,11 +10,11 @@ public class RequestForQuoteApiInvoker<TContext> : IBlazorRpcInvoker<IRequestFor
 	private static void WriteException(BinaryWriter w, Exception ex)
 	{
 		w.Write(ex.ToString());
-		string? ticket = null;
-		if (ex.GetType() == typeof(RpcObjectNotFoundException)) ticket = "IxvoRa.Configurator.Server.Api.RpcObjectNotFoundException";
-		if (ex.GetType() == typeof(RpcUnauthorizedException)) ticket = "IxvoRa.Configurator.Server.Api.RpcUnauthorizedException";
-		ticket ??= typeof(BlazorRpcRemoteException).FullName;
-		w.Write(ticket);
+		string? exceptionTypeName = null;
+		if (ex.GetType() == typeof(RpcObjectNotFoundException)) exceptionTypeName = "IxvoRa.Configurator.Server.Api.RpcObjectNotFoundException";
+		if (ex.GetType() == typeof(RpcUnauthorizedException)) exceptionTypeName = "IxvoRa.Configurator.Server.Api.RpcUnauthorizedException";
+		exceptionTypeName ??= typeof(BlazorRpcRemoteException).FullName;
+		w.Write(exceptionTypeName);
 	}
 
 	public async Task Invoke(IRequestForQuoteApi<TContext> target, Func<BinaryReader, TContext> contextFactory, BinaryReader r, BinaryWriter w, IBlazorRpcLogger? logger)

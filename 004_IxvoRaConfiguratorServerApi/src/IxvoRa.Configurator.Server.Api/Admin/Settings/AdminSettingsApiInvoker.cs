@@ -9,16 +9,16 @@ public class AdminSettingsApiInvoker<TContext> : IBlazorRpcInvoker<IAdminSetting
     static void WriteException(BinaryWriter w, Exception ex)
 	{
 		w.Write(ex.ToString());
-		string? ot = null;
+		string? exceptionTypeName = null;
         if( ex.GetType() == typeof(RpcObjectNotFoundException) )
         {
-			ot = "IxvoRa.Configurator.Server.Api.RpcObjectNotFoundException";
+			exceptionTypeName = "IxvoRa.Configurator.Server.Api.RpcObjectNotFoundException";
         }
 		if( ex.GetType() == typeof(RpcUnauthorizedException) )
         {
-			ot = "IxvoRa.Configurator.Server.Api.RpcUnauthorizedException";
+			exceptionTypeName = "IxvoRa.Configurator.Server.Api.RpcUnauthorizedException";
         }
-        w.Write(ot ?? typeof(BlazorRpcRemoteException).FullName!);
+        w.Write(exceptionTypeName ?? typeof(BlazorRpcRemoteException).FullName!);
     }
 
     public async Task Invoke(IAdminSettingsApi<TContext> target, Func<BinaryReader, TContext> contextFactory, BinaryReader r, BinaryWriter w, IBlazorRpcLogger? logger)

@@ -112,10 +112,10 @@ namespace IxvoRa.Configurator.Server.Api.Admin.Boms
 
                     try
                     {
-                        var result_vnhnj = await target.GetBoms(context);
-                        if(loggerCall != null) loggerCall.OnSuccess(result_vnhnj);
+                        var result = await target.GetBoms(context);
+                        if(loggerCall != null) loggerCall.OnSuccess(result);
                         w.Write(true);
-                        w.Write(JsonSerializer.Serialize(result_vnhnj));
+                        w.Write(JsonSerializer.Serialize(result));
                     }
                     catch(Exception ex)
                     {
@@ -133,10 +133,10 @@ namespace IxvoRa.Configurator.Server.Api.Admin.Boms
 
                     try
                     {
-                        var result_vnhnj = await target.GetBom(context, bomId);
-                        if(loggerCall != null) loggerCall.OnSuccess(result_vnhnj);
+                        var result = await target.GetBom(context, bomId);
+                        if(loggerCall != null) loggerCall.OnSuccess(result);
                         w.Write(true);
-                        w.Write(JsonSerializer.Serialize(result_vnhnj));
+                        w.Write(JsonSerializer.Serialize(result));
                     }
                     catch(Exception ex)
                     {
@@ -154,10 +154,10 @@ namespace IxvoRa.Configurator.Server.Api.Admin.Boms
 
                     try
                     {
-                        var result_vnhnj = await target.CreateBom(context, bom);
-                        if(loggerCall != null) loggerCall.OnSuccess(result_vnhnj);
+                        var result = await target.CreateBom(context, bom);
+                        if(loggerCall != null) loggerCall.OnSuccess(result);
                         w.Write(true);
-                        w.Write(JsonSerializer.Serialize(result_vnhnj));
+                        w.Write(JsonSerializer.Serialize(result));
                     }
                     catch(Exception ex)
                     {
@@ -176,10 +176,10 @@ namespace IxvoRa.Configurator.Server.Api.Admin.Boms
 
                     try
                     {
-                        var result_vnhnj = await target.UpdateBom(context, bomId, bom);
-                        if(loggerCall != null) loggerCall.OnSuccess(result_vnhnj);
+                        var result = await target.UpdateBom(context, bomId, bom);
+                        if(loggerCall != null) loggerCall.OnSuccess(result);
                         w.Write(true);
-                        w.Write(JsonSerializer.Serialize(result_vnhnj));
+                        w.Write(JsonSerializer.Serialize(result));
                     }
                     catch(Exception ex)
                     {
@@ -257,10 +257,10 @@ namespace IxvoRa.Configurator.Server.Api.Admin.Boms
 
                     try
                     {
-                        var result_vnhnj = await target.GetConfirmDeleteInfo(context, bomIds);
-                        if(loggerCall != null) loggerCall.OnSuccess(result_vnhnj);
+                        var result = await target.GetConfirmDeleteInfo(context, bomIds);
+                        if(loggerCall != null) loggerCall.OnSuccess(result);
                         w.Write(true);
-                        w.Write(JsonSerializer.Serialize(result_vnhnj));
+                        w.Write(JsonSerializer.Serialize(result));
                     }
                     catch(Exception ex)
                     {

@@ -43,10 +43,10 @@ namespace IxvoRa.Configurator.Server.Api.Admin.Embedding
 
                     try
                     {
-                        var result_vnhnj = await target.GetAllowedDomains(context);
-                        if(loggerCall != null) loggerCall.OnSuccess(result_vnhnj);
+                        var result = await target.GetAllowedDomains(context);
+                        if(loggerCall != null) loggerCall.OnSuccess(result);
                         w.Write(true);
-                        w.Write(JsonSerializer.Serialize(result_vnhnj));
+                        w.Write(JsonSerializer.Serialize(result));
                     }
                     catch(Exception ex)
                     {
@@ -84,10 +84,10 @@ namespace IxvoRa.Configurator.Server.Api.Admin.Embedding
 
                     try
                     {
-                        var result_vnhnj = await target.GetDeleteInfo(context, domains);
-                        if(loggerCall != null) loggerCall.OnSuccess(result_vnhnj);
+                        var result = await target.GetDeleteInfo(context, domains);
+                        if(loggerCall != null) loggerCall.OnSuccess(result);
                         w.Write(true);
-                        w.Write(JsonSerializer.Serialize(result_vnhnj));
+                        w.Write(JsonSerializer.Serialize(result));
                     }
                     catch(Exception ex)
                     {

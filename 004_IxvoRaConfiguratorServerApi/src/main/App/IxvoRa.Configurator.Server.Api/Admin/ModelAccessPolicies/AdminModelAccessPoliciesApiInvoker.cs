@@ -21,10 +21,10 @@ public class AdminModelAccessPoliciesApiInvoker<TContext> : IBlazorRpcInvoker<IA
 				TContext c0 = contextFactory(r);
 				loggerCall = (logger == null ? null : logger.BeginCall("GetModelAccessPolicies",  c0 ));
 				try {
-					var xr = await target.GetModelAccessPolicies(c0);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.GetModelAccessPolicies(c0);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -37,10 +37,10 @@ public class AdminModelAccessPoliciesApiInvoker<TContext> : IBlazorRpcInvoker<IA
 				int p1 = r.ReadInt32();
 				loggerCall = (logger == null ? null : logger.BeginCall("GetModelAccessPolicy",  c0, p1 ));
 				try {
-					var xr = await target.GetModelAccessPolicy(c0, p1);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.GetModelAccessPolicy(c0, p1);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -52,10 +52,10 @@ public class AdminModelAccessPoliciesApiInvoker<TContext> : IBlazorRpcInvoker<IA
 				TContext c0 = contextFactory(r);
 				loggerCall = (logger == null ? null : logger.BeginCall("GetModelAccessPolicyDialogData",  c0 ));
 				try {
-					var xr = await target.GetModelAccessPolicyDialogData(c0);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.GetModelAccessPolicyDialogData(c0);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -68,10 +68,10 @@ public class AdminModelAccessPoliciesApiInvoker<TContext> : IBlazorRpcInvoker<IA
 				var p1 = JsonSerializer.Deserialize<ModelAccessPolicyData>(r.ReadString());
 				loggerCall = (logger == null ? null : logger.BeginCall("CreateModelAccessPolicy",  c0, p1 ));
 				try {
-					var xr = await target.CreateModelAccessPolicy(c0, p1!);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.CreateModelAccessPolicy(c0, p1!);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -85,10 +85,10 @@ public class AdminModelAccessPoliciesApiInvoker<TContext> : IBlazorRpcInvoker<IA
 				var p2 = JsonSerializer.Deserialize<ModelAccessPolicyData>(r.ReadString());
 				loggerCall = (logger == null ? null : logger.BeginCall("UpdateModelAccessPolicy",  c0, p1, p2 ));
 				try {
-					var xr = await target.UpdateModelAccessPolicy(c0, p1, p2!);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.UpdateModelAccessPolicy(c0, p1, p2!);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -101,10 +101,10 @@ public class AdminModelAccessPoliciesApiInvoker<TContext> : IBlazorRpcInvoker<IA
 				var p1 = JsonSerializer.Deserialize<int[]>(r.ReadString());
 				loggerCall = (logger == null ? null : logger.BeginCall("CheckModelAccessPoliciesInUse",  c0, p1 ));
 				try {
-					var xr = await target.CheckModelAccessPoliciesInUse(c0, p1!);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.CheckModelAccessPoliciesInUse(c0, p1!);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(xr);
+					w.Write(result);
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -132,10 +132,10 @@ public class AdminModelAccessPoliciesApiInvoker<TContext> : IBlazorRpcInvoker<IA
 				var p1 = JsonSerializer.Deserialize<int[]>(r.ReadString());
 				loggerCall = (logger == null ? null : logger.BeginCall("GetConfirmDeleteInfoForModelAccessPolicies",  c0, p1 ));
 				try {
-					var xr = await target.GetConfirmDeleteInfoForModelAccessPolicies(c0, p1!);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.GetConfirmDeleteInfoForModelAccessPolicies(c0, p1!);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);

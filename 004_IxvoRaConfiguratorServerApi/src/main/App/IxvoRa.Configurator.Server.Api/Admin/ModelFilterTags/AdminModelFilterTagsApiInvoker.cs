@@ -21,10 +21,10 @@ public class AdminModelFilterTagsApiInvoker<TContext> : IBlazorRpcInvoker<IAdmin
 				TContext c0 = contextFactory(r);
 				loggerCall = (logger == null ? null : logger.BeginCall("GetModelFilterTags",  c0 ));
 				try {
-					var xr = await target.GetModelFilterTags(c0);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.GetModelFilterTags(c0);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -37,10 +37,10 @@ public class AdminModelFilterTagsApiInvoker<TContext> : IBlazorRpcInvoker<IAdmin
 				var p1 = JsonSerializer.Deserialize<UpdateModelFilterTagsRequest>(r.ReadString());
 				loggerCall = (logger == null ? null : logger.BeginCall("UpdateOrCreateModelFilterTag",  c0, p1 ));
 				try {
-					var xr = await target.UpdateOrCreateModelFilterTag(c0, p1!);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.UpdateOrCreateModelFilterTag(c0, p1!);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -53,10 +53,10 @@ public class AdminModelFilterTagsApiInvoker<TContext> : IBlazorRpcInvoker<IAdmin
 				int p1 = r.ReadInt32();
 				loggerCall = (logger == null ? null : logger.BeginCall("GetModelFilterTag",  c0, p1 ));
 				try {
-					var xr = await target.GetModelFilterTag(c0, p1);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.GetModelFilterTag(c0, p1);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
@@ -69,10 +69,10 @@ public class AdminModelFilterTagsApiInvoker<TContext> : IBlazorRpcInvoker<IAdmin
 				var p1 = JsonSerializer.Deserialize<int[]>(r.ReadString());
 				loggerCall = (logger == null ? null : logger.BeginCall("GetConfirmDeleteInfoForModelFilterTags",  c0, p1 ));
 				try {
-					var xr = await target.GetConfirmDeleteInfoForModelFilterTags(c0, p1!);
-					if (loggerCall != null) loggerCall.OnSuccess(xr);
+					var result = await target.GetConfirmDeleteInfoForModelFilterTags(c0, p1!);
+					if (loggerCall != null) loggerCall.OnSuccess(result);
 					w.Write(true);
-					w.Write(JsonSerializer.Serialize(xr));
+					w.Write(JsonSerializer.Serialize(result));
 				} catch (Exception ex) {
 					w.Write(false);
 					WriteException(w, ex);
