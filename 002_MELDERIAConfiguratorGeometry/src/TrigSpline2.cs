@@ -82,8 +82,7 @@ public readonly partial struct TrigSpline2<TScalar> where TScalar : struct, IFlo
         public Vec2<TScalar> GetNearestPoint(Vec2<TScalar> point)
         {
             var angle = GetNearestPointAngle(point);
-            var result = GetPointByAngle(angle);
-            return result;
+            return GetPointByAngle(angle);
         }
     }
 

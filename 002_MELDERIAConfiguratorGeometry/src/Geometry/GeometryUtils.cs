@@ -45,16 +45,16 @@ namespace MELDERIA.Configurator.Geometry
 			var ody = ray.Origin.Y.Denominator * plane.Normal.Y.Denominator;
 			var odz = ray.Origin.Z.Denominator * plane.Normal.Z.Denominator;
 			var odyz = ody * odz;
-			var odddd = odx * odyz;
+			var odxyz = odx * odyz;
 
 			time = new ExactRational(-(
 				(ray.Origin.X.Numerator * plane.Normal.X.Numerator * odyz +
 				ray.Origin.Y.Numerator * plane.Normal.Y.Numerator * odx * odz +
 				ray.Origin.Z.Numerator * plane.Normal.Z.Numerator * odx * ody) * plane.D.Denominator +
-				plane.D.Numerator * odddd
+				plane.D.Numerator * odxyz
 				) *
 				delta.Denominator,
-				odddd * plane.D.Denominator * delta.Numerator);
+				odxyz * plane.D.Denominator * delta.Numerator);
 
 			return true;
 		}

@@ -27,10 +27,10 @@ namespace MELDERIA.Configurator.Geometry
 
 		public AffineTransform2<double> ToDouble()
 		{
-			var iA = XAxis.ToDouble();
-			var iB = YAxis.ToDouble();
-			var iT = Translation.ToDouble();
-			return new AffineTransform2<double>(in iA, in iB, in iT);
+			var xAxis = XAxis.ToDouble();
+			var yAxis = YAxis.ToDouble();
+			var translation = Translation.ToDouble();
+			return new AffineTransform2<double>(in xAxis, in yAxis, in translation);
 		}
 
 		public static readonly IntAffineTransform2D<TScalar> Identity = new IntAffineTransform2D<TScalar>(IntVec2<TScalar>.UnitX, IntVec2<TScalar>.UnitY, IntVec2<TScalar>.Zero);

@@ -16,8 +16,7 @@ public readonly struct Quadrilateral2<TScalar>
     {
         var a = Vec2<TScalar>.Lerp(Q00, Q10, uv.X);
         var b = Vec2<TScalar>.Lerp(Q01, Q11, uv.X);
-        var c = Vec2<TScalar>.Lerp(a, b, uv.Y);
-        return c;
+        return Vec2<TScalar>.Lerp(a, b, uv.Y);
     }
 
     public Quadrilateral2(in Vec2<TScalar> q00, in Vec2<TScalar> q10, in Vec2<TScalar> q01, in Vec2<TScalar> q11)

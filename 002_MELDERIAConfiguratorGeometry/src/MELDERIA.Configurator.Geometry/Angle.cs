@@ -15,7 +15,7 @@ namespace MELDERIA.Configurator.Geometry
 		public static readonly TScalar RadToCircles = TScalar.One / TScalar.Tau;
 		public static readonly TScalar DegToRad = TScalar.Tau / _360;
 		public static readonly TScalar DegToCircles = TScalar.One / _360;
-		public static readonly TScalar HalfPi = TScalar.Pi / TScalar.CreateSaturating(2);
+		public static readonly TScalar HalfPi = TScalar.Pi / _2;
 		public static readonly TScalar TwoPi = TScalar.Tau;
 
 		public static readonly Angle<TScalar> Zero = new Angle<TScalar>(TScalar.Zero);

@@ -82,23 +82,23 @@ namespace MELDERIA.Configurator.Geometry
 		/// <returns>The first smallest element, or the default value if the source is empty</returns>
 		public static TElement MinOrDefault<TElement>(this IEnumerable<TElement> source, Comparison<TElement> comparison)
 		{
-			TElement bst = default;
+			TElement best = default;
 			bool first = true;
 			foreach (var item in source)
 			{
 				if (first)
 				{
-					bst = item;
+					best = item;
 					first = false;
 				}
 				else
 				{
-					if (comparison(item, bst) < 0)
-						bst = item;
+					if (comparison(item, best) < 0)
+						best = item;
 				}
 			}
 
-			return bst;
+			return best;
 		}
 
 		/// <summary>
@@ -135,21 +135,21 @@ namespace MELDERIA.Configurator.Geometry
 		{
 			int bstIndex = -1;
 			int index = 0;
-			TElement bst = default;
+			TElement best = default;
 			bool first = true;
 			foreach (var item in source)
 			{
 				if (first)
 				{
-					bst = item;
+					best = item;
 					bstIndex = index;
 					first = false;
 				}
 				else
 				{
-					if (isBetterThan(item, bst))
+					if (isBetterThan(item, best))
 					{
-						bst = item;
+						best = item;
 						bstIndex = index;
 					}
 				}

@@ -50,7 +50,7 @@ public static class MeshGeneratorUtils
     {
         for (var i = 0; i < vertexCount; i++)
         {
-            var t = TScalar.Pi * TScalar.CreateChecked(2) * TScalar.CreateChecked(i) / TScalar.CreateChecked(vertexCount);
+            var t = TScalar.Tau * TScalar.CreateChecked(i) / TScalar.CreateChecked(vertexCount);
             yield return new Vec2<TScalar>(radiusX * TScalar.Cos(t), radiusY * TScalar.Sin(t));
         }
     }

@@ -94,7 +94,7 @@ public readonly struct Triangle2<TVertex, TScalar> : IReadOnlyList<TVertex>
         public bool MoveNext()
         {
             index++;
-            return index < 3;
+            return index < tri.Count;
         }
 
         /// <inheritdoc />

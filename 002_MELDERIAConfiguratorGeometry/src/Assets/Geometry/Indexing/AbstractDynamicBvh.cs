@@ -204,18 +204,18 @@ public abstract class AbstractDynamicBvh<TVolume,TValue> : IBvhQueryable<TVolume
         
         while (remainingIndices.Count > 0)
         {
-            var tmpVolume = sortFirst == 0 ? volume1 : volume2;
+            var bucketVolume = sortFirst == 0 ? volume1 : volume2;
             Node? bestNode = null;
             var totalVolume = default(TVolume);
             var bestNodeIndex = -1;
             for (var i = 0; i < remainingIndices.Count; i++)
             {
                 var node = nodes[remainingIndices[i]];
-                var untaggedDiff = Volume_Union(tmpVolume, node._volume);
-                if (bestNode == null || Volume_CompareSize(untaggedDiff, totalVolume) < 0)
+                var unionVolume = Volume_Union(bucketVolume, node._volume);
+                if (bestNode == null || Volume_CompareSize(unionVolume, totalVolume) < 0)
                 {
                     bestNode = node;
-                    totalVolume = untaggedDiff;
+                    totalVolume = unionVolume;
                     bestNodeIndex = i;
                 }
             }
@@ -380,15 +380,15 @@ public abstract class AbstractDynamicBvh<TVolume,TValue> : IBvhQueryable<TVolume
             // Find the node that would experience the least size increase when taging on the node to insert. If they are tied, pick the lowest index.
             // Then insert the node beneath that node.
             Node? node = null;
-            var untagSize = default(TVolume)!;
+            var smallestUnionVolume = default(TVolume)!;
             for (var i = 0; i < targetNode._nodes.Count; i++)
             {
                 var n = targetNode._nodes[i];
                 var v = Volume_Union(n._volume, nodeToInsert._volume);
-                if (node == null || (Volume_CompareSize(v, untagSize) < 0))
+                if (node == null || (Volume_CompareSize(v, smallestUnionVolume) < 0))
                 {
                     node = n;
-                    untagSize = v;
+                    smallestUnionVolume = v;
                 }
             }
             InsertNode((InternalNode)node!, nodeToInsert, depthSteps - 1);

@@ -54,8 +54,7 @@ public static partial class EdgesToRings {
 	}
 
 	internal static TScalar GetArea<TVertex, TScalar>(ImmutableArray<TVertex> ring) where TVertex : struct, IVertex2<TVertex, TScalar> where TScalar : struct, IFloatingPointIeee754<TScalar> {
-		var area = GeometryUtils.Area<TVertex, TScalar>(ring);
-		return area;
+		return GeometryUtils.Area<TVertex, TScalar>(ring);
 	}
 
 	/// <summary>

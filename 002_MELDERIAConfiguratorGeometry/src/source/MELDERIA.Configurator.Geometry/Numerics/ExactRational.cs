@@ -481,10 +481,10 @@ public readonly struct ExactRational : IFloatingPointIeee754<ExactRational>
 
     public static bool TryExactSqrt(ExactRational x, out ExactRational result)
     {
-        var test = ApproximateSqrt(x, 0);
-        if (test*test == x)
+        var candidate = ApproximateSqrt(x, 0);
+        if (candidate*candidate == x)
         {
-            result = test;
+            result = candidate;
             return true;
         }
 
