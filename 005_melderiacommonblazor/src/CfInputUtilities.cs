@@ -9,19 +9,19 @@ public static class CssUtils
 
     public static string Classes(IEnumerable<string> classes, params string[] extraClasses)
     {
-        var sum = new HashSet<string>(classes.Concat(extraClasses));
-        return string.Join(' ', sum);
+        var distinctClasses = new HashSet<string>(classes.Concat(extraClasses));
+        return string.Join(' ', distinctClasses);
     }
 
     public static IEnumerable<KeyValuePair<string, string>> ParseStyles(string styles)
     {
-        var splitters = styles.Split(';', StringSplitOptions.RemoveEmptyEntries);
-        foreach (var p in splitters)
+        var declarations = styles.Split(';', StringSplitOptions.RemoveEmptyEntries);
+        foreach (var p in declarations)
         {
-            var p2 = p.Split(':');
-            if (p2.Length == 2)
+            var nameAndValue = p.Split(':');
+            if (nameAndValue.Length == 2)
             {
-                yield return new KeyValuePair<string, string>(p2[0].Trim(), p2[1].Trim());
+                yield return new KeyValuePair<string, string>(nameAndValue[0].Trim(), nameAndValue[1].Trim());
             }
         }
     }

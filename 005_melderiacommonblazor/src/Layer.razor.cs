@@ -22,7 +22,7 @@ public class Layer : ComponentBase
 
 	private string GenerateStyle()
 	{
-		Dictionary<string, string> immutableDictionary = new()
+		Dictionary<string, string> styles = new()
 		{
 			{"position", "absolute"},
 			{"left", "0px"},
@@ -34,22 +34,22 @@ public class Layer : ComponentBase
 
 		if (PointerEventsNone)
 		{
-			immutableDictionary["pointer-events"] = "none";
+			styles["pointer-events"] = "none";
 		}
 
 		if (ZIndex != null)
 		{
-			immutableDictionary["z-index"] = ZIndex.Value.ToString();
+			styles["z-index"] = ZIndex.Value.ToString();
 		}
 
 		if (!string.IsNullOrWhiteSpace(Style))
 		{
 			foreach (KeyValuePair<string, string> pair in CssUtils.ParseStyles(Style))
 			{
-				immutableDictionary[pair.Key] = pair.Value;
+				styles[pair.Key] = pair.Value;
 			}
 		}
 
-		return CssUtils.FormatStyles(immutableDictionary);
+		return CssUtils.FormatStyles(styles);
 	}
 }

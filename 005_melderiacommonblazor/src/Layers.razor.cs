@@ -20,7 +20,7 @@ public class Layers : ComponentBase
 
 	private string GenerateStyle()
 	{
-		Dictionary<string, string> immutableDictionary = new()
+		Dictionary<string, string> styles = new()
 		{
 			{"position", "relative"},
 			{"overflow", "hidden"}
@@ -30,10 +30,10 @@ public class Layers : ComponentBase
 		{
 			foreach (KeyValuePair<string, string> pair in CssUtils.ParseStyles(Style))
 			{
-				immutableDictionary[pair.Key] = pair.Value;
+				styles[pair.Key] = pair.Value;
 			}
 		}
 
-		return CssUtils.FormatStyles(immutableDictionary);
+		return CssUtils.FormatStyles(styles);
 	}
 }

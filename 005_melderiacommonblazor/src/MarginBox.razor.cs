@@ -23,34 +23,34 @@ public class MarginBox : ComponentBase
 
 	private string GenerateStyle()
 	{
-		Dictionary<string, string> immutableDictionary = new();
+		Dictionary<string, string> styles = new();
 		string? left = Left ?? All;
 		string? right = Right ?? All;
 		string? top = Top ?? All;
 		string? bottom = Bottom ?? All;
 		if (!string.IsNullOrEmpty(left))
 		{
-			immutableDictionary.Add("margin-left", left);
+			styles.Add("margin-left", left);
 		}
 
 		if (!string.IsNullOrEmpty(right))
 		{
-			immutableDictionary.Add("margin-right", right);
+			styles.Add("margin-right", right);
 		}
 
 		if (!string.IsNullOrEmpty(top))
 		{
-			immutableDictionary.Add("margin-top", top);
+			styles.Add("margin-top", top);
 		}
 
 		if (!string.IsNullOrEmpty(bottom))
 		{
-			immutableDictionary.Add("margin-bottom", bottom);
+			styles.Add("margin-bottom", bottom);
 		}
 
-		immutableDictionary.Add("max-height", "max-content");
+		styles.Add("max-height", "max-content");
 
-		string value = CssUtils.FormatStyles(immutableDictionary);
+		string value = CssUtils.FormatStyles(styles);
 		if (!string.IsNullOrWhiteSpace(Style))
 		{
 			value = value + ";" + Style;

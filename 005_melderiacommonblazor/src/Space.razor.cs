@@ -12,21 +12,21 @@ public class Space : ComponentBase
 	{
 		get
 		{
-			Dictionary<string, string> immutableDictionary = new();
+			Dictionary<string, string> styles = new();
 
 			if (!string.IsNullOrEmpty(Width))
 			{
-				immutableDictionary.Add("width", Width);
-				immutableDictionary.Add("min-width", Width);
+				styles.Add("width", Width);
+				styles.Add("min-width", Width);
 			}
 
 			if (!string.IsNullOrEmpty(Height))
 			{
-				immutableDictionary.Add("height", Height);
-				immutableDictionary.Add("min-height", Height);
+				styles.Add("height", Height);
+				styles.Add("min-height", Height);
 			}
 
-			return CssUtils.FormatStyles(immutableDictionary);
+			return CssUtils.FormatStyles(styles);
 		}
     }
 
