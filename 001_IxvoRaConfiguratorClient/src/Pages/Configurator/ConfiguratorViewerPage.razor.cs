@@ -670,19 +670,19 @@ public partial class ConfiguratorViewerPage : IDisposable
         var tokens = controlId.Split(".", StringSplitOptions.RemoveEmptyEntries);
         if (tokens.Length == 2)
         {
-            var curVal = tokens[0].ToUpperInvariant();
+            var propertySetId = tokens[0].ToUpperInvariant();
 
-            if (!curVal.StartsWith("{"))
+            if (!propertySetId.StartsWith("{"))
             {
-                curVal = "{" + curVal;
+                propertySetId = "{" + propertySetId;
             }
 
-            if (!curVal.EndsWith("}"))
+            if (!propertySetId.EndsWith("}"))
             {
-                curVal = curVal + "}";
+                propertySetId = propertySetId + "}";
             }
 
-            controlId = $"{curVal}.{tokens[1]}";
+            controlId = $"{propertySetId}.{tokens[1]}";
         }
 
         control = GetControlById("Property:" + controlId);

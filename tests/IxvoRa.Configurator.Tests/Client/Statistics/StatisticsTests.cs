@@ -131,9 +131,9 @@ public class StatisticsTests : ServerFixture
             await auth.TryCredentialsLogin(user, user, false);
             return (await configurator.GetOrCreateConfiguration(versionId, Store.Versions.Single(v => v.Id == versionId).Form!.Serialize(), false)).Value.ConfigurationId;
         }
-        var tableOfBob = await Configure("bob", 1);
+        var bobsConfigurationId = await Configure("bob", 1);
         await Configure("admin", 2);
-        await configurator.LoadConfiguration(tableOfBob);
+        await configurator.LoadConfiguration(bobsConfigurationId);
 
         var page = RenderAdminPage<AdminUsageModelViewsByModels>();
         page.WaitForAssertion(() => Assert.Equal(["1|Table|2|2", "2|Shelf|1|1"], Rows(page).Where(r => !r.StartsWith("10|")).Order()), Wait);

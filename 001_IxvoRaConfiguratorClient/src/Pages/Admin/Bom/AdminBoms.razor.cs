@@ -96,7 +96,7 @@ public partial class AdminBoms : ComponentBase
         refreshing = true;
         try
         {
-            var productFeatures = await BomsApi.GetBoms();
+            var bomsResponse = await BomsApi.GetBoms();
 
             // Remember selected items
             var isSelected = new HashSet<Element>(selectedElements);
@@ -106,7 +106,7 @@ public partial class AdminBoms : ComponentBase
 
             elements.Clear();
             selectedElements.Clear();
-            foreach (var r in productFeatures.Boms)
+            foreach (var r in bomsResponse.Boms)
             {
                 if (!keyedById.TryGetValue(r.BomId, out var ui))
                 {

@@ -37,7 +37,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Settings
                             __builder5.OpenComponent<global::MudBlazor.MudTextField<string>>(13);
                             __builder5.AddAttribute(14, "Label", this.Language.Texts.Common.Generic_words.DisplayName);
                             __builder5.AddAttribute(15, "Immediate", true);
-                            __builder5.AddAttribute(16, "HelperText", (string)("\u200B"));
+                            __builder5.AddAttribute(16, "HelperText", "\u200B");
                             __builder5.AddAttribute(17, "Variant", global::MudBlazor.Variant.Text);
                             __builder5.AddAttribute(18, "Required", true);
                             __builder5.AddAttribute(19, "Validation", new global::System.Func<string, string?>(ValidateNameLength));

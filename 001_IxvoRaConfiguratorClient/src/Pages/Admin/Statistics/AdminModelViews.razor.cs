@@ -370,24 +370,24 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics
         private async Task ChartDisplay(List<GetModelViewLogsResponse.ModelViewLogEntry> data)
         {
             #region Get number of configurations per day 
-            var Items = data.Select(x => x).GroupBy(x => x.Time.Date).ToList();
+            var logsByDay = data.Select(x => x).GroupBy(x => x.Time.Date).ToList();
 
-            List<double> test = new List<double>(0);
+            List<double> configurationsPerDay = new List<double>(0);
             List<DateTime> time = new();
 
-            Dictionary<DateTime, int> numberOfLogsPerMonthDictionary = Items.ToDictionary(g => g.Key, g => g.Count());
+            Dictionary<DateTime, int> logCountByDay = logsByDay.ToDictionary(g => g.Key, g => g.Count());
 
             // Generate data for every day in the range
             foreach (var dt in EachDay(FromDate.GetValueOrDefault(DateTime.Now), ToDate.GetValueOrDefault(DateTime.Now)))
             {
-                if (numberOfLogsPerMonthDictionary.TryGetValue(dt, out int number))
+                if (logCountByDay.TryGetValue(dt, out int number))
                 {
-                    test.Add(number);
+                    configurationsPerDay.Add(number);
                     time.Add(dt);
                 }
                 else
                 {
-                    test.Add(0);  // Ensure that there are no gaps in your data
+                    configurationsPerDay.Add(0);  // Ensure that there are no gaps in your data
                     time.Add(dt);
                 }
             }
@@ -406,15 +406,15 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics
 
                 DateTime middle;
 
-                var temp = reamining.Take(reamining.Count / 2);
+                var firstHalf = reamining.Take(reamining.Count / 2);
 
                 if (isEven)
                 {
-                    middle = reamining.Take(temp.Count()).LastOrDefault();
+                    middle = reamining.Take(firstHalf.Count()).LastOrDefault();
                 }
                 else
                 {
-                    middle = reamining.Take(temp.Count() + 1).LastOrDefault();
+                    middle = reamining.Take(firstHalf.Count() + 1).LastOrDefault();
                 }
 
                 var timeList = time.OrderBy(x => x.Date).ToList();
@@ -449,7 +449,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics
             }
 
             #endregion
-            Series.Add(new ChartSeries() { Name = Language.Texts.Admin.Statistics.ModelViews.Charts.Configurations_per_day.Title, Data = test.ToArray() });
+            Series.Add(new ChartSeries() { Name = Language.Texts.Admin.Statistics.ModelViews.Charts.Configurations_per_day.Title, Data = configurationsPerDay.ToArray() });
         }
 
         public IEnumerable<DateTime> EachDay(DateTime from, DateTime thru)

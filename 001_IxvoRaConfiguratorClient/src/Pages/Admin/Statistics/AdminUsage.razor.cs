@@ -170,7 +170,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.Statistics
 
                 forgeChartValues = new List<double>() { forgeUsage.UsageToday.TotalMinutes, forgeRemaining.TotalMinutes}.ToArray();
                 forgeChartLabels = new List<string>() { LanguageUsage.Chart.Labels.Used + " (" + forgeUsage.UsageToday.ToString(@"h\:mm\:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo) + ")", LanguageUsage.Chart.Labels.Remaining + " (" + forgeRemaining.ToString(@"h\:mm\:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo) + ")" }.ToArray();
-                double forgePercent = 100.0 * (double)forgeUsage.UsageToday.TotalMinutes / (double)forgeUsage.DailyUsageLimit.TotalMinutes;
+                double forgePercent = 100.0 * forgeUsage.UsageToday.TotalMinutes / forgeUsage.DailyUsageLimit.TotalMinutes;
                 forgeTotal = forgePercent.ToString("0.##", System.Globalization.NumberFormatInfo.InvariantInfo) + "%";
 
                 var storageUsage = await AdminUsageApi.GetStorageUsage();

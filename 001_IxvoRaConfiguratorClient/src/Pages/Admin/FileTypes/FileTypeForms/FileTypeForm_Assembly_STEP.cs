@@ -149,8 +149,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.FileTypes.FileTypeForms
         public string GetSettingsData()
         {
             var formDataSettings = GetSettingsFromForm();
-            var settingsData = FileTypeSettingsSerializer.Serialize(formDataSettings);
-            return settingsData;
+            return FileTypeSettingsSerializer.Serialize(formDataSettings);
         }
         public void SetSettingsData(string settingsData)
         {

@@ -77,8 +77,7 @@ namespace IxvoRa.Configurator.Client.Pages.Admin.FileTypes.FileTypeForms
 
         public string GetSettingsData()
         {
-            var settingsData = FileTypeSettingsSerializer.Serialize(formState);
-            return settingsData;
+            return FileTypeSettingsSerializer.Serialize(formState);
         }
         public void SetSettingsData(string settingsData)
         {
