@@ -45,8 +45,7 @@ public sealed partial class Polygon3<TVertex, TScalar>  where TVertex : struct, 
 
     public Polygon3<Vec3<double>, double> AsDoubleScalar()
     {
-        var cached = Cache.Get(this, Key_AsDoubleScalar, owner => owner.Cast<Vec3<double>, double>());
-        return Equals(cached.Tag, Tag) ? cached : cached.WithTag(Tag);
+        return Cache.Get(this, Key_AsDoubleScalar, owner => owner.Cast<Vec3<double>, double>());
     }
 
     public Polygon3<TOtherVertex, TOtherScalar> Cast<TOtherVertex, TOtherScalar>() where TOtherVertex : struct, IVertex3<TOtherVertex, TOtherScalar>
@@ -82,6 +81,7 @@ public sealed partial class Polygon3<TVertex, TScalar>  where TVertex : struct, 
     {
         var result = new Polygon3<TVertex, TScalar>(Shell, Holes, tag);
         result.Cache.CopyAll(Cache);
+        result.Cache.Remove(Key_AsDoubleScalar);
         return result;
     }
     
