@@ -321,16 +321,12 @@ public partial class BookmarksTreeView
 
    async Task OnEnableManageMode()
    {
-      manageMode = true;
-      await ManageModeChanged.InvokeAsync(manageMode);
-      StateHasChanged();
+      ManageMode = true;
    }
 
    async Task OnDisableManageMode()
    {
-      manageMode = false;
-      await ManageModeChanged.InvokeAsync(manageMode);
-      StateHasChanged();
+      ManageMode = false;
    }
 
    async Task OnEditBookmark(ItemNode itemNode)
