@@ -8,6 +8,11 @@ namespace MELDERIA.Configurator.Geometry
 		private readonly Vec2<TScalar> i, j, k;
 		private readonly TScalar a, b;
 
+		public BilinearInterpolation(in Quadrilateral2<TScalar> q)
+		{
+			this.q = q;
+		}
+
 		public Vec2<TScalar> Interpolate(in Vec2<TScalar> uv)
 		{
 			return q.Interpolate(uv);

@@ -70,7 +70,7 @@ namespace MELDERIA.Configurator.Geometry
 			Mat3x3<TScalar>.RotZ(-Angle<TScalar>.HalfPi),
 			Mat3x3<TScalar>.RotZ(Angle<TScalar>.HalfPi),
 			Mat3x3<TScalar>.RotZ(-Angle<TScalar>.HalfPi) * Mat3x3<TScalar>.RotY(-Angle<TScalar>.HalfPi) * Mat3x3<TScalar>.RotZ(Angle<TScalar>.HalfPi),
-			Mat3x3<TScalar>.RotZ(TScalar.Zero)
+			Mat3x3<TScalar>.RotZ(-Angle<TScalar>.HalfPi) * Mat3x3<TScalar>.RotY(Angle<TScalar>.HalfPi) * Mat3x3<TScalar>.RotZ(Angle<TScalar>.HalfPi)
 		};
 
 		public static readonly Mat3x3<TScalar>[] FaceRotationsInv = new Mat3x3<TScalar>[]
@@ -80,7 +80,7 @@ namespace MELDERIA.Configurator.Geometry
 			Mat3x3<TScalar>.RotZ(-Angle<TScalar>.HalfPi).Inverse(),
 			Mat3x3<TScalar>.RotZ(Angle<TScalar>.HalfPi).Inverse(),
 			(Mat3x3<TScalar>.RotZ(-Angle<TScalar>.HalfPi) * Mat3x3<TScalar>.RotY(-Angle<TScalar>.HalfPi) * Mat3x3<TScalar>.RotZ(Angle<TScalar>.HalfPi)).Inverse(),
-			Mat3x3<TScalar>.RotZ(TScalar.Zero).Inverse()
+			(Mat3x3<TScalar>.RotZ(-Angle<TScalar>.HalfPi) * Mat3x3<TScalar>.RotY(Angle<TScalar>.HalfPi) * Mat3x3<TScalar>.RotZ(Angle<TScalar>.HalfPi)).Inverse()
 		};
 
 		public static readonly FaceNeighbour[][] Neighbours = new FaceNeighbour[][]

@@ -47,4 +47,21 @@ public class VectorMathTests
         Assert.Equal(0, back.r0c1, 12);
         Assert.Null(Mat3x3<double>.Zero.TryInverse());
     }
+
+    [Fact]
+    public void BilinearInterpolationRunsOnItsQuadrilateral()
+    {
+        var q = new Quadrilateral2<double>(new Vec2<double>(0, 0), new Vec2<double>(2, 0), new Vec2<double>(0, 1), new Vec2<double>(4, 3));
+        var bilinear = new BilinearInterpolation<double>(q);
+        Assert.Equal(new Vec2<double>(4, 3), bilinear.Interpolate(new Vec2<double>(1, 1)));
+        Assert.Equal(new Vec2<double>(1.25, 0.5), bilinear.Interpolate(new Vec2<double>(0.5, 0.25)));
+    }
+
+    [Fact]
+    public void CubeMapTurnsBothZFacesTheSameWay()
+    {
+        var posZ = CubeMapUtils<double>.FaceRotations[CubeMapUtils<double>.Face_PosZ].Multiply(CubeMapUtils<double>.FaceCenters[CubeMapUtils<double>.Face_PosZ]);
+        var negZ = CubeMapUtils<double>.FaceRotations[CubeMapUtils<double>.Face_NegZ].Multiply(CubeMapUtils<double>.FaceCenters[CubeMapUtils<double>.Face_NegZ]);
+        Assert.Equal(0, (posZ - negZ).LengthSqr(), 12);
+    }
 }
